@@ -1,0 +1,19 @@
+namespace Synergy.Base.Core.Enums
+{
+	/// <summary>
+	/// Kinds of survey questions and their input controls.
+	/// </summary>
+	public enum QuestionTypes
+	{
+		Label,
+		Photo,
+		CheckBox,
+		Numeric,
+		OptionalNumeric,
+		TextBox,
+		OptionalTextBox,
+		TakePhoto,
+		Dropdown,
+		Listing
+	}
+}

@@ -1,0 +1,81 @@
+using System;
+using System.Collections.Generic;
+using Newtonsoft.Json;
+
+namespace Synergy.Base.Core.Models.Syn
+{
+    /// <summary>
+    /// Shelf layout check for one item on an outlet task, answered as a set of questions.
+    /// </summary>
+    public class SynTransactionPlanogram
+    {
+        #region Public Properties
+
+        /// <summary>
+        /// Transaction Id
+        /// </summary>
+        [JsonProperty("Trx_Id")]
+        public long? TransactionId { get; set; }
+
+        /// <summary>
+        /// Project Id
+        /// </summary>
+        [JsonProperty("Project_Id")]
+        public long ProjectId { get; set; }
+
+        /// <summary>
+        /// Project Outlet Id
+        /// </summary>
+        [JsonProperty("Project_Outlet_Id")]
+        public int ProjectOutletId { get; set; }
+
+        /// <summary>
+        /// Project Outlet Detail Id
+        /// </summary>
+        [JsonProperty("Project_Outlet_Det_Id")]
+        public int ProjectOutletDetailId { get; set; }
+
+        /// <summary>
+        /// Field Force Id
+        /// </summary>
+        [JsonProperty("FF_Id")]
+        public long FieldForceId { get; set; }
+
+        /// <summary>
+        /// Outlet Task Id
+        /// </summary>
+        [JsonProperty("Outlet_Task_Id")]
+        public int OutletTaskId { get; set; }
+
+        /// <summary>
+        /// Master Item Id
+        /// </summary>
+        [JsonProperty("ML_Item_Id")]
+        public int MasterItemId { get; set; }
+
+        /// <summary>
+        /// Product Id
+        /// </summary>
+        [JsonProperty("Item_Id")]
+        public int ItemId { get; set; }
+
+        /// <summary>
+        /// Transaction Date
+        /// </summary>
+        [JsonProperty("Trx_Date")]
+        public DateTime TransactionDate { get; set; }
+
+        /// <summary>
+        /// Transaction Planned Date
+        /// </summary>
+        [JsonProperty("Trx_Planned_Date")]
+        public DateTime PlannedDate { get; set; }
+
+        /// <summary>
+        /// Transaction Planogram Details
+        /// </summary>
+        [JsonProperty("Trx_Planogram_Details")]
+        public List<SynTransactionPlanogramDetail> Details { get; set; }
+        #endregion
+    }
+}
