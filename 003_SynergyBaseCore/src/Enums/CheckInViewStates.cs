@@ -8,6 +8,7 @@ namespace Synergy.Base.Core.Enums
 		Setup,
 		NotCheckIn,
 		CheckingIn,
-		CheckInSuccessful
+		CheckInSuccessful,
+		CheckedInAtIrrelevantLocation
 	}
 }

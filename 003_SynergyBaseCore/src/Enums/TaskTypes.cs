@@ -30,6 +30,10 @@ namespace Synergy.Base.Core.Enums
         ScoringPromoter,
         AgingCheck,
         ClosingInventory,
-        EmergencyLeave
+        EmergencyLeave,
+        Activation120Optional,
+        OutOfStockOptional,
+        AuditCrownOptional,
+        AuditNonCrownOptional
     }
 }

@@ -6,7 +6,6 @@ using System.Windows.Input;
 using FFImageLoading.Transformations;
 using FFImageLoading.Work;
 using MvvmCross.Commands;
-using Synergy.Base.Core.Constants;
 using Synergy.Base.Core.Enums;
 using Synergy.Base.Core.Interfaces;
 using Synergy.Base.Core.Models;

@@ -1,4 +1,3 @@
-using Synergy.Base.Core.Helpers;
 using Synergy.Base.Core.Interfaces;
 using Synergy.Base.Core.Models;
 using Synergy.Base.Core.ViewModels;

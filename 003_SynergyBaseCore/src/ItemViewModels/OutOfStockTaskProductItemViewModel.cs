@@ -1,8 +1,6 @@
 using System.Windows.Input;
 using Synergy.Base.Core.Enums;
-using Synergy.Base.Core.Extensions;
 using Synergy.Base.Core.Interfaces;
-using Synergy.Base.Core.Managers;
 using Synergy.Base.Core.Models;
 using Synergy.Base.Core.Models.Entries;
 using Synergy.Base.Core.ViewModels;

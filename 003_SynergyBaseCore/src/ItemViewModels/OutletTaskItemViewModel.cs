@@ -1,6 +1,5 @@
 using System;
 using Synergy.Base.Core.Enums;
-using Synergy.Base.Core.Extensions;
 using Synergy.Base.Core.Models;
 using Synergy.Base.Core.Parameters;
 using Synergy.Base.Core.ViewModels;

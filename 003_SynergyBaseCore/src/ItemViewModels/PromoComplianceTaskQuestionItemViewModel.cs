@@ -5,7 +5,6 @@ using System.Windows.Input;
 using System.Collections.ObjectModel;
 using LiteDB;
 using Synergy.Base.Core.Enums;
-using Synergy.Base.Core.Extensions;
 using Synergy.Base.Core.Interfaces;
 using Synergy.Base.Core.Models.Entries;
 using Synergy.Base.Core.Utilities;
@@ -392,7 +391,7 @@ namespace Synergy.Base.Core.ItemViewModels
         /// </summary>
         public bool IsQuestion()
         {
-            return QuestionType != QuestionTypes.None &&
+            return QuestionType != QuestionTypes.Label &&
                    QuestionType != QuestionTypes.Photo;
         }
 

@@ -2,7 +2,6 @@ using System.Windows.Input;
 using Synergy.Base.Core.Interfaces;
 using Synergy.Base.Core.Models;
 using Synergy.Base.Core.ViewModels;
-using Synergy.Base.Core.Extensions;
 
 namespace Synergy.Base.Core.ItemViewModels
 {

@@ -52,7 +52,7 @@ namespace Synergy.Base.Core.ItemViewModels
         /// </summary>
         public UploadManagerItemViewModel(IGrouping<TaskTypes, EntryGeneric> groupedEntries) : base()
         {
-            TaskName = groupedEntries.Key.GetTaskTypeString(); 
+            TaskName = ValueConfigHelper.GetTaskTypeString(groupedEntries.Key); 
             AdditionalInfo = $"Number of Tasks: {groupedEntries.Count().ToString()}";
             TaskType = groupedEntries.Key;
         }

@@ -114,7 +114,7 @@ namespace Synergy.Base.Core.Services
             var hashedPassword = string.Concat(sha1Data.Select(b => b.ToString("X2")));
 
             var reply = await _fetch.SignIn(username, hashedPassword);
-            if (reply.Status == AuthenticationStatus.Done)
+            if (reply.Status == AuthenticationStatus.Successful)
             {
                 if (reply.User != null)
                 {

@@ -33,21 +33,21 @@ namespace Synergy.Base.Core.Services
             return db;
         }
 
-        public LiteCollection<T> GetSharedCollection<T>() where T : ILiteObject
+        public ILiteCollection<T> GetSharedCollection<T>() where T : ILiteObject
         {
             var db = GetOrCreateDatabaseIfNeeded();
             var col = db.GetCollection<T>();
             return col;
         }
 
-        public LiteCollection<T> GetProjectCollection<T>(string projectId) where T : ILiteObject
+        public ILiteCollection<T> GetProjectCollection<T>(string projectId) where T : ILiteObject
         {
             var db = GetOrCreateDatabaseIfNeeded(projectId);
             var col = db.GetCollection<T>();
             return col;
         }
 
-        public LiteCollection<T> GetProjectCollection<T>(string projectId, string key) where T : ILiteObject
+        public ILiteCollection<T> GetProjectCollection<T>(string projectId, string key) where T : ILiteObject
         {
             var collectionKey = GetCollectionKey<T>(key);
             var db = GetOrCreateDatabaseIfNeeded(projectId);
@@ -57,7 +57,7 @@ namespace Synergy.Base.Core.Services
 
         static string GetCollectionKey<T>(string key) where T : ILiteObject
         {
-            return $@"{typeof(T).Name}-{key}";
+            return $@"{typeof(T).Name}_{key}";
         }
 
         public bool Exist<T>(string projectId, Query query) where T : ILiteObject
@@ -306,13 +306,13 @@ namespace Synergy.Base.Core.Services
             if (docs != null && docs.Any())
             {
                 var keys = docs.Select(x => new BsonValue(x.GetId())).ToArray();
-                collection.Delete(Query.Not(Query.In("_id", keys), 1));
+                collection.DeleteMany(BsonExpression.Create("($._id IN @0) = false", new BsonArray(keys)));
                 collection.Upsert(docs);
                 return;
             }
 
             // Empty List - Delete All
-            collection.Delete(Query.All());
+            collection.DeleteAll();
         }
 
         public void ReplaceBulk<T>(string projectId, IEnumerable<T> existingDocs, IEnumerable<T> replaceDocs) where T : ILiteObject
@@ -326,7 +326,7 @@ namespace Synergy.Base.Core.Services
                     if (removeDocsFromExisting != null && removeDocsFromExisting.Any())
                     {
                         var removeIds = removeDocsFromExisting.Select(x => new BsonValue(x.GetId())).ToArray();
-                        collection.Delete(Query.In("_id", removeIds));
+                        collection.DeleteMany(Query.In("_id", removeIds));
                     }
                 }
 
@@ -338,7 +338,7 @@ namespace Synergy.Base.Core.Services
             if (existingDocs != null && existingDocs.Any())
             {
                 var deleteIds = existingDocs.Select(x => new BsonValue(x.GetId())).ToArray();
-                collection.Delete(Query.In("_id", deleteIds));
+                collection.DeleteMany(Query.In("_id", deleteIds));
             }
         }
 
@@ -348,13 +348,13 @@ namespace Synergy.Base.Core.Services
             if (docs != null && docs.Any())
             {
                 var keys = docs.Select(x => new BsonValue(x.GetId())).ToArray();
-                collection.Delete(Query.Not(Query.In("_id", keys), 1));
+                collection.DeleteMany(BsonExpression.Create("($._id IN @0) = false", new BsonArray(keys)));
                 collection.Upsert(docs);
                 return;
             }
 
             // Empty List - Delete All
-            collection.Delete(Query.All());
+            collection.DeleteAll();
         }
 
         public void ReplaceBulk<T>(string projectId, string key, IEnumerable<T> existingDocs, IEnumerable<T> replaceDocs) where T : ILiteObject
@@ -368,7 +368,7 @@ namespace Synergy.Base.Core.Services
                     if (removeDocsFromExisting != null && removeDocsFromExisting.Any())
                     {
                         var removeIds = removeDocsFromExisting.Select(x => new BsonValue(x.GetId())).ToArray();
-                        collection.Delete(Query.In("_id", removeIds));
+                        collection.DeleteMany(Query.In("_id", removeIds));
                     }
                 }
 
@@ -380,18 +380,18 @@ namespace Synergy.Base.Core.Services
             if (existingDocs != null && existingDocs.Any())
             {
                 var deleteIds = existingDocs.Select(x => new BsonValue(x.GetId())).ToArray();
-                collection.Delete(Query.In("_id", deleteIds));
+                collection.DeleteMany(Query.In("_id", deleteIds));
             }
         }
 
         public void DeleteAll<T>(string projectId) where T : ILiteObject
         {
-            GetProjectCollection<T>(projectId).Delete(Query.All());
+            GetProjectCollection<T>(projectId).DeleteAll();
         }
 
         public void DeleteAll<T>(string projectId, string key) where T : ILiteObject
         {
-            GetProjectCollection<T>(projectId, key).Delete(Query.All());
+            GetProjectCollection<T>(projectId, key).DeleteAll();
         }
 
         public void Delete<T>(string projectId, string key, Query query) where T : ILiteObject
@@ -400,7 +400,7 @@ namespace Synergy.Base.Core.Services
                 .Find(query, 0, Int32.MaxValue)
                 .ToList();
 
-            GetProjectCollection<T>(projectId, key).Delete(query);
+            DeleteMany(GetProjectCollection<T>(projectId, key), query);
         }
 
         public void Delete<T>(string projectId, Query query) where T : ILiteObject
@@ -409,14 +409,28 @@ namespace Synergy.Base.Core.Services
                 .Find(query, 0, Int32.MaxValue)
                 .ToList();
 
-            GetProjectCollection<T>(projectId).Delete(query);
+            DeleteMany(GetProjectCollection<T>(projectId), query);
+        }
+
+        /// <summary>
+        /// LiteDB 5 deletes by one predicate: a query with no condition deletes all, and several
+        /// conditions are ANDed as Find does.
+        /// </summary>
+        static int DeleteMany<T>(ILiteCollection<T> collection, Query query)
+        {
+            if (query.Where.Count == 0)
+            {
+                return collection.DeleteAll();
+            }
+
+            return collection.DeleteMany(query.Where.Count == 1 ? query.Where[0] : Query.And(query.Where.ToArray()));
         }
 
         public void Delete<T>(string projectId, IEnumerable<T> deleteDocs) where T : ILiteObject
         {
             if (deleteDocs != null && deleteDocs.Any())
             {
-                GetProjectCollection<T>(projectId).Delete(Query.In("_id", deleteDocs.Select(x => new BsonValue(x.GetId())).ToArray()));
+                GetProjectCollection<T>(projectId).DeleteMany(Query.In("_id", deleteDocs.Select(x => new BsonValue(x.GetId())).ToArray()));
             }
         }
 
@@ -424,7 +438,7 @@ namespace Synergy.Base.Core.Services
         {
             if (deleteDocs != null && deleteDocs.Any())
             {
-                GetProjectCollection<T>(projectId, key).Delete(Query.In("_id", deleteDocs.Select(x => new BsonValue(x.GetId())).ToArray()));
+                GetProjectCollection<T>(projectId, key).DeleteMany(Query.In("_id", deleteDocs.Select(x => new BsonValue(x.GetId())).ToArray()));
             }
         }
 

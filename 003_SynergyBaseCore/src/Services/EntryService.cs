@@ -362,7 +362,7 @@ namespace Synergy.Base.Core.Services
         {
             // Only check-in tasks may be asked; any other task type throws rather than returning
             // false.
-            if(workTask.TaskType != TaskTypes.Checkin)
+            if(workTask.TaskType != TaskTypes.CheckIn)
                 throw new Exception("Only supports checkin work tasks.");
 
             // With no active check-in, any outlet may be checked into.

@@ -169,7 +169,16 @@ namespace Synergy.Base.Core.Services
         /// </summary>
         private string GetFullURL(string path)
         {
-            return _preference.IsDevApi ? $"{DevelopmentApiBaseUrl}{path}" : $"{ProductionApiBaseUrl}{path}";
+            return $"{GetApiBaseUrl(_preference.IsDevApi)}{path}";
+        }
+
+        /// <summary>
+        ///     Development or production API address, on AppConfiguration.ApiAddress when it is set
+        /// </summary>
+        public static string GetApiBaseUrl(bool isDevApi)
+        {
+            var baseUrl = isDevApi ? DevelopmentApiBaseUrl : ProductionApiBaseUrl;
+            return string.IsNullOrEmpty(AppConfiguration.ApiAddress) ? baseUrl : AppConfiguration.ApiAddress.TrimEnd('/') + new Uri(baseUrl).AbsolutePath;
         }
 
 

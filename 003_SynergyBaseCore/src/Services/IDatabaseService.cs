@@ -21,9 +21,9 @@ namespace Synergy.Base.Core.Services
         /// Collection names are per type; the overloads taking a key select a separate collection
         /// of the same type, so the same key must be used for reads and writes.
         /// </summary>
-        LiteCollection<T> GetSharedCollection<T>() where T : ILiteObject;
-        LiteCollection<T> GetProjectCollection<T>(string projectId) where T : ILiteObject;
-        LiteCollection<T> GetProjectCollection<T>(string projectId, string key) where T : ILiteObject;
+        ILiteCollection<T> GetSharedCollection<T>() where T : ILiteObject;
+        ILiteCollection<T> GetProjectCollection<T>(string projectId) where T : ILiteObject;
+        ILiteCollection<T> GetProjectCollection<T>(string projectId, string key) where T : ILiteObject;
         #endregion
 
         #region Retrieving Data

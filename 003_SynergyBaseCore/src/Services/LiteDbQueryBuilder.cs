@@ -11,7 +11,7 @@ namespace Synergy.Base.Core.Services
     /// </summary>
     public class LiteDbQueryBuilder
     {
-        private readonly IList<Query> Queries = new List<Query>();
+        private readonly IList<BsonExpression> Queries = new List<BsonExpression>();
 
         /// <summary>
         /// The constructor is private so every chain starts from NewQuery().
@@ -63,7 +63,8 @@ namespace Synergy.Base.Core.Services
 
         public LiteDbQueryBuilder Between(string name, BsonValue startValue, BsonValue endValue, bool startEqual = true, bool endEqual = true)
         {
-            Queries.Add(Query.Between(name, startValue, endValue, startEqual, endEqual));
+            Queries.Add(Query.And(startEqual ? Query.GTE(name, startValue) : Query.GT(name, startValue),
+                endEqual ? Query.LTE(name, endValue) : Query.LT(name, endValue)));
             return this;
         }
 
@@ -81,17 +82,11 @@ namespace Synergy.Base.Core.Services
             return this;
         }
 
-        public LiteDbQueryBuilder Where(string name, Func<BsonValue, bool> predicate, int order = Query.Ascending)
-        {
-            Queries.Add(Query.Where(name, predicate, order));
-            return this;
-        }
-
         /// <summary>
         /// An empty or null argument adds nothing. A single query is added as it stands, and two or
         /// more are wrapped in one AND node.
         /// </summary>
-        public LiteDbQueryBuilder And(params Query[] queries)
+        public LiteDbQueryBuilder And(params BsonExpression[] queries)
         {
             if (queries != null && queries.Any())
             {
@@ -111,7 +106,7 @@ namespace Synergy.Base.Core.Services
         /// This works like And, but two or more queries become one OR node, which is then ANDed
         /// with the other collected conditions.
         /// </summary>
-        public LiteDbQueryBuilder Or(params Query[] queries)
+        public LiteDbQueryBuilder Or(params BsonExpression[] queries)
         {
             if (queries != null && queries.Any())
             {
@@ -127,7 +122,7 @@ namespace Synergy.Base.Core.Services
             return this;
         }
 
-        public LiteDbQueryBuilder Add(Query query)
+        public LiteDbQueryBuilder Add(BsonExpression query)
         {
             Queries.Add(query);
             return this;
@@ -140,23 +135,18 @@ namespace Synergy.Base.Core.Services
 
         /// <summary>
         /// No conditions means match all documents, so an unfiltered builder returns the whole
-        /// collection. One condition is returned unwrapped, and several are ANDed in the order they
-        /// were added.
+        /// collection. Each condition becomes one Where entry, and LiteDB ANDs them in the order
+        /// they were added.
         /// </summary>
         private Query GetCombinedQuery()
         {
-            if (Queries == null || Queries.Count() == 0)
+            var query = Query.All();
+            foreach (var condition in Queries)
             {
-                return Query.All();
+                query.Where.Add(condition);
             }
-            else if (Queries.Count() == 1)
-            {
-                return Queries.First();
-            }
-            else
-            {
-                return Query.And(Queries.ToArray());
-            }
+
+            return query;
         }
     }
 }

@@ -89,7 +89,7 @@ namespace Synergy.Base.Core.Services
 
                 foreach (var text in splittedFilterText)
                 {
-                    queryBuilder.Contains("NameLowerExpression", text);
+                    queryBuilder.Contains(Outlet.NameLowerExpression, text);
                 }
             }
 
@@ -111,7 +111,7 @@ namespace Synergy.Base.Core.Services
 
                 foreach (var text in splittedFilterText)
                 {
-                    queryBuilder.Contains("OutletNameLowerExpression", text);
+                    queryBuilder.Contains(GroupedItinerary.OutletNameLowerExpression, text);
                 }
             }
 
@@ -136,7 +136,7 @@ namespace Synergy.Base.Core.Services
 
                 foreach (var text in splittedFilterText)
                 {
-                    queryBuilder.Contains("OutletNameLowerExpression", text);
+                    queryBuilder.Contains(GroupedItinerary.OutletNameLowerExpression, text);
                 }
             }
 
@@ -155,7 +155,7 @@ namespace Synergy.Base.Core.Services
         public Itinerary GetItinerary(long projectId, int projectOutletId, DateTime visitDate)
         {
             var queryBuilder = LiteDbQueryBuilder.NewQuery()
-                .Equals("ProjectOutletIdExpression", projectOutletId)
+                .Equals(Itinerary.ProjectOutletIdExpression, projectOutletId)
                 .Equals("VisitDate", visitDate.Date);
 
             var itinerary = _database.GetOne<Itinerary>(projectId.ToString(), queryBuilder.ToQuery());

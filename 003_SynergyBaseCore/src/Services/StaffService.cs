@@ -39,7 +39,7 @@ namespace Synergy.Base.Core.Services
                 var texts = filterText.ToLower().SplitByWhitespace();
                 foreach (var text in texts)
                 {
-                    query.Contains("StaffNameLowerExpression", text);
+                    query.Contains(Staff.StaffNameLowerExpression, text);
                 }
             }
 

@@ -111,7 +111,7 @@ namespace Synergy.Base.Core.Services
             double speed = await _speedTest.GetDownloadSpeedAsync(speedCheckUrl);
 
             var status = _speedTest.GetBandwidthStatus(speed);
-            if (status == BandwidthStatus.None)
+            if (status == BandwidthStatus.Failed)
             {
                 return false;
             }
@@ -123,7 +123,7 @@ namespace Synergy.Base.Core.Services
         {
 			Task.Run(async () => {
 				
-				// A measured bandwidth of None counts as an unreachable server. Any upload in
+				// A measured bandwidth of Failed counts as an unreachable server. Any upload in
 				// progress is cancelled, and nothing new is started.
 				if (!await IsServerReachable())
                 {

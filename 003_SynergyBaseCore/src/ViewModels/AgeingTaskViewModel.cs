@@ -9,7 +9,6 @@ using Synergy.Base.Core.Interfaces;
 using Synergy.Base.Core.Models;
 using Synergy.Base.Core.Models.Entries;
 using Synergy.Base.Core.Services;
-using Synergy.Base.Core.Transformation;
 using Synergy.Base.Core.Utilities;
 using System;
 using System.Collections.Generic;

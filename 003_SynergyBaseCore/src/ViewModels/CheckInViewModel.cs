@@ -9,14 +9,11 @@ using Xamarin.Essentials;
 using Synergy.Base.Core.Models;
 using Synergy.Base.Core.Enums;
 using Synergy.Base.Core.Models.Entries;
-using IException = Synergy.Base.Core.ExceptionHandling.IException;
-using Synergy.Base.Core.Validators;
 using System.Linq;
 using System.Threading;
 using Microsoft.AppCenter.Analytics;
 using Plugin.Permissions.Abstractions;
 using Synergy.Base.Core.Utilities;
-using Synergy.Base.Core.ExceptionHandling;
 
 namespace Synergy.Base.Core.ViewModels
 {

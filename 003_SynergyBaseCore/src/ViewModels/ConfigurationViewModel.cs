@@ -64,7 +64,7 @@ namespace Synergy.Base.Core.ViewModels
         {
             get
             {
-                  return IsDevApi ? "https://api.fieldapp.example/dev/api/" : "https://api.fieldapp.example/sp1.1/api/";
+                  return FetchService.GetApiBaseUrl(IsDevApi);
             }
         }
 

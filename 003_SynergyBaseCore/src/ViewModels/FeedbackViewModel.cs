@@ -4,7 +4,6 @@ using MvvmCross.Plugin.Messenger;
 using MvvmCross.ViewModels;
 using Synergy.Base.Core.Enums;
 using Synergy.Base.Core.ItemViewModels;
-using Synergy.Base.Core.Messages;
 using Synergy.Base.Core.Models;
 using Synergy.Base.Core.Models.Entries;
 using Synergy.Base.Core.Parameters;

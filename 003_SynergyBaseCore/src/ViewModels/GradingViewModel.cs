@@ -1,8 +1,6 @@
 using Acr.UserDialogs;
 using MvvmCross.Navigation;
-using Synergy.Base.Core.Entities;
 using Synergy.Base.Core.Enums;
-using Synergy.Base.Core.Factories;
 using Synergy.Base.Core.ItemViewModels;
 using Synergy.Base.Core.Models;
 using Synergy.Base.Core.Models.Entries;

@@ -11,9 +11,7 @@ namespace Synergy.Base.Core.ViewModels
     using System.Linq;
     using System.Threading.Tasks;
     using System.Windows.Input;
-    using Synergy.Base.Core.Cells;
     using Synergy.Base.Core.Enums;
-    using Synergy.Base.Core.Items;
     using Synergy.Base.Core.ItemViewModels;
     using Synergy.Base.Core.Models;
     using Synergy.Base.Core.Parameters;

@@ -246,7 +246,7 @@ public class OutletTasksViewModel : BaseViewModel<OutletTasksParameter, Progress
 					await _staff.FetchAndCacheTransactionHistoryInOutletAsync(ProjectId.Value, SelectedOutlet.Id, SelectedDate);
 				}
 
-			}, isNeedRefresh: false);
+			}, isForce: false);
 		});
 	}
 

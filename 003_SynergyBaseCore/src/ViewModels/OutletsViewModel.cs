@@ -6,7 +6,6 @@ using Synergy.Base.Core.Enums;
 using Synergy.Base.Core.ItemViewModels;
 using Synergy.Base.Core.Models;
 using Synergy.Base.Core.Parameters;
-using Synergy.Base.Core.Repositories;
 using Synergy.Base.Core.Services;
 using System;
 using System.Collections.Generic;

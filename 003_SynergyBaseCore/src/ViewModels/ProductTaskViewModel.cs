@@ -3,7 +3,6 @@ using Microsoft.AppCenter.Analytics;
 using MvvmCross.Navigation;
 using MvvmCross.ViewModels;
 using Plugin.SimpleAudioPlayer;
-using Synergy.Base.Core.Abstracts;
 using Synergy.Base.Core.Enums;
 using Synergy.Base.Core.Interfaces;
 using Synergy.Base.Core.ItemViewModels;
@@ -319,7 +318,7 @@ namespace Synergy.Base.Core.ViewModels
                 List<EntryGeneric> entries = _entry.GetEntries(
                     projectId.Value,
                     item.Entry.ProjectOutletId,
-                    item.Entry.ProductId,
+                    ((IProductEntry)item.Entry).ProductId,
                     Mode.ToString(),
                     SelectedDate);
 
@@ -411,7 +410,7 @@ namespace Synergy.Base.Core.ViewModels
             // Every save updates local storage, but only completed entries are queued, and only
             // then does IsQueuedForUpload become true, which later decides whether OnBack notifies
             // the uploader.
-            if (entry.IsCompleted())
+            if (((IComplete)entry).IsCompleted())
             {
                 _entry.UpsertEntryToQueue(projectId, entry);
                 IsQueuedForUpload = true;

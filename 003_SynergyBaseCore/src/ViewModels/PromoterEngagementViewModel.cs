@@ -8,6 +8,7 @@ using System.Threading.Tasks;
 using MvvmCross.Navigation;
 using Synergy.Base.Core.Enums;
 using Synergy.Base.Core.ItemViewModels;
+using Synergy.Base.Core.Models;
 using Synergy.Base.Core.Models.Entries;
 using Synergy.Base.Core.Parameters;
 using Synergy.Base.Core.Services;

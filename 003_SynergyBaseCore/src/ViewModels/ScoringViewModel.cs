@@ -336,7 +336,7 @@ namespace Synergy.Base.Core.ViewModels
         {
             if (imageAnswers != null)
             {
-                var input = new PhotoPickerInput("Scoring Question Photo", "", isOptional: true);
+                var input = new PhotoPickerInput("Scoring Question Photo", "");
 
                 var result = await _navigation.Navigate<PhotoPickerViewModel, PhotoPickerInput, string>(input);
 
@@ -365,7 +365,7 @@ namespace Synergy.Base.Core.ViewModels
                 }
                 else
                 {
-                    var input = new PhotoPickerInput("Scoring Question Photo", "", isOptional: true);
+                    var input = new PhotoPickerInput("Scoring Question Photo", "");
                     var result = await _navigation.Navigate<PhotoPickerViewModel, PhotoPickerInput, string>(input);
 
                     // A null result means the picker was dismissed and nothing changes; an empty

@@ -6,7 +6,6 @@ using Synergy.Base.Core.Interfaces;
 using Synergy.Base.Core.ItemViewModels;
 using Synergy.Base.Core.Models;
 using Synergy.Base.Core.Models.Entries;
-using Synergy.Base.Core.Models.Lists;
 using Synergy.Base.Core.Parameters;
 using Synergy.Base.Core.Services;
 using Synergy.Base.Core.Utilities;

@@ -329,8 +329,8 @@ namespace Synergy.Base.Core.ViewModels
 
             var supervisors = history?.Supervisors;
             var supervisorVms = supervisors?.Select(x => new StaffSupervisorItemViewModel(
-                supervisorName: x.SupervisorName,
-                picUrl: DomainHelper.ToAbsoluteUrl(_setting.ImageBaseUrl, x.SupervisorImage))).ToList();
+                fullName: x.SupervisorName,
+                imageSource: DomainHelper.ToAbsoluteUrl(_setting.ImageBaseUrl, x.SupervisorImage))).ToList();
             // A missing history or supervisor list gives an empty collection, so bound lists are
             // never null after this runs.
             supervisorVms = supervisorVms ?? new List<StaffSupervisorItemViewModel>();

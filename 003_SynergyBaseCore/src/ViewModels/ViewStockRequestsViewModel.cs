@@ -2,7 +2,6 @@ using Acr.UserDialogs;
 using Synergy.Base.Core.Enums;
 using Synergy.Base.Core.ItemViewModels;
 using Synergy.Base.Core.Models;
-using Synergy.Base.Core.Models.Results;
 using Synergy.Base.Core.Models.Syn;
 using Synergy.Base.Core.Services;
 using Synergy.Base.Core.Utilities;

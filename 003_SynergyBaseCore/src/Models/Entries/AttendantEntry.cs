@@ -21,7 +21,7 @@ namespace Synergy.Base.Core.Models.Entries
                         ProjectOutletId = ProjectOutletId,
                         ProjectOutletDetailId = ProjectOutletDetailId,
                         FieldForceId = UserId,
-                        AttendanceType = AttendantType == AttendantTypes.Check_In ? "In" : "Out",
+                        AttendanceType = AttendantType == AttendantTypes.CheckIn ? "In" : "Out",
                         Remarks = Remark,
                         TransactionDate = AttendantDateTime,
                         PlannedDate = IsPlanned ? TaskDate : ValueConfigHelper.EpoxStartDate,

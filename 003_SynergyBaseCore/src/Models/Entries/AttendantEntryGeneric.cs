@@ -31,7 +31,7 @@ namespace Synergy.Base.Core.Models.Entries
 
         public string GetTaskName()
         {
-            return AttendantType == AttendantTypes.Check_In ? "Check In" : "Check Out";
+            return AttendantType == AttendantTypes.CheckIn ? "Check In" : "Check Out";
         }
 
         public AttendantEntryGeneric()

@@ -103,10 +103,10 @@ namespace Synergy.Base.Core.Models.Entries
         /// </summary>
         public override UploadableObject GetUploadable()
         {
-            var transaction = TaskMode == OutletTasksMode.None || TaskMode == OutletTasksMode.FillIn
+            var transaction = TaskMode == OutletTasksMode.Normal || TaskMode == OutletTasksMode.FillIn
                 ? (object) ToSynTransaction()
                 : ToSynAuditTransaction();
-            return new UploadableObject(TaskMode == OutletTasksMode.None || TaskMode == OutletTasksMode.FillIn
+            return new UploadableObject(TaskMode == OutletTasksMode.Normal || TaskMode == OutletTasksMode.FillIn
                 ? PlanogramNormalUrl
                 : PlanogramAuditUrl,
                 transaction);

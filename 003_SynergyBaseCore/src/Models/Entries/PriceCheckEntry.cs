@@ -113,7 +113,7 @@ namespace Synergy.Base.Core.Models.Entries
         public override UploadableObject GetUploadable()
         {
             var transaction = ToSynTransaction();
-            return new UploadableObject(TaskMode == OutletTasksMode.None || TaskMode == OutletTasksMode.FillIn
+            return new UploadableObject(TaskMode == OutletTasksMode.Normal || TaskMode == OutletTasksMode.FillIn
                     ? PriceCheckNormalUrl
                     : PriceCheckAuditUrl,
                 transaction);

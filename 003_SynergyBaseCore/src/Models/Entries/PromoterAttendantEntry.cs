@@ -33,7 +33,7 @@ namespace Synergy.Base.Core.Models.Entries
                 ActivationEventId = ActivationEventId,
                 TotalWorkTime = TotalWorkTime.ToString(),
                 FieldForceId = UserId,
-                AttendanceType = AttendantType == AttendantTypes.In ? "In" : "Out",
+                AttendanceType = AttendantType == AttendantTypes.CheckIn ? "In" : "Out",
                 Remarks = Remark,
                 TransactionDate = AttendantDateTime,
                 PlannedDate = TaskDate,

@@ -1,0 +1,14 @@
+// Stand-in for MvvmCross (MvvmCross.Converters): the value converter interface the core's converters
+// implement.
+using System;
+using System.Globalization;
+
+namespace MvvmCross.Converters
+{
+    public interface IMvxValueConverter
+    {
+        object Convert(object value, Type targetType, object parameter, CultureInfo culture);
+
+        object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture);
+    }
+}

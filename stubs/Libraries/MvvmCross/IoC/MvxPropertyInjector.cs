@@ -1,0 +1,8 @@
+// Stand-in for MvvmCross (MvvmCross.IoC): the property injector, which 002 only constructs (to keep
+// its constructor in a linked build).
+namespace MvvmCross.IoC
+{
+    public class MvxPropertyInjector
+    {
+    }
+}

@@ -1,0 +1,27 @@
+// Stand-in for Xamarin.Essentials (Connectivity): the machine is online and stays so, so connectivity
+// never changes.
+using System;
+
+namespace Xamarin.Essentials
+{
+    public static class Connectivity
+    {
+        public static NetworkAccess NetworkAccess => NetworkAccess.Internet;
+
+        public static event EventHandler<ConnectivityChangedEventArgs> ConnectivityChanged { add { } remove { } }
+    }
+
+    public class ConnectivityChangedEventArgs : EventArgs
+    {
+        public NetworkAccess NetworkAccess { get; }
+    }
+
+    public enum NetworkAccess
+    {
+        Unknown,
+        None,
+        Local,
+        ConstrainedInternet,
+        Internet
+    }
+}
