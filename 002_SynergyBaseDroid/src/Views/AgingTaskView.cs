@@ -37,9 +37,9 @@ namespace Synergy.Base.Droid.Views
         protected override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
-            SetContentView(Droid.Resource.Layout.AgingTaskView);
+            SetContentView(Resource.Layout.AgingTaskView);
 
-            var searchEditText = (EditText)FindViewById(Droid.Resource.Id.SearchEditText);
+            var searchEditText = (EditText)FindViewById(Resource.Id.SearchEditText);
             OnChanged(ViewModel, vm => vm.IsSearchVisible, () =>
             {
                 if (ViewModel.IsSearchVisible)
@@ -77,7 +77,7 @@ namespace Synergy.Base.Droid.Views
                 }
             }, true);
 
-            var productsRecyclerView = (RecyclerView)FindViewById(Droid.Resource.Id.ProductsRecyclerView);
+            var productsRecyclerView = (RecyclerView)FindViewById(Resource.Id.ProductsRecyclerView);
             OnChanged(ViewModel, vm => vm.SelectedProductPosition, () =>
             {
                 var selectedProductPosition = ViewModel.SelectedProductPosition;
@@ -88,7 +88,7 @@ namespace Synergy.Base.Droid.Views
                 }
             }, false);
 
-            var productDetailsBarcodeImageView = (ImageView)FindViewById(Droid.Resource.Id.ProductDetailsBarcodeImageView);
+            var productDetailsBarcodeImageView = (ImageView)FindViewById(Resource.Id.ProductDetailsBarcodeImageView);
             OnChanged(ViewModel, vm => vm.SelectedProductBarcode, () =>
             {
                 // Update barcode image
@@ -96,8 +96,8 @@ namespace Synergy.Base.Droid.Views
                 {
                     // Sizes the Code 128 image from dimension resources, so the barcode fits the
                     // details layout.
-                    var width = (int)Resources.GetDimension(Droid.Resource.Dimension.ProductDetailsBarcodeWidthLength);
-                    var height = (int)Resources.GetDimension(Droid.Resource.Dimension.ProductDetailsBarcodeHeightLength);
+                    var width = (int)Resources.GetDimension(Resource.Dimension.ProductDetailsBarcodeWidthLength);
+                    var height = (int)Resources.GetDimension(Resource.Dimension.ProductDetailsBarcodeHeightLength);
                     BarcodeWriter barcodeWriter = new BarcodeWriter
                     {
                         Format = BarcodeFormat.CODE_128,
@@ -115,7 +115,7 @@ namespace Synergy.Base.Droid.Views
                 }
             }, true);
 
-            var productDetailsFrameLayout = (FrameLayout)FindViewById(Droid.Resource.Id.ProductDetailsFrameLayout);
+            var productDetailsFrameLayout = (FrameLayout)FindViewById(Resource.Id.ProductDetailsFrameLayout);
             OnChanged(ViewModel, vm => vm.IsProductDetailsVisible, () =>
             {
                 // Animate show or hide product details frame layout
@@ -179,7 +179,7 @@ namespace Synergy.Base.Droid.Views
                         _barcodeScannerFragment = new ZXingScannerFragment();
                         _barcodeScannerFragment.AutoFocus(); // Ensure autofocus is on on start scanning
                     }
-                    SupportFragmentManager.BeginTransaction().Replace(Droid.Resource.Id.BarcodeScannerContrainerFrameLayout, _barcodeScannerFragment).Commit();
+                    SupportFragmentManager.BeginTransaction().Replace(Resource.Id.BarcodeScannerContrainerFrameLayout, _barcodeScannerFragment).Commit();
                     // Runs the replace at once, so the fragment is attached before StartScanning
                     // is called on it.
                     SupportFragmentManager.ExecutePendingTransactions();
@@ -214,7 +214,7 @@ namespace Synergy.Base.Droid.Views
                 // passes IsCameraResolutionUseable.
                 var maxResolution = availableResolutions.First();
 
-                var barcodeScannerContrainerFrameLayout = (FrameLayout)FindViewById(Droid.Resource.Id.BarcodeScannerContrainerFrameLayout);
+                var barcodeScannerContrainerFrameLayout = (FrameLayout)FindViewById(Resource.Id.BarcodeScannerContrainerFrameLayout);
                 if (!(barcodeScannerContrainerFrameLayout is null) && barcodeScannerContrainerFrameLayout.Height > 0 && barcodeScannerContrainerFrameLayout.Width > 0)
                 {
                     // The container's height over its width, compared below against each

@@ -19,7 +19,6 @@ using System.Reactive.Concurrency;
 using Xamarin.Essentials;
 
 using Com.Syncfusion.Maps;
-using Resource = Synergy.Base.Droid.Resource;
 
 namespace Synergy.Base.Droid.Views
 {
@@ -47,7 +46,8 @@ namespace Synergy.Base.Droid.Views
                 ZoomLevel = 16
             };
 
-            // The map opens centred on the outlet; CheckedIn later moves the centre to the worker.
+            // The map opens centred on the outlet; CheckInSuccessful later moves the centre to the
+            // worker.
             var layer = new ImageryLayer
             {
                 ResetOnDoubleTap = false,
@@ -94,7 +94,7 @@ namespace Synergy.Base.Droid.Views
 
                 switch (ViewModel.ViewState)
                 {
-                    case CheckInViewStates.CheckIn:
+                    case CheckInViewStates.NotCheckIn:
                         // In the ready state all three panels fade out and slide up 50 units; each
                         // HideAnimatorListener is given the view it hides at the end.
                         checkInFrameLayout.Animate().Alpha(0f).TranslationY(-50).SetStartDelay(0).SetDuration(300).SetInterpolator(new AnticipateOvershootInterpolator()).SetListener(new HideAnimatorListener(checkInFrameLayout));
@@ -128,7 +128,7 @@ namespace Synergy.Base.Droid.Views
                         checkInSuccessfulFrameLayout.Animate().Alpha(0f).TranslationY(-50).SetStartDelay(0).SetDuration(300).SetInterpolator(new AnticipateOvershootInterpolator()).SetListener(new HideAnimatorListener(checkInSuccessfulFrameLayout));
 
                         break;
-                    case CheckInViewStates.CheckedIn:
+                    case CheckInViewStates.CheckInSuccessful:
                         checkInFrameLayout.Animate().Alpha(0f).TranslationY(-50).SetStartDelay(0).SetDuration(300).SetInterpolator(new AnticipateOvershootInterpolator()).SetListener(new HideAnimatorListener(checkInFrameLayout));
                         checkingInFrameLayout.Animate().Alpha(0f).TranslationY(-50).SetStartDelay(0).SetDuration(300).SetInterpolator(new AnticipateOvershootInterpolator()).SetListener(new HideAnimatorListener(checkingInFrameLayout));
                         checkInSuccessfulFrameLayout.Visibility = ViewStates.Visible;
@@ -146,13 +146,13 @@ namespace Synergy.Base.Droid.Views
                         };
                         layer.MarkerSetting = markerSetting1;
 
-                        // Each entry into CheckedIn adds another "You" marker; earlier ones are
-                        // never removed.
+                        // Each entry into CheckInSuccessful adds another "You" marker; earlier ones
+                        // are never removed.
                         var userMarker = new MapMarker();
                         _maps.ZoomLevel = 16;
                         userMarker.Label = "You";
                         // CurrentLocation is read only here, so it must be set before the state
-                        // turns CheckedIn.
+                        // turns CheckInSuccessful.
                         userMarker.Latitude = (float)ViewModel.CurrentLocation.Latitude;
                         userMarker.Longitude = (float)ViewModel.CurrentLocation.Longitude;
                         // The map recentres on the worker's position instead of the outlet, at

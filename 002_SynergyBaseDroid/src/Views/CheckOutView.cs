@@ -115,8 +115,8 @@ namespace Synergy.Base.Droid.Views
 
                 switch (ViewModel.ViewState)
                 {
-                    // Loading hides every panel and shows none, so only the map stays visible.
-                    case CheckOutViewStates.Loading:
+                    // Setup hides every panel and shows none, so only the map stays visible.
+                    case CheckOutViewStates.Setup:
                         notCheckInFrameLayout.Animate().Alpha(0f).TranslationY(-50).SetStartDelay(0).SetDuration(300).SetInterpolator(new Android.Views.Animations.AnticipateOvershootInterpolator()).SetListener(new HideAnimatorListener(notCheckInFrameLayout));
                         checkOutFrameLayout.Animate().Alpha(0f).TranslationY(-50).SetStartDelay(0).SetDuration(300).SetInterpolator(new Android.Views.Animations.AnticipateOvershootInterpolator()).SetListener(new HideAnimatorListener(checkOutFrameLayout));
                         checkOutAndTaskNotCompletedFrameLayout.Animate().Alpha(0f).TranslationY(-50).SetStartDelay(0).SetDuration(300).SetInterpolator(new Android.Views.Animations.AnticipateOvershootInterpolator()).SetListener(new HideAnimatorListener(checkOutAndTaskNotCompletedFrameLayout));
@@ -139,7 +139,7 @@ namespace Synergy.Base.Droid.Views
                         checkedOutFrameLayout.Animate().Alpha(0f).TranslationY(-50).SetStartDelay(0).SetDuration(300).SetInterpolator(new Android.Views.Animations.AnticipateOvershootInterpolator()).SetListener(new HideAnimatorListener(checkedOutFrameLayout));
 
                         break;
-                    case CheckOutViewStates.CheckOut:
+                    case CheckOutViewStates.NotCheckOut:
                         checkOutFrameLayout.Visibility = Android.Views.ViewStates.Visible;
                         checkOutFrameLayout.Animate().Alpha(1f).TranslationY(0).SetStartDelay(0).SetDuration(300).SetInterpolator(new Android.Views.Animations.AnticipateOvershootInterpolator()).SetListener(null);
                         notCheckInFrameLayout.Animate().Alpha(0f).TranslationY(-50).SetStartDelay(0).SetDuration(300).SetInterpolator(new Android.Views.Animations.AnticipateOvershootInterpolator()).SetListener(new HideAnimatorListener(notCheckInFrameLayout));
@@ -149,7 +149,7 @@ namespace Synergy.Base.Droid.Views
                         checkedOutFrameLayout.Animate().Alpha(0f).TranslationY(-50).SetStartDelay(0).SetDuration(300).SetInterpolator(new Android.Views.Animations.AnticipateOvershootInterpolator()).SetListener(new HideAnimatorListener(checkedOutFrameLayout));
 
                         break;
-                    case CheckOutViewStates.CheckOutAndTaskNotCompleted:
+                    case CheckOutViewStates.NotCheckOutAndTaskNotCompleted:
                         notCheckInFrameLayout.Animate().Alpha(0f).TranslationY(-50).SetStartDelay(0).SetDuration(300).SetInterpolator(new Android.Views.Animations.AnticipateOvershootInterpolator()).SetListener(new HideAnimatorListener(notCheckInFrameLayout));
                         checkOutFrameLayout.Animate().Alpha(0f).TranslationY(-50).SetStartDelay(0).SetDuration(300).SetInterpolator(new Android.Views.Animations.AnticipateOvershootInterpolator()).SetListener(new HideAnimatorListener(checkOutFrameLayout));
 

@@ -72,7 +72,7 @@ namespace Synergy.Base.Droid.Views
                                            .SetListener(new HideAnimatorListener(completeFrameLayout));
                         break;
 
-                    case AdhocTaskViewStates.Submitting:
+                    case AdhocTaskViewStates.Loading:
                         // The keyboard is closed on submit so it does not cover the progress
                         // panel.
                         HideSoftwareKeyboard();
@@ -102,7 +102,7 @@ namespace Synergy.Base.Droid.Views
                                            .SetListener(new HideAnimatorListener(completeFrameLayout));
                         break;
 
-                    case AdhocTaskViewStates.Complete:
+                    case AdhocTaskViewStates.Completed:
                         inputScrollView.Animate()
                                        .Alpha(0)
                                        .TranslationX(-100)
@@ -111,7 +111,7 @@ namespace Synergy.Base.Droid.Views
                                        .SetInterpolator(new DecelerateInterpolator())
                                        .SetListener(new HideAnimatorListener(inputScrollView));
 
-                        // Loading leaves to the left here because Complete follows it, unlike the
+                        // Loading leaves to the left here because Completed follows it, unlike the
                         // Input case where it returns to the right.
                         loadingFrameLayout.Animate()
                                           .Alpha(0)

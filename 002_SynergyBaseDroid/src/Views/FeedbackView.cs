@@ -102,7 +102,7 @@ namespace Synergy.Base.Droid.Views
 
                         // Input, loading and pending all fade out; only the complete panel stays
                         // on screen.
-                        case FeedbackViewStates.Complete:
+                        case FeedbackViewStates.Completed:
                             inputScrollView.Animate().Alpha(0).TranslationX(-100).SetStartDelay(0).SetDuration(300).SetInterpolator(new DecelerateInterpolator()).SetListener(new HideAnimatorListener(inputScrollView));
                             loadingFrameLayout.Animate().Alpha(0).TranslationX(-100).SetStartDelay(0).SetDuration(300).SetInterpolator(new DecelerateInterpolator()).SetListener(new HideAnimatorListener(loadingFrameLayout));
                             pendingFrameLayout.Animate().Alpha(0).TranslationX(100).SetStartDelay(0).SetDuration(300).SetInterpolator(new DecelerateInterpolator()).SetListener(new HideAnimatorListener(pendingFrameLayout));

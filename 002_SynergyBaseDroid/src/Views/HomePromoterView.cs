@@ -145,7 +145,7 @@ namespace Synergy.Base.Droid.Views
             {
                 // Returning true marks the tap as handled so the base class does not also treat it
                 // as up navigation.
-                ViewModel.ToggleMenuCommand.Execute();
+                ViewModel.ToggleMenuCommand.Execute(null);
                 return true;
             }
 

@@ -88,7 +88,7 @@ namespace Synergy.Base.Droid.Views
                 // The home button toggles the drawer instead of navigating up, even when the back
                 // arrow icon is shown.
                 case Android.Resource.Id.Home:
-                    ViewModel.ToggleMenuCommand.Execute();
+                    ViewModel.ToggleMenuCommand.Execute(null);
                     return true;
             }
             return base.OnOptionsItemSelected(item);

@@ -10,7 +10,6 @@ using Android.Widget;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using Synergy.Base.Core.Enums;
 using Synergy.Base.Core.ViewModels;
-using Synergy.Base.Droid.Extensions;
 using Xamarin.Essentials;
 
 namespace Synergy.Base.Droid.Views
@@ -71,16 +70,16 @@ namespace Synergy.Base.Droid.Views
                     signInLinearLayout.ClearAnimation();
                     switch (ViewModel.ViewState)
                     {
-                        case SignInViewStates.SignIn:
+                        case SignInViewStates.NotSignIn:
                             // Restores the form from the faded 0.9-scale look of SigningIn or
-                            // WelcomeAtHome over 300 ms.
+                            // SignInSuccessful over 300 ms.
                             signInLinearLayout.Animate().Alpha(1f).ScaleX(1f).ScaleY(1f).SetStartDelay(0)
                                 .SetDuration(300);
                             errorMessageTextView.Visibility = ViewStates.Invisible;
                             signingInTextView.Visibility = ViewStates.Invisible;
                             welcomeTextView.Visibility = ViewStates.Invisible;
                             break;
-                        case SignInViewStates.InvalidCredentials:
+                        case SignInViewStates.NotSignInWithError:
                             signInLinearLayout.Animate().Alpha(1f).ScaleX(1f).ScaleY(1f).SetStartDelay(0)
                                 .SetDuration(300);
                             errorMessageTextView.Visibility = ViewStates.Visible;
@@ -104,7 +103,7 @@ namespace Synergy.Base.Droid.Views
                             signingInTextView.Visibility = ViewStates.Visible;
                             welcomeTextView.Visibility = ViewStates.Invisible;
                             break;
-                        case SignInViewStates.WelcomeAtHome:
+                        case SignInViewStates.SignInSuccessful:
                             // Unlike SigningIn, the logo pulse is not restarted here, so it stays
                             // stopped after the clear above.
                             signInLinearLayout.Animate().Alpha(0f).ScaleX(0.9f).ScaleY(0.9f).SetStartDelay(0)

@@ -1,0 +1,18 @@
+// Stand-in for Mono.Android's Android.OS.Handler, the base of the RecyclerView binding's (001)
+// internal handlers. There is no looper here, so nothing is posted or handled.
+using System;
+using Android.Runtime;
+
+namespace Android.OS
+{
+    public class Handler : Java.Lang.Object
+    {
+        public Handler()
+        {
+        }
+
+        protected Handler(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+    }
+}

@@ -1,0 +1,26 @@
+// Stand-in for Mono.Android's Android.OS parcelling types, as the RecyclerView binding (001) names
+// them for saved state. Nothing is parcelled here.
+using System;
+using Android.Runtime;
+
+namespace Android.OS
+{
+    public interface IParcelable : IJavaObject
+    {
+    }
+
+    public interface IParcelableCreator : IJavaObject
+    {
+    }
+
+    public sealed class Parcel : Java.Lang.Object
+    {
+    }
+
+    [Flags]
+    public enum ParcelableWriteFlags
+    {
+        None = 0,
+        ReturnValue = 1
+    }
+}
