@@ -19,8 +19,6 @@ namespace Android.Runtime
         /// </summary>
         public static IntPtr FindClass(string className, ref IntPtr cachedJniClassHandle) => cachedJniClassHandle;
 
-        public static IntPtr GetMethodID(IntPtr kls, string name, string signature) => IntPtr.Zero;
-
         public static IntPtr GetStaticMethodID(IntPtr jclass, string name, string signature) => IntPtr.Zero;
 
         public static IntPtr GetFieldID(IntPtr jclass, string name, string signature) => IntPtr.Zero;
@@ -48,6 +46,8 @@ namespace Android.Runtime
         public static IntPtr StartCreateInstance(Type type, string jniCtorSignature) => IntPtr.Zero;
 
         public static IntPtr StartCreateInstance(Type type, string jniCtorSignature, JValue* constructorParameters) => IntPtr.Zero;
+
+        public static IntPtr StartCreateInstance(Type type, string jniCtorSignature, JValue[] constructorParameters) => IntPtr.Zero;
 
         public static IntPtr StartCreateInstance(string jniClassName, string jniCtorSignature) => IntPtr.Zero;
 
@@ -122,8 +122,6 @@ namespace Android.Runtime
         public static long CallNonvirtualLongMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => default;
 
         public static float CallFloatMethod(IntPtr jobject, IntPtr jmethod) => default;
-
-        public static float CallFloatMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => default;
 
         public static float CallNonvirtualFloatMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) => default;
 

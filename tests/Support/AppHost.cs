@@ -1,0 +1,136 @@
+using System;
+using System.IO;
+using System.Threading.Tasks;
+using MvvmCross;
+using MvvmCross.ViewModels;
+using Synergy.Base.Core.Services;
+using Synergy.Example;
+
+namespace Synergy.Tests.Support
+{
+    /// <summary>
+    /// The app as a job test meets it: a data folder of its own, the server stand-in on a free
+    /// loopback port, and the console host's own start-up against it. The test acts through the
+    /// presenter (Presenter.Execute("set Username ..."), Presenter.Current, Presenter.Stack) and
+    /// answers dialogs with Answer(...); what the app printed is in Output.
+    /// </summary>
+    public sealed class AppHost : IDisposable
+    {
+        private readonly SynergyApi.Server _server;
+        private readonly TextWriter _console = Console.Out;
+        private readonly StringWriter _output = new StringWriter();
+
+        private AppHost()
+        {
+            DataFolder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "synergy-test-" + Guid.NewGuid().ToString("N"))).FullName;
+
+            // Port 0: the stand-in takes a free loopback port.
+            _server = SynergyApi.Server.Start(0, Path.Combine(DataFolder, "server"));
+            ApiAddress = _server.Url;
+            Console.SetOut(TextWriter.Synchronized(_output));
+            Answer();
+        }
+
+        public string DataFolder { get; }
+
+        public string ApiAddress { get; }
+
+        public ConsolePresenter Presenter { get; private set; }
+
+        public string Output => _output.ToString();
+
+        /// <summary>
+        /// Starts the server stand-in and the app; the first screen is shown when this returns.
+        /// </summary>
+        public static async Task<AppHost> StartAsync()
+        {
+            var host = new AppHost();
+            try
+            {
+                host.Presenter = await HostSetup.StartAsync(host.ApiAddress, host.DataFolder);
+                return host;
+            }
+            catch
+            {
+                host.Dispose();
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// The app is stopped and started again on the same data folder, as when it is reopened.
+        /// </summary>
+        public async Task RestartAsync()
+        {
+            Stop();
+            Presenter = await HostSetup.StartAsync(ApiAddress, DataFolder);
+        }
+
+        /// <summary>
+        /// The lines the console's dialogs read next (y/n, yyyy-MM-dd, HH:mm; an empty line cancels).
+        /// </summary>
+        public void Answer(params string[] lines)
+        {
+            Console.SetIn(TextReader.Synchronized(new StringReader(string.Join("\n", lines) + "\n")));
+        }
+
+        /// <summary>
+        /// Waits until a screen of type T is the one shown.
+        /// </summary>
+        public async Task<T> WaitForAsync<T>(int timeoutMilliseconds = 20000) where T : class, IMvxViewModel
+        {
+            await WaitUntilAsync(() => Presenter.Current is T, timeoutMilliseconds, $"{typeof(T).Name} to be shown");
+            return (T)Presenter.Current;
+        }
+
+        public async Task WaitUntilAsync(Func<bool> condition, int timeoutMilliseconds = 20000, string what = "the condition")
+        {
+            var start = DateTime.UtcNow;
+            while (!condition())
+            {
+                if ((DateTime.UtcNow - start).TotalMilliseconds > timeoutMilliseconds)
+                {
+                    throw new TimeoutException($"Waited for {what}; shown: {Presenter.Current?.GetType().Name}\n{Output}");
+                }
+
+                await Task.Delay(50);
+            }
+        }
+
+        /// <summary>
+        /// As when the app's process ends: its database files are closed.
+        /// </summary>
+        private void Stop()
+        {
+            var database = Mvx.IoCProvider.Resolve<IDatabaseService>();
+            var projectId = Mvx.IoCProvider.Resolve<IProjectService>().GetCurrentProjectId();
+            if (projectId != null)
+            {
+                database.GetProjectDatabase(projectId.ToString()).Dispose();
+            }
+
+            database.GetSharedDatabase().Dispose();
+        }
+
+        public void Dispose()
+        {
+            try
+            {
+                Stop();
+            }
+            catch (Exception)
+            {
+            }
+
+            Console.SetOut(_console);
+            _server.Dispose();
+            try
+            {
+                Directory.Delete(DataFolder, true);
+            }
+            catch (IOException)
+            {
+            }
+        }
+    }
+}
