@@ -230,6 +230,13 @@ namespace Synergy.Example
                 for (var i = 0; i < items.Count; i++)
                 {
                     text.AppendLine($"    [{i}] {Describe(items[i])}");
+
+                    // A grouped list: each group is itself a list of rows (List[i][j]).
+                    var rows = items[i] is IEnumerable group && !(items[i] is string) ? group.Cast<object>().ToList() : new List<object>();
+                    for (var j = 0; j < rows.Count; j++)
+                    {
+                        text.AppendLine($"      [{i}][{j}] {Describe(rows[j])}");
+                    }
                 }
             }
 
@@ -367,17 +374,17 @@ namespace Synergy.Example
         {
             foreach (var segment in path.Split('.'))
             {
-                var match = Regex.Match(segment, @"^(\w+)(?:\[(\d+)\])?$");
+                var match = Regex.Match(segment, @"^(\w+)(?:\[(\d+)\])*$");
                 if (!match.Success || value == null)
                 {
                     throw new ArgumentException($"can't find {path}");
                 }
 
                 value = Property(value, match.Groups[1].Value).GetValue(value);
-                if (match.Groups[2].Success)
+                foreach (Capture capture in match.Groups[2].Captures)
                 {
                     var items = (value as IEnumerable)?.Cast<object>().ToList() ?? new List<object>();
-                    var index = int.Parse(match.Groups[2].Value);
+                    var index = int.Parse(capture.Value);
                     value = index < items.Count ? items[index] : throw new ArgumentException($"{segment}: no such item");
                 }
             }

@@ -335,6 +335,7 @@ namespace Synergy.Base.Core.ItemViewModels
                     }
                     break;
                 case QuestionTypes.Numeric:
+                case QuestionTypes.OptionalNumeric:
                     {
                         NumericAnswer = Entry?.NumericAnswer ?? 0.0M;
                     }
@@ -513,6 +514,7 @@ namespace Synergy.Base.Core.ItemViewModels
                     noEntry = TextAnswer == (Entry?.TextAnswer ?? string.Empty);
                     break;
                 case QuestionTypes.Numeric:
+                case QuestionTypes.OptionalNumeric:
                     // A missing saved number is treated as 0, matching the default Refresh loads.
                     noEntry = NumericAnswer == (Entry?.NumericAnswer ?? 0.0M);
                     break;
