@@ -1,0 +1,375 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net.Http;
+using System.Text.Json.Nodes;
+using System.Threading.Tasks;
+using MvvmCross;
+using SkiaSharp;
+using Synergy.Base.Core.Enums;
+using Synergy.Base.Core.Models;
+using Synergy.Base.Core.Services;
+using Synergy.Base.Core.ViewModels;
+using Synergy.Tests.Support;
+using Xunit;
+
+namespace Synergy.Tests.Jobs
+{
+    /// <summary>
+    /// Promotion and survey questionnaires, planograms, ad hoc and instructional tasks, and the
+    /// photo picker, image viewer and selection screens they open, from the host's start to the
+    /// rows and photos the server stand-in stores.
+    /// </summary>
+    public class QuestionnairePhotoJobTests
+    {
+        [Fact]
+        public async Task PromotionAnswersOfEachKindAndARotatedWatermarkedPhotoAreStoredByTheServer()
+        {
+            using var app = await AppHost.StartAsync();
+            var tasks = await CheckInAsync(app, "merch1", "merch123", "Mega Mart Central");
+
+            Run(app, $"run SelectTaskCommand Tasks[{IndexOf(tasks, "Promotion Compliance")}]");
+            var promo = await app.WaitForAsync<PromoComplianceTaskViewModel>();
+            await app.WaitUntilAsync(() => promo.GroupedQuestions?.Count == 1, what: "the questions");
+            Run(app, "run GroupedQuestions[0][1].BooleanAnswerTrueToggleCommand",
+                "set GroupedQuestions[0][2].NumericAnswer 12",
+                "set GroupedQuestions[0][3].TextAnswer Display at gondola end",
+                "set GroupedQuestions[0][7].NumericAnswer 4",
+                "run GroupedQuestions[0][4].ChangeSelectionCommand");
+
+            // The dropdown's picker, searched: the index returned is the option's in the full list.
+            var selection = await app.WaitForAsync<SelectionViewModel>();
+            await app.WaitUntilAsync(() => selection.Labels?.Count == 3, what: "the options");
+            Run(app, "set SearchText oo");
+            await app.WaitUntilAsync(() => selection.Labels.Count == 2, what: "Good and Poor");
+            Run(app, "run SelectCommand Labels[1]");
+            await app.WaitForAsync<PromoComplianceTaskViewModel>();
+            Assert.Equal("Poor", promo.GroupedQuestions[0][4].TextAnswer);
+
+            Run(app, "run GroupedQuestions[0][5].ChangeSelectionCommand");
+            var products = await app.WaitForAsync<ProductSelectionViewModel>();
+            await app.WaitUntilAsync(() => products.Products?.Count == 2, what: "the promotion's products");
+            Run(app, "run SelectCommand Products[1]", "back");
+            await app.WaitForAsync<PromoComplianceTaskViewModel>();
+            Assert.Equal("1 selected", promo.GroupedQuestions[0][5].TextAnswer);
+
+            var photo = await TakePhotoAsync(app, "run GroupedQuestions[0][6].AddImageCommand", "run RotateRightCommand");
+            Assert.Equal(photo, promo.GroupedQuestions[0][6].ImageAnswers.Single().LocalUrl);
+
+            Run(app, "back");
+            await app.WaitForAsync<OutletTasksViewModel>();
+            var row = await ServerRowAsync(app, "Task/TrxPromotions");
+            var details = row["Trx_Promotion_Details"].AsArray().Select(d => d.AsObject()).ToList();
+            string Text(int question, string key) => details.Single(d => (int)d["Question_Id"] == question)[key]?.ToString();
+            Assert.Equal("true", Text(702, "Checkbox"));
+            Assert.Equal("12", Text(703, "Textbox"));
+            Assert.Equal("Display at gondola end", Text(704, "Textbox"));
+            Assert.Equal("7053", Text(705, "Option_Id"));
+            Assert.Equal("3042", Text(706, "ML_Item_Id"));
+            Assert.Equal("4", Text(708, "Textbox"));
+
+            // The photo went up first; the picker's rotation and watermark are in the stored file.
+            using (var stored = SKBitmap.Decode(ServerPhoto(app, Text(707, "Photo"))))
+            {
+                Assert.Equal((48, 64), (stored.Width, stored.Height));
+                Assert.True(stored.GetPixel(24, 10).Blue < SKColors.SteelBlue.Blue - 40, "the watermark band darkens the photo");
+            }
+
+            await app.WaitUntilAsync(() => tasks.Tasks[IndexOf(tasks, "Promotion Compliance")].TaskCompletedProgress == 7, what: "7 of 7 answered");
+        }
+
+        [Fact]
+        public async Task ASurveyIsSavedOnlyWhenChangedAndCountsItsUnansweredRequiredQuestion()
+        {
+            using var app = await AppHost.StartAsync();
+            var tasks = await CheckInAsync(app, "merch1", "merch123", "Mega Mart Central");
+            var survey = $"run SelectTaskCommand Tasks[{IndexOf(tasks, "Shopper Survey")}]";
+
+            // Nothing answered: back saves nothing.
+            Run(app, survey);
+            var screen = await app.WaitForAsync<PromoComplianceTaskViewModel>();
+            await app.WaitUntilAsync(() => screen.GroupedQuestions?.Count == 1, what: "the questions");
+            Run(app, "back");
+            await app.WaitForAsync<OutletTasksViewModel>();
+            Assert.Equal((0, 1), Progress(tasks, "Shopper Survey"));
+
+            // The optional answers given, the required dropdown left empty.
+            Run(app, survey);
+            screen = await app.WaitForAsync<PromoComplianceTaskViewModel>();
+            await app.WaitUntilAsync(() => screen.GroupedQuestions?.Count == 1, what: "the questions");
+            Run(app, "set GroupedQuestions[0][1].TextAnswer Shoppers ask for bigger packs", "set GroupedQuestions[0][2].NumericAnswer 5", "back");
+            await app.WaitForAsync<OutletTasksViewModel>();
+            await app.WaitUntilAsync(() => Progress(tasks, "Shopper Survey") == (2, 3), what: "2 of 3 answered");
+
+            var details = (await ServerRowAsync(app, "Task/TrxSurveys"))["Trx_Promotion_Details"].AsArray();
+            Assert.Null(details.Single(d => (int)d["Question_Id"] == 901)["Option_Id"]);
+            Assert.Equal("5", (string)details.Single(d => (int)d["Question_Id"] == 903)["Textbox"]);
+
+            // Opened again, it shows what was saved.
+            Run(app, survey);
+            screen = await app.WaitForAsync<PromoComplianceTaskViewModel>();
+            await app.WaitUntilAsync(() => screen.GroupedQuestions?.Count == 1, what: "the questions");
+            Assert.Equal("Shoppers ask for bigger packs", screen.GroupedQuestions[0][1].TextAnswer);
+            Assert.Equal(5, screen.GroupedQuestions[0][2].NumericAnswer);
+        }
+
+        [Fact]
+        public async Task EachPlanogramItemIsAnsweredOnItsOwnAndCompleteOnlyWithItsPhotos()
+        {
+            using var app = await AppHost.StartAsync();
+            var tasks = await CheckInAsync(app, "merch1", "merch123", "Mega Mart Central");
+            Run(app, $"run SelectTaskCommand Tasks[{IndexOf(tasks, "Planogram")}]");
+            var planogram = await app.WaitForAsync<PlanogramTaskViewModel>();
+            await app.WaitUntilAsync(() => planogram.Items?.Count == 2, what: "the planogram items");
+
+            Run(app, "run SelectItemCommand Items[0]");
+            var details = await app.WaitForAsync<PlanogramTaskDetailsViewModel>();
+            await app.WaitUntilAsync(() => details.GroupedQuestions?.Count == 1, what: "the questions");
+            Run(app, "run GroupedQuestions[0][0].BooleanAnswerFalseToggleCommand", "set GroupedQuestions[0][2].TextAnswer Item one shelf too low");
+            await TakePhotoAsync(app, "run GroupedQuestions[0][1].AddImageCommand", fromGallery: true);
+            await TakePhotoAsync(app, "run GroupedQuestions[0][1].AddImageCommand");
+            Assert.Equal(2, details.GroupedQuestions[0][1].ImageAnswers.Count);
+            Run(app, "back");
+            await app.WaitUntilAsync(() => app.Presenter.Current == planogram && planogram.Items[0].IsCompleted, what: "the first item completed");
+
+            Run(app, "run SelectItemCommand Items[1]");
+            details = await app.WaitForAsync<PlanogramTaskDetailsViewModel>();
+            await app.WaitUntilAsync(() => details.GroupedQuestions?.Count == 1, what: "the questions");
+            Run(app, "run GroupedQuestions[0][0].BooleanAnswerTrueToggleCommand", "back");
+            await app.WaitForAsync<PlanogramTaskViewModel>();
+            Assert.False(planogram.Items[1].IsCompleted);
+
+            Run(app, "back");
+            await app.WaitForAsync<OutletTasksViewModel>();
+            await app.WaitUntilAsync(() => Progress(tasks, "Planogram") == (1, 2), what: "one of two items completed");
+            var first = await ServerRowAsync(app, "Task/TrxPlanograms", r => (int)r["ML_Item_Id"] == 3031);
+            var second = await ServerRowAsync(app, "Task/TrxPlanograms", r => (int)r["ML_Item_Id"] == 3032);
+            var photos = first["Trx_Planogram_Details"].AsArray().Where(d => (int)d["Question_Id"] == 502).Select(d => (string)d["Photo"]).ToList();
+            Assert.Equal(2, photos.Count);
+            Assert.All(photos, p => Assert.True(File.Exists(ServerPhoto(app, p))));
+            Assert.Equal("Item one shelf too low", (string)first["Trx_Planogram_Details"].AsArray().Single(d => (int)d["Question_Id"] == 503)["Textbox"]);
+            Assert.Equal("true", second["Trx_Planogram_Details"].AsArray().Single(d => (int)d["Question_Id"] == 501)["Checkbox"].ToString());
+        }
+
+        [Fact]
+        public async Task AnAdhocTaskFromTheListIsReportedWithRemarksAndAPhotoThatOpensInTheViewer()
+        {
+            using var app = await AppHost.StartAsync();
+            var list = await AdhocListAsync(app);
+
+            Run(app, $"run ViewAdhocTaskDetailCommand AdhocTasks[{list.AdhocTasks.ToList().FindIndex(a => a.EventTitle == "Monthly meeting")}]");
+            var task = await app.WaitForAsync<PerformAdhocTaskViewModel>();
+            Assert.Equal("Team meeting at the pharmacy cafe.", task.Instruction);
+            Run(app, "set Remarks Attended; notes shared");
+            await TakePhotoAsync(app, "run AddImageCommand");
+            Run(app, "back");
+            await app.WaitForAsync<ViewAdhocTasksViewModel>();
+
+            var row = await ServerRowAsync(app, "Task/TrxAdhocEventDetails");
+            Assert.Equal("Attended; notes shared", (string)row["Remarks"]);
+            var online = (string)row["Photo"].AsArray().Single();
+            await app.WaitUntilAsync(() => list.AdhocTasks.Single(a => a.EventTitle == "Monthly meeting").IsAdhocTaskCompleted, what: "the meeting marked done");
+
+            // Opened again, the uploaded photo is only viewed, from the server.
+            Run(app, $"run ViewAdhocTaskDetailCommand AdhocTasks[{list.AdhocTasks.ToList().FindIndex(a => a.EventTitle == "Monthly meeting")}]");
+            task = await app.WaitForAsync<PerformAdhocTaskViewModel>();
+            await app.WaitUntilAsync(() => task.Images?.Count == 1, what: "the saved photo");
+            Run(app, "run EditImageCommand Images[0]");
+            var viewer = await app.WaitForAsync<ImageViewerViewModel>();
+            Assert.Equal(app.ApiAddress + online, viewer.ImageUrl);
+            using var http = new HttpClient();
+            Assert.Equal(File.ReadAllBytes(ServerPhoto(app, online)), await http.GetByteArrayAsync(viewer.ImageUrl));
+        }
+
+        [Fact]
+        public async Task ThePhotoPickerRefusesRotationWithoutAFreshPhotoDiscardsAnUnacceptedOneAndDeletes()
+        {
+            using var app = await AppHost.StartAsync();
+            var list = await AdhocListAsync(app);
+            Run(app, "run ViewAdhocTaskDetailCommand AdhocTasks[0]");
+            var task = await app.WaitForAsync<PerformAdhocTaskViewModel>();
+
+            // No photo yet: rotating is refused; a capture left without accepting is deleted.
+            Run(app, "run AddImageCommand");
+            var picker = await app.WaitForAsync<PhotoPickerViewModel>();
+            Run(app, "run RotateLeftCommand");
+            await app.WaitUntilAsync(() => app.Output.Contains("No photo has been captured"), what: "the alert");
+            Run(app, "run CameraCommand");
+            await app.WaitUntilAsync(() => picker.SelectedImageUrl != null, what: "the capture");
+            var capture = picker.SelectedImageUrl;
+            Run(app, "back");
+            await app.WaitForAsync<PerformAdhocTaskViewModel>();
+            Assert.False(File.Exists(capture));
+            Assert.Empty(task.Images ?? new());
+
+            // An accepted photo is watermarked already: opened again it can't be rotated, and
+            // deleting it (confirmed) removes the file and the photo.
+            var photo = await TakePhotoAsync(app, "run AddImageCommand");
+            Run(app, "run EditImageCommand Images[0]");
+            picker = await app.WaitForAsync<PhotoPickerViewModel>();
+            Run(app, "run RotateRightCommand");
+            await app.WaitUntilAsync(() => app.Output.Contains("Can't rotate watermarked image"), what: "the alert");
+            app.Answer("y");
+            Run(app, "run DeleteCommand");
+            await app.WaitForAsync<PerformAdhocTaskViewModel>();
+            Assert.Empty(task.Images);
+            Assert.False(File.Exists(photo));
+
+            // With neither remarks nor photos nothing is saved.
+            Run(app, "back");
+            await app.WaitForAsync<ViewAdhocTasksViewModel>();
+            await app.WaitUntilAsync(() => !list.IsAdhocTasksLoading, what: "the list reloaded");
+            Assert.DoesNotContain(list.AdhocTasks, a => a.IsAdhocTaskCompleted);
+        }
+
+        [Fact]
+        public async Task ThePromotersInstructionalTaskNeedsPhotosToBeCompletedAndUploadsThem()
+        {
+            using var app = await AppHost.StartAsync();
+            var tasks = await CheckInAsync(app, "promo1", "promo123", null);
+            Run(app, $"run SelectTaskCommand Tasks[{IndexOf(tasks, "Counter Set-up")}]");
+            var instructional = await app.WaitForAsync<InstructionalTaskViewModel>();
+            Assert.StartsWith("Set the counter at the aisle entrance", instructional.Instructions);
+
+            Run(app, "run SetupCompleteCommand");
+            await app.WaitUntilAsync(() => app.Output.Contains("You need to provide photos to complete the task."), what: "the notice");
+            Assert.False(instructional.IsComplete);
+
+            await TakePhotoAsync(app, "run AddImageCommand");
+            await TakePhotoAsync(app, "run AddImageCommand", fromGallery: true);
+            Run(app, "run SetupCompleteCommand", "back");
+            await app.WaitForAsync<OutletTasksViewModel>();
+            await app.WaitUntilAsync(() => Progress(tasks, "Counter Set-up") == (1, 1), what: "the task done");
+
+            var row = await ServerRowAsync(app, "Promoter/TrxInstructional");
+            Assert.Equal(601, (int)row["Activation_Event_Id"]);
+            var photos = row["Photos"].AsArray().Select(p => (string)p).ToList();
+            Assert.Equal(2, photos.Count);
+            Assert.All(photos, p => Assert.True(File.Exists(ServerPhoto(app, p))));
+        }
+
+        private static void Run(AppHost app, params string[] lines)
+        {
+            foreach (var line in lines)
+            {
+                app.Presenter.Execute(line);
+            }
+        }
+
+        private static int IndexOf(OutletTasksViewModel tasks, string name) => tasks.Tasks.ToList().FindIndex(t => t.Name == name);
+
+        private static (int, int) Progress(OutletTasksViewModel tasks, string name)
+        {
+            var task = tasks.Tasks[IndexOf(tasks, name)];
+            return (task.TaskCompletedProgress, task.TaskProgress);
+        }
+
+        /// <summary>
+        /// Signs in, opens the outlet (a merchandiser's by name, a promoter's first event) and
+        /// checks in there with the location the device reports.
+        /// </summary>
+        private static async Task<OutletTasksViewModel> CheckInAsync(AppHost app, string username, string password, string outlet)
+        {
+            Environment.SetEnvironmentVariable("SYNERGY_LOCATION", "3.1390,101.6869");
+            await app.WaitForAsync<SignInViewModel>();
+            Run(app, $"set Username {username}", $"set Password {password}", "run SignInCommand");
+            if (outlet != null)
+            {
+                var home = await app.WaitForAsync<HomeMerchandiserViewModel>();
+                await app.WaitUntilAsync(() => home.Outlets?.Count == 2 && !home.IsLoading, what: "the day's outlets");
+                Run(app, $"run SelectOutletCommand Outlets[{home.Outlets.ToList().FindIndex(o => o.Name == outlet)}]");
+            }
+            else
+            {
+                var home = await app.WaitForAsync<HomePromoterViewModel>();
+                await app.WaitUntilAsync(() => home.Outlets?.Count == 1 && !home.IsLoading, what: "the day's events");
+                Run(app, "run Outlets[0][0].SelectOutletCommand");
+            }
+
+            await HomeSettledAsync(app);
+            var tasks = await app.WaitForAsync<OutletTasksViewModel>();
+            await app.WaitUntilAsync(() => tasks.Tasks?.Count > 3 && !tasks.IsTaskLoading, what: "the outlet's tasks");
+            Run(app, $"run SelectTaskCommand Tasks[{IndexOf(tasks, "Check In")}]");
+            var checkIn = await app.WaitForAsync<CheckInViewModel>();
+            Run(app, "run CheckInCommand");
+            await app.WaitUntilAsync(() => checkIn.ViewState == CheckInViewStates.CheckInSuccessful, what: "the check-in");
+            Run(app, "run CloseCommand");
+            await app.WaitForAsync<OutletTasksViewModel>();
+            await app.WaitUntilAsync(() => tasks.Tasks.All(t => !t.IsReadOnly), what: "the tasks unlocked");
+            return tasks;
+        }
+
+        private static async Task<ViewAdhocTasksViewModel> AdhocListAsync(AppHost app)
+        {
+            await app.WaitForAsync<SignInViewModel>();
+            Run(app, "set Username merch1", "set Password merch123", "run SignInCommand");
+            var home = await app.WaitForAsync<HomeMerchandiserViewModel>();
+            await app.WaitUntilAsync(() => home.AdhocTaskCount == 2, what: "the ad hoc badge");
+            await HomeSettledAsync(app);
+            Run(app, "run OpenAdhocTaskListCommand");
+            var list = await app.WaitForAsync<ViewAdhocTasksViewModel>();
+            await app.WaitUntilAsync(() => list.AdhocTasks?.Count == 2 && !list.IsAdhocTasksLoading, what: "the ad hoc tasks");
+            return list;
+        }
+
+        /// <summary>
+        /// The home screen's delayed start-up work (version check, daily clean-up) is done, so it
+        /// does not outlive a short test.
+        /// </summary>
+        private static Task HomeSettledAsync(AppHost app)
+        {
+            var database = Mvx.IoCProvider.Resolve<IDatabaseService>();
+            return app.WaitUntilAsync(() => database.GetById<CoolDownRecord>("101", "ExpiryCheck_101") != null, what: "the home's daily clean-up");
+        }
+
+        /// <summary>
+        /// Opens the picker with the given line, takes a photo with the camera (or the gallery),
+        /// runs the extra lines, accepts it and returns the saved file once back on the caller's
+        /// screen; the camera's own file is gone by then.
+        /// </summary>
+        private static async Task<string> TakePhotoAsync(AppHost app, string open, string edit = null, bool fromGallery = false)
+        {
+            var caller = app.Presenter.Current;
+            Run(app, open);
+            var picker = await app.WaitForAsync<PhotoPickerViewModel>();
+            Run(app, fromGallery ? "run GalleryCommand" : "run CameraCommand");
+            await app.WaitUntilAsync(() => picker.SelectedImageUrl != null, what: "the photo");
+            var source = picker.SelectedImageUrl;
+            if (edit != null)
+            {
+                Run(app, edit);
+            }
+
+            Run(app, "run AcceptCommand");
+            await app.WaitUntilAsync(() => app.Presenter.Current == caller, what: "the picker closed");
+            Assert.False(File.Exists(source));
+            Assert.True(File.Exists(picker.SelectedImageUrl));
+            return picker.SelectedImageUrl;
+        }
+
+        /// <summary>
+        /// Waits for the server stand-in to store a row posted to the path (and matching).
+        /// </summary>
+        private static async Task<JsonObject> ServerRowAsync(AppHost app, string url, Func<JsonObject, bool> match = null)
+        {
+            JsonObject row = null;
+            await app.WaitUntilAsync(() => (row = ServerRows(app, url).LastOrDefault(match ?? (r => true))) != null, 30000, $"a row stored at {url}");
+
+            // The uploader has also taken what it sent off the queue.
+            var entries = Mvx.IoCProvider.Resolve<IEntryService>();
+            await app.WaitUntilAsync(() => entries.GetAllEntriesFromQueue(101).Count == 0, what: "an empty upload queue");
+            return row;
+        }
+
+        private static List<JsonObject> ServerRows(AppHost app, string url)
+        {
+            var file = Path.Combine(app.DataFolder, "server", "transactions.jsonl");
+            return File.Exists(file)
+                ? File.ReadAllLines(file).Where(l => l.Length > 0).Select(l => JsonNode.Parse(l).AsObject()).Where(r => (string)r["_Url"] == url).ToList()
+                : new List<JsonObject>();
+        }
+
+        private static string ServerPhoto(AppHost app, string onlineUrl) => Path.Combine(app.DataFolder, "server", "photos", Path.GetFileName(onlineUrl));
+    }
+}
