@@ -121,7 +121,7 @@ namespace Synergy.Tests.Jobs
             var tasks = await CheckInAsync(app, "merch1", "merch123", "Mega Mart Central");
             Run(app, $"run SelectTaskCommand Tasks[{IndexOf(tasks, "Planogram")}]");
             var planogram = await app.WaitForAsync<PlanogramTaskViewModel>();
-            await app.WaitUntilAsync(() => planogram.Items?.Count == 2, what: "the planogram items");
+            await app.WaitUntilAsync(() => planogram.Items?.Count == 3, what: "the planogram items");
 
             Run(app, "run SelectItemCommand Items[0]");
             var details = await app.WaitForAsync<PlanogramTaskDetailsViewModel>();
@@ -140,9 +140,20 @@ namespace Synergy.Tests.Jobs
             await app.WaitForAsync<PlanogramTaskViewModel>();
             Assert.False(planogram.Items[1].IsCompleted);
 
+            // The third item's layout picture opens in the viewer, which opens its attachment.
+            Run(app, "run SelectItemCommand Items[2]");
+            details = await app.WaitForAsync<PlanogramTaskDetailsViewModel>();
+            await app.WaitUntilAsync(() => details.GroupedQuestions?.Count == 1, what: "the questions");
+            Run(app, "run GroupedQuestions[0][3].OpenImageCommand");
+            var viewer = await app.WaitForAsync<ImageViewerViewModel>();
+            Assert.Equal(app.ApiAddress + "/files/endcap-display.jpg", viewer.ImageUrl);
+            Run(app, "run OpenInBrowserCommand", "back", "back");
+            Assert.Contains($"[browser] {app.ApiAddress}/files/endcap-layout.pdf", app.Output);
+            await app.WaitForAsync<PlanogramTaskViewModel>();
+
             Run(app, "back");
             await app.WaitForAsync<OutletTasksViewModel>();
-            await app.WaitUntilAsync(() => Progress(tasks, "Planogram") == (1, 2), what: "one of two items completed");
+            await app.WaitUntilAsync(() => Progress(tasks, "Planogram") == (1, 3), what: "one of three items completed");
             var first = await ServerRowAsync(app, "Task/TrxPlanograms", r => (int)r["ML_Item_Id"] == 3031);
             var second = await ServerRowAsync(app, "Task/TrxPlanograms", r => (int)r["ML_Item_Id"] == 3032);
             var photos = first["Trx_Planogram_Details"].AsArray().Where(d => (int)d["Question_Id"] == 502).Select(d => (string)d["Photo"]).ToList();
@@ -221,6 +232,46 @@ namespace Synergy.Tests.Jobs
             await app.WaitForAsync<ViewAdhocTasksViewModel>();
             await app.WaitUntilAsync(() => !list.IsAdhocTasksLoading, what: "the list reloaded");
             Assert.DoesNotContain(list.AdhocTasks, a => a.IsAdhocTaskCompleted);
+        }
+
+        [Fact]
+        public async Task TheSupervisorsMemberPickerRestoresTheChosenStaffAndTogglesThem()
+        {
+            using var app = await AppHost.StartAsync();
+            await app.WaitForAsync<SignInViewModel>();
+            Run(app, "set Username super1", "set Password super123", "run SignInCommand");
+            var home = await app.WaitForAsync<HomeSupervisorViewModel>();
+            await HomeSettledAsync(app);
+            Run(app, $"run SelectMenuCommand Menus[{home.Menus.ToList().FindIndex(m => m.Label == "Adhoc Tasks")}]");
+            await app.WaitForAsync<ViewAdhocTasksViewModel>();
+            Run(app, "run CreateAdHocTaskCommand");
+            var create = await app.WaitForAsync<CreateAdhocTaskViewModel>();
+            var staff = Mvx.IoCProvider.Resolve<IStaffService>();
+            await app.WaitUntilAsync(() => staff.GetStaffs(101)?.Count == 2, what: "the team fetched");
+
+            async Task<MultiSelectionViewModel> PickerAsync()
+            {
+                Run(app, "run SelectMemberCommand");
+                var picker = await app.WaitForAsync<MultiSelectionViewModel>();
+                await app.WaitUntilAsync(() => picker.Labels?.Count == 2, what: "the team");
+                return picker;
+            }
+
+            await PickerAsync();
+            Run(app, "run SelectCommand Labels[0]", "run SelectCommand Labels[1]", "back");
+            await app.WaitUntilAsync(() => create.JoinedSelectedStaffNames == "Aina Merchandiser, Devi Merchandiser", what: "both chosen");
+
+            var again = await PickerAsync();
+            Assert.All(again.Labels, l => Assert.True(l.IsSelected));
+            Run(app, "run SelectCommand Labels[0]", "back");
+            await app.WaitUntilAsync(() => create.JoinedSelectedStaffNames == "Devi Merchandiser", what: "one left");
+            Assert.Equal(new long[] { 1004 }, create.SelectedStaffIds);
+
+            // Left unchanged, the picker gives nothing back and the choice stays.
+            await PickerAsync();
+            Run(app, "back");
+            await app.WaitForAsync<CreateAdhocTaskViewModel>();
+            Assert.Equal("Devi Merchandiser", create.JoinedSelectedStaffNames);
         }
 
         [Fact]
