@@ -10,7 +10,8 @@ using MvvmCross.ViewModels;
 using MvvmCross.Views;
 using Synergy.Base.Core;
 using Synergy.Base.Core.Services;
-using Synergy.Stubs.Device;
+using Synergy.Base.Droid;
+using Synergy.Base.Droid.Services;
 using Xamarin.Essentials;
 
 namespace Synergy.Example
@@ -50,13 +51,16 @@ namespace Synergy.Example
             var presenter = new ConsolePresenter();
             ioc.RegisterSingleton<IMvxViewPresenter>(presenter);
 
-            var app = new App();
+            var app = new Base.Core.App();
             ioc.RegisterSingleton<IMvxApplication>(app);
             app.Initialize();
 
-            // The platform's services (BaseSetup's scan of the Droid assembly, then its explicit
-            // mapping: a new photo library per resolve).
-            ioc.LazyConstructAndRegisterSingleton<IHardwareService, HardwareService>();
+            // The platform's services, 002's own over the Android stand-in (BaseSetup's scan of the
+            // Droid assembly, then its explicit mapping: a new photo library per resolve).
+            typeof(BaseSetup).Assembly.CreatableTypes()
+                .EndingWith("Service")
+                .AsInterfaces()
+                .RegisterAsLazySingleton();
             ioc.RegisterType<IPhotoLibraryService, PhotoLibraryService>();
 
             await ioc.Resolve<IMvxAppStart>().StartAsync();

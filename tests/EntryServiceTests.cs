@@ -35,7 +35,7 @@ namespace Synergy.Tests
             ioc.RegisterSingleton<IMvxMainThreadAsyncDispatcher>(new InlineDispatcher());
             var messenger = new MvxMessengerHub();
             ioc.RegisterSingleton<IMvxMessenger>(messenger);
-            new App().Initialize();
+            new Base.Core.App().Initialize();
             var entries = ioc.Resolve<IEntryService>();
 
             long? notifiedProject = null;
