@@ -94,7 +94,7 @@ namespace Com.Milaro.Android.Widget.Advrecyclerview.Adapter {
 			global::Com.Milaro.Android.Widget.Advrecyclerview.Adapter.IWrapperAdapter __this = global::Java.Lang.Object.GetObject<global::Com.Milaro.Android.Widget.Advrecyclerview.Adapter.IWrapperAdapter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The list is wrapped around the Java list rather than copied. Adapters that the
 			// implementation adds therefore end up in the caller's Java list.
-			global::System.Collections.Generic.IList<global::AndroidX.RecyclerView.Widget.RecyclerView.Adapter> p0 = Android.Runtime.JavaList<global::AndroidX.RecyclerView.Widget.RecyclerView.Adapter>.FromJniHandle (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::System.Collections.Generic.IList<global::AndroidX.RecyclerView.Widget.RecyclerView.Adapter> p0 = global::Android.Runtime.JavaList<global::AndroidX.RecyclerView.Widget.RecyclerView.Adapter>.FromJniHandle (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.GetWrappedAdapters (p0);
 		}
 #pragma warning restore 0169

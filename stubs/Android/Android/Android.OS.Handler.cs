@@ -7,10 +7,6 @@ namespace Android.OS
 {
     public class Handler : Java.Lang.Object
     {
-        public Handler()
-        {
-        }
-
         protected Handler(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }

@@ -20,7 +20,6 @@ namespace Android.OS
     [Flags]
     public enum ParcelableWriteFlags
     {
-        None = 0,
-        ReturnValue = 1
+        None = 0
     }
 }

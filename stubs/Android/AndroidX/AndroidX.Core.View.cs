@@ -6,15 +6,9 @@ namespace AndroidX.Core.View
 {
     public interface IViewPropertyAnimatorListener : IJavaObject
     {
-        void OnAnimationCancel(Android.Views.View view);
-
-        void OnAnimationEnd(Android.Views.View view);
-
-        void OnAnimationStart(Android.Views.View view);
     }
 
     public interface IViewPropertyAnimatorUpdateListener : IJavaObject
     {
-        void OnAnimationUpdate(Android.Views.View view);
     }
 }

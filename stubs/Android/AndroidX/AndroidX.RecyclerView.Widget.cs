@@ -12,10 +12,6 @@ namespace AndroidX.RecyclerView.Widget
     {
         public abstract class Adapter : Java.Lang.Object
         {
-            protected Adapter()
-            {
-            }
-
             protected Adapter(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
             {
             }
@@ -31,10 +27,6 @@ namespace AndroidX.RecyclerView.Widget
 
         public abstract class AdapterDataObserver : Java.Lang.Object
         {
-            protected AdapterDataObserver()
-            {
-            }
-
             protected AdapterDataObserver(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
             {
             }
@@ -42,10 +34,6 @@ namespace AndroidX.RecyclerView.Widget
 
         public abstract class ItemAnimator : Java.Lang.Object
         {
-            protected ItemAnimator()
-            {
-            }
-
             protected ItemAnimator(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
             {
             }
@@ -62,10 +50,6 @@ namespace AndroidX.RecyclerView.Widget
 
     public abstract class SimpleItemAnimator : RecyclerView.ItemAnimator
     {
-        protected SimpleItemAnimator()
-        {
-        }
-
         protected SimpleItemAnimator(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }

@@ -19,6 +19,8 @@ namespace Android.Runtime
         /// </summary>
         public static IntPtr FindClass(string className, ref IntPtr cachedJniClassHandle) => cachedJniClassHandle;
 
+        public static IntPtr GetMethodID(IntPtr kls, string name, string signature) => IntPtr.Zero;
+
         public static IntPtr GetStaticMethodID(IntPtr jclass, string name, string signature) => IntPtr.Zero;
 
         public static IntPtr GetFieldID(IntPtr jclass, string name, string signature) => IntPtr.Zero;
@@ -125,8 +127,6 @@ namespace Android.Runtime
 
         public static float CallNonvirtualFloatMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) => default;
 
-        public static float CallNonvirtualFloatMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => default;
-
         public static IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod) => IntPtr.Zero;
 
         public static IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => IntPtr.Zero;
@@ -135,15 +135,9 @@ namespace Android.Runtime
 
         public static IntPtr CallNonvirtualObjectMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => IntPtr.Zero;
 
-        public static bool CallStaticBooleanMethod(IntPtr jclass, IntPtr jmethod) => default;
-
         public static bool CallStaticBooleanMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) => default;
 
-        public static int CallStaticIntMethod(IntPtr jclass, IntPtr jmethod) => default;
-
         public static int CallStaticIntMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) => default;
-
-        public static long CallStaticLongMethod(IntPtr jclass, IntPtr jmethod) => default;
 
         public static long CallStaticLongMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) => default;
 
@@ -188,7 +182,6 @@ namespace Android.Runtime
         [FieldOffset(0)] private int i;
         [FieldOffset(0)] private long j;
         [FieldOffset(0)] private float f;
-        [FieldOffset(0)] private double d;
         [FieldOffset(0)] private IntPtr l;
 
         public JValue(bool value) : this()
@@ -209,11 +202,6 @@ namespace Android.Runtime
         public JValue(float value) : this()
         {
             f = value;
-        }
-
-        public JValue(double value) : this()
-        {
-            d = value;
         }
 
         public JValue(IntPtr value) : this()

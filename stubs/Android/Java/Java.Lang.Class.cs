@@ -10,7 +10,6 @@ namespace Java.Lang
 
     public interface IRunnable : IJavaObject
     {
-        void Run();
     }
 }
 

@@ -1,6 +1,5 @@
 using System;
 using Android.Runtime;
-using Com.Milaro.Android.Widget.Advrecyclerview.Holder;
 using AndroidX.RecyclerView.Widget;
 
 namespace Com.Milaro.Android.Widget.Advrecyclerview.Animator.Impl
