@@ -230,6 +230,15 @@ namespace Synergy.Example
                 for (var i = 0; i < items.Count; i++)
                 {
                     text.AppendLine($"    [{i}] {Describe(items[i])}");
+                    if (items[i] is IEnumerable group && !(items[i] is string))
+                    {
+                        // A grouped list: the rows of each group, typed as List[i][j].
+                        var rows = group.Cast<object>().ToList();
+                        for (var j = 0; j < rows.Count; j++)
+                        {
+                            text.AppendLine($"      [{i}][{j}] {Describe(rows[j])}");
+                        }
+                    }
                 }
             }
 
