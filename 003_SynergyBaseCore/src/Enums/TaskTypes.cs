@@ -34,6 +34,7 @@ namespace Synergy.Base.Core.Enums
         Activation120Optional,
         OutOfStockOptional,
         AuditCrownOptional,
-        AuditNonCrownOptional
+        AuditNonCrownOptional,
+        AssignPromoter
     }
 }

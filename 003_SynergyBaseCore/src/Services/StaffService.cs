@@ -216,12 +216,13 @@ namespace Synergy.Base.Core.Services
         }
 
         /// <summary>
-        /// The date argument plays no part in the query.
+        /// The date argument plays no part in the query. FieldForceId is the KPI's key, which
+        /// LiteDB stores as _id.
         /// </summary>
         public List<StaffGroupKPI> GetLocalSupervisorKpi(long projectId, long userId, DateTime date)
         {
             var query = LiteDbQueryBuilder.NewQuery();
-            query.Equals("FieldForceId", userId);
+            query.Equals("_id", userId);
 
             return _database.Get<StaffGroupKPI>(projectId.ToString(), query.ToQuery());
         }

@@ -539,7 +539,9 @@ namespace Synergy.Base.Core.ViewModels
             var entry = new AssignPromoterEntry
             {
                 ActivationEventId = InitialParameter == null ? SelectedTimeSlot?.Value.ActivationEventId : ActivationEventId,
-                UserId = SelectedPromoter.Value.FieldForceId
+                UserId = SelectedPromoter.Value.FieldForceId,
+                EntryTaskType = Enums.TaskTypes.AssignPromoter,
+                TaskDate = DateTime.Now
             };
             
             // The id must exist before queuing, because the entry is upserted by it.

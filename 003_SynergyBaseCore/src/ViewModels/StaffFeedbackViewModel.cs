@@ -192,6 +192,7 @@ namespace Synergy.Base.Core.ViewModels
                     TransactionId = feedbackItemViewModel.Feedback.TransactionId,
                     PhotoUrls = feedbackItemViewModel.Feedback.PhotoUrls,
                     Remarks = feedbackItemViewModel.Feedback.Remarks,
+                    OutletName = feedbackItemViewModel.Feedback.OutletName,
                     StaffImage = feedbackItemViewModel.Feedback.StaffImage,
                     FullName = feedbackItemViewModel.Feedback.FullName,
                     Role = feedbackItemViewModel.Feedback.Role,

@@ -17,8 +17,8 @@ namespace Synergy.Base.Core.Models.Entries
         }
 
         /// <summary>
-        /// The key uses the campaign, not the event. A second assignment for the same campaign,
-        /// outlet, mode and date therefore overwrites the first.
+        /// The key uses the campaign, not the event. TaskDate is the time of the assignment, so
+        /// each assignment keeps its own entry in the queue.
         /// </summary>
         public override void GenerateId()
         {
