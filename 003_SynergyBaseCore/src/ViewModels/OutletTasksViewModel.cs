@@ -288,11 +288,7 @@ public class OutletTasksViewModel : BaseViewModel<OutletTasksParameter, Progress
 		if (!ProjectId.HasValue)
 			return;
 
-		List<TransactionHistory> history = null;
-		if (Mode != OutletTasksMode.Audit)
-		{
-			history = _staff.GeTransactionHistoryInOutlet(ProjectId.Value, SelectedOutlet.Id, SelectedDate);
-		}
+		List<TransactionHistory> history = _staff.GeTransactionHistoryInOutlet(ProjectId.Value, SelectedOutlet.Id, SelectedDate);
 
 		// Items are sorted by Sequence after they are built, so server order does not matter.
 		var taskItemViewModels = tasks?
@@ -556,8 +552,8 @@ public class OutletTasksViewModel : BaseViewModel<OutletTasksParameter, Progress
 	}
 
 	/// <summary>
-	/// Check-in, check-out and feedback never get a last-access transaction. In audit mode history
-	/// is null, so every task gets null. When several entries match, the first one is used.
+	/// Check-in, check-out and feedback never get a last-access transaction. When several entries
+	/// match, the first one is used.
 	/// </summary>
 	private TransactionHistory GetLastAccessTransaction(List<TransactionHistory> history, WorkTask task)
 	{
