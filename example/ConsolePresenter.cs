@@ -230,12 +230,14 @@ namespace Synergy.Example
                 for (var i = 0; i < items.Count; i++)
                 {
                     text.AppendLine($"    [{i}] {Describe(items[i])}");
-
-                    // A grouped list: each group is itself a list of rows (List[i][j]).
-                    var rows = items[i] is IEnumerable group && !(items[i] is string) ? group.Cast<object>().ToList() : new List<object>();
-                    for (var j = 0; j < rows.Count; j++)
+                    if (items[i] is IEnumerable group && !(items[i] is string))
                     {
-                        text.AppendLine($"      [{i}][{j}] {Describe(rows[j])}");
+                        // A grouped list: the rows of each group, typed as List[i][j].
+                        var rows = group.Cast<object>().ToList();
+                        for (var j = 0; j < rows.Count; j++)
+                        {
+                            text.AppendLine($"      [{i}][{j}] {Describe(rows[j])}");
+                        }
                     }
                 }
             }
@@ -374,6 +376,7 @@ namespace Synergy.Example
         {
             foreach (var segment in path.Split('.'))
             {
+                // A list of lists (a grouped list) takes one index per level: Outlets[0][1].
                 var match = Regex.Match(segment, @"^(\w+)(?:\[(\d+)\])*$");
                 if (!match.Success || value == null)
                 {
