@@ -115,6 +115,85 @@ namespace Synergy.Tests.Jobs
         }
 
         [Fact]
+        public async Task TheSupervisorAuditsAPromotionAndAPlanogramItemSeeingTheStaffsAnswers()
+        {
+            using var app = await AppHost.StartAsync();
+            var tasks = await CheckInAsync(app, "merch1", "merch123", "Mega Mart Central");
+            Run(app, $"run SelectTaskCommand Tasks[{IndexOf(tasks, "Promotion Compliance")}]");
+            var promo = await app.WaitForAsync<PromoComplianceTaskViewModel>();
+            await app.WaitUntilAsync(() => promo.GroupedQuestions?.Count == 1, what: "the questions");
+            Run(app, "set GroupedQuestions[0][2].NumericAnswer 12", "set GroupedQuestions[0][7].NumericAnswer 4", "run GroupedQuestions[0][4].ChangeSelectionCommand");
+            var selection = await app.WaitForAsync<SelectionViewModel>();
+            await app.WaitUntilAsync(() => selection.Labels?.Count == 3, what: "the options");
+            Run(app, "run SelectCommand Labels[1]");
+            await app.WaitForAsync<PromoComplianceTaskViewModel>();
+            Run(app, "back");
+            await app.WaitForAsync<OutletTasksViewModel>();
+            var staffPromotion = await ServerRowAsync(app, "Task/TrxPromotions");
+            Run(app, $"run SelectTaskCommand Tasks[{IndexOf(tasks, "Planogram")}]");
+            var planogram = await app.WaitForAsync<PlanogramTaskViewModel>();
+            await app.WaitUntilAsync(() => planogram.Items?.Count == 3, what: "the planogram items");
+            Run(app, "run SelectItemCommand Items[0]");
+            var item = await app.WaitForAsync<PlanogramTaskDetailsViewModel>();
+            await app.WaitUntilAsync(() => item.GroupedQuestions?.Count == 1, what: "the questions");
+            Run(app, "run GroupedQuestions[0][0].BooleanAnswerTrueToggleCommand", "back");
+            await app.WaitForAsync<PlanogramTaskViewModel>();
+            Run(app, "back");
+            await app.WaitForAsync<OutletTasksViewModel>();
+            await app.WaitUntilAsync(() => Progress(tasks, "Planogram") == (0, 3), what: "the planogram's progress");
+            var staffPlanogram = await ServerRowAsync(app, "Task/TrxPlanograms");
+
+            // The supervisor: the outlet's details, its audit, a check-in there.
+            Run(app, "back");
+            var home = await app.WaitForAsync<HomeMerchandiserViewModel>();
+            app.Presenter.Execute($"run SelectMenuCommand Menus[{home.Menus.ToList().FindIndex(m => m.Label == "Logout")}]");
+            await app.WaitForAsync<SignInViewModel>();
+            Run(app, "set Username super1", "set Password super123", "run SignInCommand");
+            var supervisor = await app.WaitForAsync<HomeSupervisorViewModel>();
+            await app.WaitUntilAsync(() => supervisor.Outlets?.Count == 3 && !supervisor.IsLoading, what: "the team's outlets");
+            await HomeSettledAsync(app);
+            var group = supervisor.Outlets.FindIndex(g => g.Header.OutletName == "Mega Mart Central");
+            Run(app, $"run Outlets[{group}][{supervisor.Outlets[group].FindIndex(r => r.Title == "Merchandisers")}].ShowOutletDetailsFromSubCommand");
+            var outlet = await app.WaitForAsync<OutletDetailsViewModel>();
+            await app.WaitUntilAsync(() => outlet.History?.Count > 0 && !outlet.IsLoading, what: "the outlet's history");
+            Run(app, $"run SelectActionCommand SupervisorActions[{outlet.SupervisorActions.FindIndex(a => a.Label == "Audit")}]");
+            var audit = await app.WaitForAsync<OutletTasksViewModel>();
+            await app.WaitUntilAsync(() => audit.Tasks?.Count == 5 && !audit.IsTaskLoading, what: "the audited tasks");
+            Run(app, "run SelectTaskCommand Tasks[0]");
+            var checkIn = await app.WaitForAsync<CheckInViewModel>();
+            Run(app, "run CheckInCommand");
+            await app.WaitUntilAsync(() => checkIn.ViewState == CheckInViewStates.CheckInSuccessful, what: "the check-in");
+            Run(app, "run CloseCommand");
+            await app.WaitForAsync<OutletTasksViewModel>();
+
+            Run(app, $"run SelectTaskCommand Tasks[{IndexOf(audit, "Promotion Compliance")}]");
+            promo = await app.WaitForAsync<PromoComplianceTaskViewModel>();
+            await app.WaitUntilAsync(() => promo.GroupedQuestions?.Count == 2, what: "the staff's answers and the audit questions");
+            Assert.All(promo.GroupedQuestions[0], q => Assert.True(q.IsReadOnly));
+            Assert.Equal((12m, "Fair", 4m), (promo.GroupedQuestions[0][2].NumericAnswer, promo.GroupedQuestions[0][4].TextAnswer, promo.GroupedQuestions[0][7].NumericAnswer));
+            Run(app, "run GroupedQuestions[1][0].BooleanAnswerTrueToggleCommand", "set GroupedQuestions[1][1].TextAnswer Matches", "back");
+            await app.WaitForAsync<OutletTasksViewModel>();
+            var audited = await ServerRowAsync(app, "Supervisor/AuditPromotions");
+            Assert.Equal(((int)staffPromotion["Trx_Id"], 1002), ((int)audited["Trx_Id"], (int)audited["FF_Id"]));
+            Assert.Equal("Matches", (string)audited["Audit_Promotion_Details"].AsArray().Single(d => (int)d["Question_Id"] == 712)["Textbox"]);
+
+            Run(app, $"run SelectTaskCommand Tasks[{IndexOf(audit, "Planogram")}]");
+            planogram = await app.WaitForAsync<PlanogramTaskViewModel>();
+            await app.WaitUntilAsync(() => planogram.Items?.Count == 3, what: "the planogram items");
+            Run(app, "run SelectItemCommand Items[0]");
+            item = await app.WaitForAsync<PlanogramTaskDetailsViewModel>();
+            await app.WaitUntilAsync(() => item.GroupedQuestions?.Count == 2, what: "the staff's answers and the audit question");
+            Assert.True(item.GroupedQuestions[0][0].BooleanAnswer);
+            Run(app, "run GroupedQuestions[1][0].BooleanAnswerTrueToggleCommand", "back");
+            await app.WaitForAsync<PlanogramTaskViewModel>();
+            Run(app, "back");
+            await app.WaitForAsync<OutletTasksViewModel>();
+            await app.WaitUntilAsync(() => Progress(audit, "Planogram").Item2 == 3, what: "the audit's planogram progress");
+            audited = await ServerRowAsync(app, "Supervisor/AuditPlanograms");
+            Assert.Equal(((int)staffPlanogram["Trx_Id"], 3031), ((int)audited["Trx_Id"], (int)audited["ML_Item_Id"]));
+        }
+
+        [Fact]
         public async Task EachPlanogramItemIsAnsweredOnItsOwnAndCompleteOnlyWithItsPhotos()
         {
             using var app = await AppHost.StartAsync();

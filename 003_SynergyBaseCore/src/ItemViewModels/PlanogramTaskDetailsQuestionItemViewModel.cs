@@ -433,8 +433,8 @@ namespace Synergy.Base.Core.ItemViewModels
                 }
 
                 // Numeric answers arrive as text. Convert.ToDecimal turns null into 0 and throws
-                // on text that cannot be parsed. OptionalNumeric is not converted here.
-                if(item.QuestionType == QuestionTypes.Numeric)
+                // on text that cannot be parsed.
+                if(item.QuestionType == QuestionTypes.Numeric || item.QuestionType == QuestionTypes.OptionalNumeric)
                 {
                     item.NumericAnswer = Convert.ToDecimal(item.TextAnswer);
                 }

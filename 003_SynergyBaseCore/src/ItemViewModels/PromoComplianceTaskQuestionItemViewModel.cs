@@ -676,9 +676,8 @@ namespace Synergy.Base.Core.ItemViewModels
                             if (!itemVm.SelectionAnswer.HasValue)
                                 continue;
 
-                            // Here SelectionAnswer is used as a position in SelectionOptions, in
-                            // their stored order.
-                            var option = itemVm.SelectionOptions.ElementAtOrDefault(itemVm.SelectionAnswer.Value);
+                            // The earlier answer's option is looked up by Id, as in Refresh.
+                            var option = itemVm.SelectionOptions.FirstOrDefault(o => o.Id == itemVm.SelectionAnswer.Value);
                             if (option == null)
                                 continue;
 
@@ -687,6 +686,7 @@ namespace Synergy.Base.Core.ItemViewModels
                         }
                         break;
                     case QuestionTypes.Numeric:
+                    case QuestionTypes.OptionalNumeric:
                         {
                             // Submissions store numeric answers in the text field, so the number
                             // is parsed back out of TextAnswer.
