@@ -377,6 +377,30 @@ namespace Synergy.Tests.Jobs
             var photos = row["Photos"].AsArray().Select(p => (string)p).ToList();
             Assert.Equal(2, photos.Count);
             Assert.All(photos, p => Assert.True(File.Exists(ServerPhoto(app, p))));
+
+            // Opened again the same day it shows the uploaded photos; the next day's task is its own.
+            Run(app, $"run SelectTaskCommand Tasks[{IndexOf(tasks, "Counter Set-up")}]");
+            instructional = await app.WaitForAsync<InstructionalTaskViewModel>();
+            await app.WaitUntilAsync(() => instructional.Images?.Count == 2, what: "the saved photos");
+            Assert.True(instructional.IsComplete);
+            Assert.Equal(photos, instructional.Images.Select(i => i.OnlineUrl));
+            Run(app, "back");
+            await app.WaitForAsync<OutletTasksViewModel>();
+            Run(app, "back");
+            var home = await app.WaitForAsync<HomePromoterViewModel>();
+            var tomorrow = DateTime.Today.AddDays(1);
+            app.Answer(tomorrow.ToString("yyyy-MM-dd"));
+            Run(app, "run DateSelectionCommand");
+            await app.WaitUntilAsync(() => home.SelectedDate == tomorrow && home.Outlets?.Count == 1 && !home.IsLoading, what: "the next day's events");
+            Run(app, "run Outlets[0][0].SelectOutletCommand");
+            await app.WaitUntilAsync(() => app.Presenter.Current is OutletTasksViewModel next && next != tasks, what: "the next day's tasks");
+            tasks = (OutletTasksViewModel)app.Presenter.Current;
+            await app.WaitUntilAsync(() => tasks.Tasks?.Count > 3 && !tasks.IsTaskLoading, what: "the next day's tasks");
+            Run(app, $"run SelectTaskCommand Tasks[{IndexOf(tasks, "Counter Set-up")}]");
+            instructional = await app.WaitForAsync<InstructionalTaskViewModel>();
+            await app.WaitUntilAsync(() => instructional.Instructions != null, what: "the instructions");
+            Assert.False(instructional.IsComplete);
+            Assert.Null(instructional.Images);
         }
 
         private static void Run(AppHost app, params string[] lines)

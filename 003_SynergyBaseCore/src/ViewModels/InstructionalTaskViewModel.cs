@@ -165,7 +165,7 @@ namespace Synergy.Base.Core.ViewModels
         #region Init method
         /// <summary>
         /// Builds the instruction images and text from the task's products, then loads any entry
-        /// already saved for this project, task type and mode.
+        /// already saved for this outlet task, mode and visit date.
         /// </summary>
         public void UpdateInstructions()
         {
@@ -197,7 +197,7 @@ namespace Synergy.Base.Core.ViewModels
             // Instructions stay unset.
             if (GlobalProjectId.HasValue)
             {
-                CreatedEntry = _entry.GetEntry(GlobalProjectId.Value, CurrentWorkTask.TaskType, InitialParameter.Mode);
+                CreatedEntry = _entry.GetEntry(GlobalProjectId.Value, CurrentWorkTask.ProjectOutletId, CurrentWorkTask.TaskId, CurrentWorkTask.TaskType, InitialParameter.Mode.ToString(), SelectedDate);
 
                 // Bound properties are assigned on the UI thread because this may run off it.
                 RunOnForeground(() =>
