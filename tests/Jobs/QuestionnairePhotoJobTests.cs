@@ -41,6 +41,8 @@ namespace Synergy.Tests.Jobs
             // The dropdown's picker, searched: the index returned is the option's in the full list.
             var selection = await app.WaitForAsync<SelectionViewModel>();
             await app.WaitUntilAsync(() => selection.Labels?.Count == 3, what: "the options");
+            Run(app, "set SearchText zz");
+            await app.WaitUntilAsync(() => selection.IsFilterNoResult && selection.Labels.Count == 0, what: "no match");
             Run(app, "set SearchText oo");
             await app.WaitUntilAsync(() => selection.Labels.Count == 2, what: "Good and Poor");
             Run(app, "run SelectCommand Labels[1]");
