@@ -329,11 +329,12 @@ namespace Synergy.Base.Core.ViewModels
             // Assumes a current project still exists; a null here throws.
             var projectId = ProjectId.Value;
 
-            // Stored in the single check-in table and the entry store, then queued and the
-            // uploader told; queuing comes before the notice so the uploader finds it.
-            _entry.UpsertAttendanceToSingleCheckinTable(projectId, attendant);
+            // Stored in the entry store and queued under its own id, then in the single check-in
+            // table (which gives it the table's fixed id), and the uploader told; queuing comes
+            // before the notice so the uploader finds it.
             _entry.UpsertEntry(projectId,attendant);
             _entry.UpsertEntryToQueue(projectId,attendant);
+            _entry.UpsertAttendanceToSingleCheckinTable(projectId, attendant);
             _entry.NotifyUploader(projectId);
         }
 
