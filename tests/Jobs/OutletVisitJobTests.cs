@@ -54,6 +54,12 @@ namespace Synergy.Tests.Jobs
             await app.WaitUntilAsync(() => tasks.Tasks?.Count == 12, what: "the pharmacy's tasks");
             Assert.Equal(203, tasks.SelectedOutlet.Id);
             Assert.Contains(tasks.Tasks, t => t.Name == "Monthly meeting" && t.TaskType == TaskTypes.AdhocTask);
+
+            // The visit is unplanned: its check-in goes up without a planned date.
+            await CheckInAsync(app, tasks);
+            var row = await StoredAsync(app, "Task/TrxAttendances", r => (string)r["Type"] == "In");
+            Assert.Equal(203, (int)row["Project_Outlet_Id"]);
+            Assert.StartsWith("1970-01-01", (string)row["Trx_Planned_Date"]);
         }
 
         [Fact]
@@ -129,6 +135,7 @@ namespace Synergy.Tests.Jobs
             Assert.Equal(3.1391, (double)row["Geo_Lat"]);
             Assert.Equal(101.6868, (double)row["Geo_Long"]);
             Assert.Equal(8, (double)row["Accuracy"]);
+            Assert.StartsWith(DateTime.Today.ToString("yyyy-MM-dd"), (string)row["Trx_Planned_Date"]);
         }
 
         /// <summary>
