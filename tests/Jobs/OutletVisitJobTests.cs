@@ -377,10 +377,6 @@ namespace Synergy.Tests.Jobs
             app.Presenter.Execute("run SignInCommand");
             var home = await app.WaitForAsync<HomeMerchandiserViewModel>();
             await app.WaitUntilAsync(() => home.Outlets?.Count == 2 && !home.IsLoading, what: "the day's outlets");
-
-            // The home screen's version and expiry checks run 1 s + a server call + 2 s after it
-            // opens (HomeBaseViewModel.Initialize); the app must not be stopped under them.
-            await System.Threading.Tasks.Task.Delay(4000);
             return app;
         }
 

@@ -20,6 +20,11 @@ namespace Synergy.Tests.Support
         private readonly TextWriter _console = Console.Out;
         private readonly StringWriter _output = new StringWriter();
 
+        // The home screen's version and expiry checks run about 3 s after it opens (1 s, a server
+        // call, 2 s) on a thread of their own; the app's databases are closed only after them.
+        private static readonly TimeSpan StartUpWork = TimeSpan.FromSeconds(6);
+        private DateTime _startedAt;
+
         private AppHost()
         {
             DataFolder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "synergy-test-" + Guid.NewGuid().ToString("N"))).FullName;
@@ -47,6 +52,7 @@ namespace Synergy.Tests.Support
             var host = new AppHost();
             try
             {
+                host._startedAt = DateTime.UtcNow;
                 host.Presenter = await HostSetup.StartAsync(host.ApiAddress, host.DataFolder);
                 return host;
             }
@@ -63,6 +69,7 @@ namespace Synergy.Tests.Support
         public async Task RestartAsync()
         {
             Stop();
+            _startedAt = DateTime.UtcNow;
             Presenter = await HostSetup.StartAsync(ApiAddress, DataFolder);
         }
 
@@ -102,6 +109,12 @@ namespace Synergy.Tests.Support
         /// </summary>
         private void Stop()
         {
+            var startUpLeft = _startedAt + StartUpWork - DateTime.UtcNow;
+            if (startUpLeft > TimeSpan.Zero)
+            {
+                System.Threading.Thread.Sleep(startUpLeft);
+            }
+
             var database = Mvx.IoCProvider.Resolve<IDatabaseService>();
             var projectId = Mvx.IoCProvider.Resolve<IProjectService>().GetCurrentProjectId();
             if (projectId != null)
