@@ -4,10 +4,12 @@ using System.Linq;
 using System.Text.Json.Nodes;
 using System.Threading.Tasks;
 using MvvmCross;
+using MvvmCross.Plugin.Messenger;
 using Synergy.Base.Core;
 using Synergy.Base.Core.Enums;
 using Synergy.Base.Core.ItemViewModels;
 using Synergy.Base.Core.Models;
+using Synergy.Base.Core.Parameters;
 using Synergy.Base.Core.Services;
 using Synergy.Base.Core.ViewModels;
 using Synergy.Tests.Support;
@@ -328,8 +330,8 @@ namespace Synergy.Tests.Jobs
         }
 
         /// <summary>
-        /// A row the server rejects is flagged and kept back while the rest of its batch is
-        /// stored; a plain upload skips it, a retry sends it again.
+        /// A row the server rejects stays in the queue flagged as failed while the rest of its
+        /// batch is stored; the Upload Manager counts it and its retry sends it again.
         /// </summary>
         [Fact]
         public async Task RowsTheServerRejectsStayQueuedAsFailedUntilRetried()
@@ -361,9 +363,16 @@ namespace Synergy.Tests.Jobs
             Assert.Single(Stored(app, "Task/TrxAttendances"), r => (string)r["Type"] == "Out");
             Assert.True(Assert.Single(entries.GetAllErrorEntries(101)).FailedToUpload);
 
+            // The retry sends the failed check-out again and ends its run.
+            var (sent, done) = (0, false);
+            using var token = Mvx.IoCProvider.Resolve<IMvxMessenger>().Subscribe<UploaderMessage>(m =>
+            {
+                sent += m.CurentlyUploadingEntries?.Key == TaskTypes.CheckOut ? 1 : 0;
+                done = sent > 0 && m.CurentlyUploadingEntries == null;
+            }, MvxReference.Strong);
             app.Presenter.Execute("run RetryUploadWithErrorEntriesCommand");
-            await app.WaitUntilAsync(() => uploads.IsErrorLoading, what: "the retry");
-            await Task.Delay(3000);
+            await app.WaitUntilAsync(() => done, what: "the retry");
+            Assert.True(uploads.IsErrorLoading);
             Assert.Equal(299, Assert.Single(entries.GetAllErrorEntries(101)).ProjectOutletId);
             Assert.Single(Stored(app, "Task/TrxAttendances"), r => (string)r["Type"] == "Out");
         }
