@@ -74,6 +74,13 @@ namespace Synergy.Tests.Jobs
             Assert.Equal("Check In", tasks.Tasks.First().Name);
             Assert.Equal(new[] { "Check Out", "Feedback" }, tasks.Tasks.TakeLast(2).Select(t => t.Name));
             Assert.All(tasks.Tasks.Skip(1), t => Assert.True(t.IsReadOnly));
+            app.Presenter.Execute($"run SelectTaskCommand Tasks[{tasks.Tasks.IndexOf(TaskOf(tasks, TaskTypes.CheckOut))}]");
+            var checkOut = await app.WaitForAsync<CheckOutViewModel>();
+            Assert.Equal(CheckOutViewStates.NotCheckIn, checkOut.ViewState);
+            Assert.False(checkOut.IsCheckOutEnabled);
+            app.Presenter.Execute("run CloseCommand");
+            await app.WaitUntilAsync(() => app.Presenter.Current == tasks && !tasks.IsNavigating, what: "the task list");
+            Assert.False(TaskOf(tasks, TaskTypes.CheckOut).IsCompleted);
 
             await CheckInAsync(app, tasks);
             Assert.True(TaskOf(tasks, TaskTypes.CheckIn).IsCompleted);
