@@ -244,6 +244,13 @@ namespace Synergy.Example
                 return Format(item);
             }
 
+            // A group of a grouped list: its header, then its rows (List[i].Header, List[i][j]).
+            if (item is IEnumerable group)
+            {
+                return string.Join("\n      ", Properties(item).Where(p => !IsSimple(p.PropertyType)).Select(p => $"{p.Name}: {Describe(Read(p, item))}")
+                    .Concat(group.Cast<object>().Select((row, j) => $"[{j}] {Describe(row)}")));
+            }
+
             var values = Properties(item).Where(p => IsSimple(p.PropertyType)).Select(p => $"{p.Name}={Format(Read(p, item))}");
             var commands = Commands(item).ToList();
             return string.Join(", ", values) + (commands.Any() ? " | commands: " + string.Join(", ", commands) : string.Empty);
@@ -367,17 +374,17 @@ namespace Synergy.Example
         {
             foreach (var segment in path.Split('.'))
             {
-                var match = Regex.Match(segment, @"^(\w+)(?:\[(\d+)\])?$");
+                var match = Regex.Match(segment, @"^(\w+)(?:\[(\d+)\])*$");
                 if (!match.Success || value == null)
                 {
                     throw new ArgumentException($"can't find {path}");
                 }
 
                 value = Property(value, match.Groups[1].Value).GetValue(value);
-                if (match.Groups[2].Success)
+                foreach (Capture capture in match.Groups[2].Captures)
                 {
                     var items = (value as IEnumerable)?.Cast<object>().ToList() ?? new List<object>();
-                    var index = int.Parse(match.Groups[2].Value);
+                    var index = int.Parse(capture.Value);
                     value = index < items.Count ? items[index] : throw new ArgumentException($"{segment}: no such item");
                 }
             }

@@ -133,7 +133,11 @@ public sealed class Server : IAsyncDisposable, IDisposable
 
         IResult result;
         lock (Store)
+        {
+            // The API base the app called (/dev/api/ or /sp1.1/api/) shows in requests.log.
+            File.AppendAllText(Path.Combine(Path.GetDirectoryName(Store.PhotoFolder), "requests.log"), $"{request.Method} {request.Path}\n");
             result = Route($"{request.Method} {path?.Trim('/')}", request, body, photo);
+        }
         await result.ExecuteAsync(context);
     }
 
