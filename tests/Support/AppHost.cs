@@ -1,9 +1,12 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using MvvmCross;
 using MvvmCross.ViewModels;
 using Synergy.Base.Core.Services;
+using Synergy.Base.Core.ViewModels;
 using Synergy.Example;
 
 namespace Synergy.Tests.Support
@@ -19,6 +22,8 @@ namespace Synergy.Tests.Support
         private readonly SynergyApi.Server _server;
         private readonly TextWriter _console = Console.Out;
         private readonly StringWriter _output = new StringWriter();
+        private object _home;
+        private DateTime _homeStartedAt;
 
         private AppHost()
         {
@@ -88,6 +93,7 @@ namespace Synergy.Tests.Support
             var start = DateTime.UtcNow;
             while (!condition())
             {
+                NoteHome();
                 if ((DateTime.UtcNow - start).TotalMilliseconds > timeoutMilliseconds)
                 {
                     throw new TimeoutException($"Waited for {what}; shown: {Presenter.Current?.GetType().Name}\n{Output}");
@@ -98,10 +104,33 @@ namespace Synergy.Tests.Support
         }
 
         /// <summary>
-        /// As when the app's process ends: its database files are closed.
+        /// Notes when a new home screen is shown: its start-up work goes on in the background for
+        /// some seconds (the version check, then the daily clean-up about 3 s later) and uses the
+        /// databases, which Stop must not close under it.
+        /// </summary>
+        private void NoteHome()
+        {
+            var home = Presenter?.Stack.OfType<HomeBaseViewModel>().LastOrDefault();
+            if (home != null && home != _home)
+            {
+                _home = home;
+                _homeStartedAt = DateTime.UtcNow;
+            }
+        }
+
+        /// <summary>
+        /// As when the app's process ends: its database files are closed (once a home's start-up
+        /// work is over).
         /// </summary>
         private void Stop()
         {
+            NoteHome();
+            var startUpLeft = _homeStartedAt.AddSeconds(5) - DateTime.UtcNow;
+            if (startUpLeft > TimeSpan.Zero)
+            {
+                Thread.Sleep(startUpLeft);
+            }
+
             var database = Mvx.IoCProvider.Resolve<IDatabaseService>();
             var projectId = Mvx.IoCProvider.Resolve<IProjectService>().GetCurrentProjectId();
             if (projectId != null)

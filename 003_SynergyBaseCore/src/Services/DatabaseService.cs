@@ -12,6 +12,9 @@ namespace Synergy.Base.Core.Services
     public class DatabaseService : BaseService, IDatabaseService
     {
         private const string DB_FILENAME = "LiteCache.db";
+        // LiteDB 5 keeps writes not yet checkpointed in this file beside the database; left behind,
+        // they are read back into the next database file of that name.
+        private const string DB_LOG_FILENAME = "LiteCache-log.db";
         private LiteDatabase SharedDatabase { get; set; }
         private LiteDatabase ProjectDatabase { get; set; }
         private string ProjectId { get; set; }
@@ -466,6 +469,7 @@ namespace Synergy.Base.Core.Services
             {
                 File.Delete(filename);
             }
+            File.Delete(Path.Combine(dataDir, DB_LOG_FILENAME));
 
             // Remove Project Path
             var directories = Directory.GetDirectories(dataDir);
@@ -478,6 +482,7 @@ namespace Synergy.Base.Core.Services
                     {
                         File.Delete(filename);
                     }
+                    File.Delete(Path.Combine(dataDir, directory, DB_LOG_FILENAME));
                 }
             }
         }

@@ -69,10 +69,17 @@ namespace MvvmCross.Navigation
             return viewModel;
         }
 
+        // Stands for the phone's main thread, where a view model is started and handed to the
+        // presenter: a navigation from a background thread (a sign-out) waits for one under way.
+        private static readonly object MainThread = new object();
+
         private static Task<bool> Show(IMvxViewModel viewModel, IMvxBundle presentationBundle)
         {
-            viewModel.InitializeTask = viewModel.Initialize();
-            return Presenter.Show(new MvxViewModelInstanceRequest(viewModel) { PresentationValues = presentationBundle?.Data });
+            lock (MainThread)
+            {
+                viewModel.InitializeTask = viewModel.Initialize();
+                return Presenter.Show(new MvxViewModelInstanceRequest(viewModel) { PresentationValues = presentationBundle?.Data });
+            }
         }
 
         private static async Task<TResult> ShowForResult<TViewModel, TResult>(Action<TViewModel> prepare, IMvxBundle presentationBundle, CancellationToken cancellationToken)
