@@ -1,9 +1,12 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using MvvmCross;
 using MvvmCross.ViewModels;
 using Synergy.Base.Core.Services;
+using Synergy.Base.Core.ViewModels;
 using Synergy.Example;
 
 namespace Synergy.Tests.Support
@@ -19,11 +22,8 @@ namespace Synergy.Tests.Support
         private readonly SynergyApi.Server _server;
         private readonly TextWriter _console = Console.Out;
         private readonly StringWriter _output = new StringWriter();
-
-        // The home screen's version and expiry checks run about 3 s after it opens (1 s, a server
-        // call, 2 s) on a thread of their own; the app's databases are closed only after them.
-        private static readonly TimeSpan StartUpWork = TimeSpan.FromSeconds(6);
-        private DateTime _startedAt;
+        private object _home;
+        private DateTime _homeStartedAt;
 
         private AppHost()
         {
@@ -52,7 +52,6 @@ namespace Synergy.Tests.Support
             var host = new AppHost();
             try
             {
-                host._startedAt = DateTime.UtcNow;
                 host.Presenter = await HostSetup.StartAsync(host.ApiAddress, host.DataFolder);
                 return host;
             }
@@ -69,7 +68,6 @@ namespace Synergy.Tests.Support
         public async Task RestartAsync()
         {
             Stop();
-            _startedAt = DateTime.UtcNow;
             Presenter = await HostSetup.StartAsync(ApiAddress, DataFolder);
         }
 
@@ -95,6 +93,7 @@ namespace Synergy.Tests.Support
             var start = DateTime.UtcNow;
             while (!condition())
             {
+                NoteHome();
                 if ((DateTime.UtcNow - start).TotalMilliseconds > timeoutMilliseconds)
                 {
                     throw new TimeoutException($"Waited for {what}; shown: {Presenter.Current?.GetType().Name}\n{Output}");
@@ -105,14 +104,31 @@ namespace Synergy.Tests.Support
         }
 
         /// <summary>
-        /// As when the app's process ends: its database files are closed.
+        /// Notes when a new home screen is shown: its start-up work goes on in the background for
+        /// some seconds (the version check, then the daily clean-up about 3 s later) and uses the
+        /// databases, which Stop must not close under it.
+        /// </summary>
+        private void NoteHome()
+        {
+            var home = Presenter?.Stack.OfType<HomeBaseViewModel>().LastOrDefault();
+            if (home != null && home != _home)
+            {
+                _home = home;
+                _homeStartedAt = DateTime.UtcNow;
+            }
+        }
+
+        /// <summary>
+        /// As when the app's process ends: its database files are closed (once a home's start-up
+        /// work is over).
         /// </summary>
         private void Stop()
         {
-            var startUpLeft = _startedAt + StartUpWork - DateTime.UtcNow;
+            NoteHome();
+            var startUpLeft = _homeStartedAt.AddSeconds(5) - DateTime.UtcNow;
             if (startUpLeft > TimeSpan.Zero)
             {
-                System.Threading.Thread.Sleep(startUpLeft);
+                Thread.Sleep(startUpLeft);
             }
 
             var database = Mvx.IoCProvider.Resolve<IDatabaseService>();
