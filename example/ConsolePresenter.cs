@@ -230,15 +230,6 @@ namespace Synergy.Example
                 for (var i = 0; i < items.Count; i++)
                 {
                     text.AppendLine($"    [{i}] {Describe(items[i])}");
-                    if (items[i] is IEnumerable group && !(items[i] is string))
-                    {
-                        // A grouped list: the rows of each group, typed as List[i][j].
-                        var rows = group.Cast<object>().ToList();
-                        for (var j = 0; j < rows.Count; j++)
-                        {
-                            text.AppendLine($"      [{i}][{j}] {Describe(rows[j])}");
-                        }
-                    }
                 }
             }
 
@@ -251,6 +242,13 @@ namespace Synergy.Example
             if (item == null || IsSimple(item.GetType()))
             {
                 return Format(item);
+            }
+
+            // A group of a grouped list: its header, then its rows (List[i].Header, List[i][j]).
+            if (item is IEnumerable group)
+            {
+                return string.Join("\n      ", Properties(item).Where(p => !IsSimple(p.PropertyType)).Select(p => $"{p.Name}: {Describe(Read(p, item))}")
+                    .Concat(group.Cast<object>().Select((row, j) => $"[{j}] {Describe(row)}")));
             }
 
             var values = Properties(item).Where(p => IsSimple(p.PropertyType)).Select(p => $"{p.Name}={Format(Read(p, item))}");
