@@ -8,7 +8,6 @@ using System.Threading.Tasks;
 using MvvmCross;
 using SkiaSharp;
 using Synergy.Base.Core.Enums;
-using Synergy.Base.Core.Models;
 using Synergy.Base.Core.Services;
 using Synergy.Base.Core.ViewModels;
 using Synergy.Tests.Support;
@@ -153,7 +152,6 @@ namespace Synergy.Tests.Jobs
             Run(app, "set Username super1", "set Password super123", "run SignInCommand");
             var supervisor = await app.WaitForAsync<HomeSupervisorViewModel>();
             await app.WaitUntilAsync(() => supervisor.Outlets?.Count == 3 && !supervisor.IsLoading, what: "the team's outlets");
-            await HomeSettledAsync(app);
             var group = supervisor.Outlets.FindIndex(g => g.Header.OutletName == "Mega Mart Central");
             Run(app, $"run Outlets[{group}][{supervisor.Outlets[group].FindIndex(r => r.Title == "Merchandisers")}].ShowOutletDetailsFromSubCommand");
             var outlet = await app.WaitForAsync<OutletDetailsViewModel>();
@@ -322,7 +320,6 @@ namespace Synergy.Tests.Jobs
             await app.WaitForAsync<SignInViewModel>();
             Run(app, "set Username super1", "set Password super123", "run SignInCommand");
             var home = await app.WaitForAsync<HomeSupervisorViewModel>();
-            await HomeSettledAsync(app);
             Run(app, $"run SelectMenuCommand Menus[{home.Menus.ToList().FindIndex(m => m.Label == "Adhoc Tasks")}]");
             await app.WaitForAsync<ViewAdhocTasksViewModel>();
             Run(app, "run CreateAdHocTaskCommand");
@@ -443,7 +440,6 @@ namespace Synergy.Tests.Jobs
                 Run(app, "run Outlets[0][0].SelectOutletCommand");
             }
 
-            await HomeSettledAsync(app);
             var tasks = await app.WaitForAsync<OutletTasksViewModel>();
             await app.WaitUntilAsync(() => tasks.Tasks?.Count > 3 && !tasks.IsTaskLoading, what: "the outlet's tasks");
             Run(app, $"run SelectTaskCommand Tasks[{IndexOf(tasks, "Check In")}]");
@@ -462,21 +458,10 @@ namespace Synergy.Tests.Jobs
             Run(app, "set Username merch1", "set Password merch123", "run SignInCommand");
             var home = await app.WaitForAsync<HomeMerchandiserViewModel>();
             await app.WaitUntilAsync(() => home.AdhocTaskCount == 2, what: "the ad hoc badge");
-            await HomeSettledAsync(app);
             Run(app, "run OpenAdhocTaskListCommand");
             var list = await app.WaitForAsync<ViewAdhocTasksViewModel>();
             await app.WaitUntilAsync(() => list.AdhocTasks?.Count == 2 && !list.IsAdhocTasksLoading, what: "the ad hoc tasks");
             return list;
-        }
-
-        /// <summary>
-        /// The home screen's delayed start-up work (version check, daily clean-up) is done, so it
-        /// does not outlive a short test.
-        /// </summary>
-        private static Task HomeSettledAsync(AppHost app)
-        {
-            var database = Mvx.IoCProvider.Resolve<IDatabaseService>();
-            return app.WaitUntilAsync(() => database.GetById<CoolDownRecord>("101", "ExpiryCheck_101") != null, what: "the home's daily clean-up");
         }
 
         /// <summary>
