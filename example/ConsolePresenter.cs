@@ -329,6 +329,16 @@ namespace Synergy.Example
         private void Run(string path, string argument)
         {
             var target = Target(path, out var name);
+
+            // What the platform's view calls on the view model itself with a text, such as the
+            // scanner's BarcodeReceived(code), runs with the typed text.
+            var method = target.GetType().GetMethod(name, new[] { typeof(string) });
+            if (method != null && Properties(target).All(p => p.Name != name))
+            {
+                method.Invoke(target, new object[] { argument });
+                return;
+            }
+
             var command = Property(target, name).GetValue(target) as ICommand
                 ?? throw new ArgumentException($"{name} is not a command");
 

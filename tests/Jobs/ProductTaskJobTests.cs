@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text.Json.Nodes;
@@ -119,7 +120,12 @@ namespace Synergy.Tests.Jobs
         {
             // An upload run that read the queue before a later change may post after it: the
             // latest row of an item is the one with the latest time.
-            return rows.GroupBy(r => (long)r["Item_Id"]).ToDictionary(g => g.Key, g => g.OrderBy(r => (string)r["Trx_Date"]).Last()[key]?.ToJsonString().Trim('"'));
+            return rows.GroupBy(r => (long)r["Item_Id"]).ToDictionary(g => g.Key, g => Text(g.OrderBy(r => (string)r["Trx_Date"]).Last()[key]));
+        }
+
+        private static string Text(JsonNode value)
+        {
+            return value is JsonValue number && number.TryGetValue(out decimal amount) ? amount.ToString("0.##", CultureInfo.InvariantCulture) : (string)value;
         }
 
         [Fact]
@@ -157,8 +163,107 @@ namespace Synergy.Tests.Jobs
             app.Presenter.Execute("back");
 
             var stored = await StoredAsync(app, "Task/TrxPriceChecks", 2);
-            Assert.Equal(new Dictionary<long, string> { [1] = "13.40", [4] = "5.75" }, ByItem(stored, "Price"));
-            Assert.Equal("12.90", stored.Single(r => (long)r["Item_Id"] == 1)["Item_RRP"].ToJsonString().Trim('"'));
+            Assert.Equal(new Dictionary<long, string> { [1] = "13.4", [4] = "5.75" }, ByItem(stored, "Price"));
+            Assert.Equal("12.90", ByItem(stored, "Item_RRP")[1]);
+        }
+        [Fact]
+        public async Task AgeingCountsEachBucketOfOneProductThenMarksTheRestZero()
+        {
+            using var app = await AppHost.StartAsync();
+            var tasks = await VisitAsync(app);
+            var screen = await OpenAsync<AgeingTaskViewModel>(app, tasks, TaskTypes.AgeingCheck);
+
+            app.Presenter.Execute("run SelectProductCommand Products[1]");
+            Assert.Equal(3, screen.TaskEntries.Count);
+            app.Presenter.Execute("set TaskEntries[0].NumberInputText 4");
+            app.Presenter.Execute("run TaskEntries[1].IncreaseCommand");
+            app.Presenter.Execute("run TaskEntries[1].IncreaseCommand");
+            app.Presenter.Execute("set TaskEntries[2].NumberInputText 1");
+            app.Presenter.Execute("run SaveProductDetailsCommand");
+            await app.WaitUntilAsync(() => screen.Products[1].IsCompleted, what: "the product's counts saved");
+            app.Presenter.Execute("run MarkAllRemainingAsZeroQuantityCommand");
+            await app.WaitUntilAsync(() => screen.Products.All(p => p.IsCompleted), what: "every product counted");
+            app.Presenter.Execute("back");
+
+            var stored = await StoredAsync(app, "Task/TrxAgings", 4);
+            var coffee = stored.Where(r => (long)r["Item_Id"] == 2).OrderBy(r => (string)r["Trx_Date"]).Last();
+            Assert.Equal(new[] { "401:4", "402:2", "403:1" }, coffee["Trx_Aging_Details"].AsArray().Select(d => $"{d["Question_Id"]}:{d["Aging_Qty"]}").OrderBy(d => d));
+            Assert.All(stored.Where(r => (long)r["Item_Id"] != 2), r => Assert.All(r["Trx_Aging_Details"].AsArray(), d => Assert.Equal(0, (int)d["Aging_Qty"])));
+        }
+
+        [Fact]
+        public async Task StockCountTakesTwoCountsOfOneProductThenMarksTheRestZero()
+        {
+            using var app = await AppHost.StartAsync();
+            var tasks = await VisitAsync(app);
+            var screen = await OpenAsync<StockCountTaskSummaryViewModel>(app, tasks, TaskTypes.StockCount);
+
+            app.Presenter.Execute("run SelectProductCommand Products[3]");
+            app.Presenter.Execute("set TaskEntries[0].NumberInputText 7");
+            app.Presenter.Execute("run SaveProductDetailsCommand");
+            await app.WaitUntilAsync(() => ((StockCountTaskSummaryProductItemViewModel)screen.Products[3]).TotalCount == 7, what: "the first count");
+            app.Presenter.Execute("run MarkRemainingCommand");
+            await app.WaitUntilAsync(() => screen.Products.All(p => p.IsCompleted), what: "every product counted");
+            app.Presenter.Execute("back");
+
+            var stored = ByItem(await StoredAsync(app, "Task/TrxInventories", 4), "Shelf_Qty");
+            Assert.Equal(new Dictionary<long, string> { [1] = "0", [2] = "0", [3] = "0", [4] = "7" }, stored);
+        }
+
+        [Fact]
+        public async Task ScanningAddsACountPerScanAndUploadsTheirTotal()
+        {
+            using var app = await AppHost.StartAsync();
+            var tasks = await VisitAsync(app);
+            await OpenAsync<StockCountTaskSummaryViewModel>(app, tasks, TaskTypes.StockCount);
+            app.Presenter.Execute("run ShowCheckedStockCountCommand");
+            var scanning = await app.WaitForAsync<StockCountTaskCheckedViewModel>();
+
+            app.Presenter.Execute("run ToggleBarcodeScanCommand");
+            await app.WaitUntilAsync(() => scanning.AudioPlayer != null, what: "the scanner with its beep");
+            // The camera's reading of a code, as the Android view hands it over.
+            app.Presenter.Execute("run BarcodeReceived 9550000000035");
+            Assert.Equal("Oat Biscuits 300g", scanning.SelectedProductName);
+            app.Presenter.Execute("set TaskEntries[0].NumberInputText 5");
+            app.Presenter.Execute("run SaveProductDetailsCommand");
+            app.Presenter.Execute("run BarcodeReceived 9550000000035 ");
+            app.Presenter.Execute("set TaskEntries[0].NumberInputText 3");
+            app.Presenter.Execute("run SaveProductDetailsCommand");
+            app.Presenter.Execute("run BarcodeReceived 123");
+            Assert.Contains("[toast] No product match 123", app.Output);
+            Assert.Equal(new[] { "3", "5" }, scanning.Products.Select(p => p.CountText));
+            app.Presenter.Execute("back");
+            app.Presenter.Execute("back");
+
+            var summary = await app.WaitForAsync<StockCountTaskSummaryViewModel>();
+            await app.WaitUntilAsync(() => summary.Products.OfType<StockCountTaskSummaryProductItemViewModel>().Any(p => p.TotalCount == 8), what: "the scanned total");
+            var stored = await StoredAsync(app, "Task/TrxInventories", 1);
+            Assert.Equal("8", ByItem(stored, "Shelf_Qty")[3]);
+        }
+
+        [Fact]
+        public async Task ShareOfShelfTakesStatusesAndFacingsAndUploadsTheCompletedOnes()
+        {
+            using var app = await AppHost.StartAsync();
+            var tasks = await VisitAsync(app);
+            var index = tasks.Tasks.ToList().FindIndex(t => t.TaskType == TaskTypes.ShelfShareCheck);
+            app.Presenter.Execute($"run SelectTaskCommand Tasks[{index}]");
+            var screen = await app.WaitForAsync<ShareOfShelvesTaskViewModel>();
+            await app.WaitUntilAsync(() => screen.Products?.Count == 3, what: "the shelf's products");
+
+            app.Presenter.Execute("run Products[0].IncreaseCommand");
+            app.Presenter.Execute("run Products[0].IncreaseCommand");
+            app.Presenter.Execute("run Products[0].IncreaseCommand");
+            app.Presenter.Execute("run Products[1].ChangeStatusCommand");
+            var selection = await app.WaitForAsync<SelectionViewModel>();
+            await app.WaitUntilAsync(() => selection.Labels?.Count == 3, what: "the statuses");
+            app.Presenter.Execute("run SelectCommand Labels[1]");
+            await app.WaitUntilAsync(() => screen.Products[1].Status == ShelfShareStatus.NotListed, what: "the status chosen");
+            app.Presenter.Execute("back");
+
+            var stored = await StoredAsync(app, "Task/TrxShareOfShelves", 2);
+            // Facings of a product counted in shelves step by a tenth.
+            Assert.Equal(new Dictionary<long, string> { [1] = "0.3", [2] = "0" }, ByItem(stored, "Length"));
         }
     }
 }
