@@ -73,7 +73,7 @@ namespace Synergy.Tests.Jobs
             await app.WaitUntilAsync(() => tasks.Tasks?.Count > 2 && !tasks.IsTaskLoading, what: "the outlet's tasks");
             if (checkIn)
             {
-                app.Presenter.Execute("run SelectTaskCommand Tasks[0]");
+                app.Presenter.Execute($"run SelectTaskCommand Tasks[{tasks.Tasks.ToList().FindIndex(t => t.TaskType == TaskTypes.CheckIn)}]");
                 var checkInScreen = await app.WaitForAsync<CheckInViewModel>();
                 app.Presenter.Execute("run CheckInCommand");
                 await app.WaitUntilAsync(() => checkInScreen.IsCloseEnabled, what: "the check-in");
@@ -264,6 +264,40 @@ namespace Synergy.Tests.Jobs
             var stored = await StoredAsync(app, "Task/TrxShareOfShelves", 2);
             // Facings of a product counted in shelves step by a tenth.
             Assert.Equal(new Dictionary<long, string> { [1] = "0.3", [2] = "0" }, ByItem(stored, "Length"));
+        }
+        [Fact]
+        public async Task ThePromoterChecksTheShelfAndCountsTheChecklistAndSales()
+        {
+            using var app = await AppHost.StartAsync();
+            var tasks = await PromoterVisitAsync(app);
+
+            var shelf = await OpenAsync<OutOfStockTaskViewModel>(app, tasks, TaskTypes.ShelfOos);
+            app.Presenter.Execute("run Products[2].OutOfStockToggleCommand");
+            app.Presenter.Execute("back");
+            tasks = await app.WaitForAsync<OutletTasksViewModel>();
+
+            var checklist = await OpenAsync<StockCountTaskSummaryViewModel>(app, tasks, TaskTypes.Checklist);
+            app.Presenter.Execute("run SelectProductCommand Products[0]");
+            app.Presenter.Execute("set TaskEntries[0].NumberInputText 9");
+            app.Presenter.Execute("run SaveProductDetailsCommand");
+            await app.WaitUntilAsync(() => checklist.Products[0].IsCompleted, what: "the checklist count");
+            app.Presenter.Execute("back");
+            tasks = await app.WaitForAsync<OutletTasksViewModel>();
+
+            var index = tasks.Tasks.ToList().FindIndex(t => t.TaskType == TaskTypes.Sales);
+            app.Presenter.Execute($"run SelectTaskCommand Tasks[{index}]");
+            var sales = await app.WaitForAsync<ShareOfShelvesTaskViewModel>();
+            await app.WaitUntilAsync(() => sales.Products?.Count == 4, what: "the products on sale");
+            app.Presenter.Execute("set Products[1].FacingCountText 6");
+            app.Presenter.Execute("run Products[3].IncreaseCommand");
+            Assert.Equal(7, sales.CurrentSalesQuantity);
+            app.Presenter.Execute("back");
+
+            Assert.Equal("OutOfStock", ByItem(await StoredAsync(app, "Promoter/TrxShelfOutOfStock", 1), "Status")[3]);
+            Assert.Equal("9", ByItem(await StoredAsync(app, "Promoter/TrxChecklist", 1), "Shelf_Qty")[1]);
+            var sold = await StoredAsync(app, "Promoter/TrxSales", 2);
+            Assert.Equal(new Dictionary<long, string> { [2] = "6", [4] = "1" }, ByItem(sold, "Sales_Unit"));
+            Assert.All(sold, r => Assert.Equal(601, (long)r["Activation_Event_Id"]));
         }
     }
 }

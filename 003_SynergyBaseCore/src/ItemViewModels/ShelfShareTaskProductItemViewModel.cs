@@ -327,7 +327,7 @@ namespace Synergy.Base.Core.ItemViewModels
 			if (!IsReadOnly)
 			{
 				// Unparsable text starts from 0, so Increase turns it into 1 or 0.1.
-				var facingCountValue = 0.0M;
+				var facingCountValue = 0M;
 
 				if (decimal.TryParse(FacingCountText, out decimal value))
 				{
