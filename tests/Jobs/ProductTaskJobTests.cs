@@ -128,176 +128,244 @@ namespace Synergy.Tests.Jobs
             return value is JsonValue number && number.TryGetValue(out decimal amount) ? amount.ToString("0.##", CultureInfo.InvariantCulture) : (string)value;
         }
 
+        /// <summary>
+        /// Runs a job on a started app; the screens left busy when it ends (or fails) settle
+        /// before the app is closed under them.
+        /// </summary>
+        private static async Task RunAsync(Func<AppHost, Task> job)
+        {
+            using var app = await AppHost.StartAsync();
+            try
+            {
+                await job(app);
+            }
+            catch (Exception e)
+            {
+                File.WriteAllText("/tmp/i7run/err.txt", e + "\n" + app.Output);
+                throw;
+            }
+            finally
+            {
+                await app.Presenter.SettleAsync(2000);
+            }
+        }
+
         [Fact]
         public async Task OutOfStockMarksTwoProductsThenTheRestInStockAndUploadsThem()
         {
-            using var app = await AppHost.StartAsync();
-            var tasks = await VisitAsync(app);
-            var screen = await OpenAsync<OutOfStockTaskViewModel>(app, tasks, TaskTypes.OutOfStockCheck);
+            await RunAsync(async app =>
+            {
+                var tasks = await VisitAsync(app);
+                var screen = await OpenAsync<OutOfStockTaskViewModel>(app, tasks, TaskTypes.OutOfStockCheck);
 
-            Assert.Equal(new[] { "Choco Malt Drink 400g", "Instant Coffee 200g", "Oat Biscuits 300g", "Orange Juice 1L" }, screen.Products.Select(p => p.Product.Name));
-            app.Presenter.Execute("run Products[0].OutOfStockToggleCommand");
-            app.Presenter.Execute("run Products[1].InStockToggleCommand");
-            app.Presenter.Execute("run Products[1].OutOfStockToggleCommand");
-            app.Presenter.Execute("run MarkAllRemainingAsInStockCommand");
-            await app.WaitUntilAsync(() => screen.Products.All(p => p.IsCompleted), what: "every product marked");
-            app.Presenter.Execute("back");
+                Assert.Equal(new[] { "Choco Malt Drink 400g", "Instant Coffee 200g", "Oat Biscuits 300g", "Orange Juice 1L" }, screen.Products.Select(p => p.Product.Name));
+                app.Presenter.Execute("run Products[0].OutOfStockToggleCommand");
+                app.Presenter.Execute("run Products[1].InStockToggleCommand");
+                app.Presenter.Execute("run Products[1].OutOfStockToggleCommand");
+                app.Presenter.Execute("run MarkAllRemainingAsInStockCommand");
+                await app.WaitUntilAsync(() => screen.Products.All(p => p.IsCompleted), what: "every product marked");
+                app.Presenter.Execute("back");
 
-            tasks = await app.WaitForAsync<OutletTasksViewModel>();
-            var stored = ByItem(await StoredAsync(app, "Task/TrxOutOfStocks", 4), "Status");
-            Assert.Equal(new Dictionary<long, string> { [1] = "OutOfStock", [2] = "OutOfStock", [3] = "InStock", [4] = "InStock" }, stored);
+                tasks = await app.WaitForAsync<OutletTasksViewModel>();
+                var stored = ByItem(await StoredAsync(app, "Task/TrxOutOfStocks", 4), "Status");
+                Assert.Equal(new Dictionary<long, string> { [1] = "OutOfStock", [2] = "OutOfStock", [3] = "InStock", [4] = "InStock" }, stored);
+            });
         }
 
         [Fact]
         public async Task PriceCheckTakesTypedPricesAndSkipsOneThatIsNotANumber()
         {
-            using var app = await AppHost.StartAsync();
-            var tasks = await VisitAsync(app);
-            var screen = await OpenAsync<PriceCheckTaskViewModel>(app, tasks, TaskTypes.PriceCheck);
+            await RunAsync(async app =>
+            {
+                var tasks = await VisitAsync(app);
+                var screen = await OpenAsync<PriceCheckTaskViewModel>(app, tasks, TaskTypes.PriceCheck);
 
-            app.Presenter.Execute("set Products[0].Price 13.40");
-            app.Presenter.Execute("set Products[1].Price abc");
-            app.Presenter.Execute("set Products[3].Price 5.75");
-            await app.WaitUntilAsync(() => screen.Products[0].IsCompleted && screen.Products[3].IsCompleted, what: "the prices confirmed");
-            Assert.False(screen.Products[1].IsCompleted);
-            app.Presenter.Execute("back");
+                app.Presenter.Execute("set Products[0].Price 13.40");
+                app.Presenter.Execute("set Products[1].Price abc");
+                app.Presenter.Execute("set Products[3].Price 5.75");
+                await app.WaitUntilAsync(() => screen.Products[0].IsCompleted && screen.Products[3].IsCompleted, what: "the prices confirmed");
+                Assert.False(screen.Products[1].IsCompleted);
+                app.Presenter.Execute("back");
 
-            var stored = await StoredAsync(app, "Task/TrxPriceChecks", 2);
-            Assert.Equal(new Dictionary<long, string> { [1] = "13.4", [4] = "5.75" }, ByItem(stored, "Price"));
-            Assert.Equal("12.90", ByItem(stored, "Item_RRP")[1]);
+                var stored = await StoredAsync(app, "Task/TrxPriceChecks", 2);
+                Assert.Equal(new Dictionary<long, string> { [1] = "13.4", [4] = "5.75" }, ByItem(stored, "Price"));
+                Assert.Equal("12.90", ByItem(stored, "Item_RRP")[1]);
+            });
         }
         [Fact]
         public async Task AgeingCountsEachBucketOfOneProductThenMarksTheRestZero()
         {
-            using var app = await AppHost.StartAsync();
-            var tasks = await VisitAsync(app);
-            var screen = await OpenAsync<AgeingTaskViewModel>(app, tasks, TaskTypes.AgeingCheck);
+            await RunAsync(async app =>
+            {
+                var tasks = await VisitAsync(app);
+                var screen = await OpenAsync<AgeingTaskViewModel>(app, tasks, TaskTypes.AgeingCheck);
 
-            app.Presenter.Execute("run SelectProductCommand Products[1]");
-            Assert.Equal(3, screen.TaskEntries.Count);
-            app.Presenter.Execute("set TaskEntries[0].NumberInputText 4");
-            app.Presenter.Execute("run TaskEntries[1].IncreaseCommand");
-            app.Presenter.Execute("run TaskEntries[1].IncreaseCommand");
-            app.Presenter.Execute("set TaskEntries[2].NumberInputText 1");
-            app.Presenter.Execute("run SaveProductDetailsCommand");
-            await app.WaitUntilAsync(() => screen.Products[1].IsCompleted, what: "the product's counts saved");
-            app.Presenter.Execute("run MarkAllRemainingAsZeroQuantityCommand");
-            await app.WaitUntilAsync(() => screen.Products.All(p => p.IsCompleted), what: "every product counted");
-            app.Presenter.Execute("back");
+                app.Presenter.Execute("run SelectProductCommand Products[1]");
+                Assert.Equal(3, screen.TaskEntries.Count);
+                app.Presenter.Execute("set TaskEntries[0].NumberInputText 4");
+                app.Presenter.Execute("run TaskEntries[1].IncreaseCommand");
+                app.Presenter.Execute("run TaskEntries[1].IncreaseCommand");
+                app.Presenter.Execute("set TaskEntries[2].NumberInputText 1");
+                app.Presenter.Execute("run SaveProductDetailsCommand");
+                await app.WaitUntilAsync(() => screen.Products[1].IsCompleted, what: "the product's counts saved");
+                app.Presenter.Execute("run MarkAllRemainingAsZeroQuantityCommand");
+                await app.WaitUntilAsync(() => screen.Products.All(p => p.IsCompleted), what: "every product counted");
+                app.Presenter.Execute("back");
 
-            var stored = await StoredAsync(app, "Task/TrxAgings", 4);
-            var coffee = stored.Where(r => (long)r["Item_Id"] == 2).OrderBy(r => (string)r["Trx_Date"]).Last();
-            Assert.Equal(new[] { "401:4", "402:2", "403:1" }, coffee["Trx_Aging_Details"].AsArray().Select(d => $"{d["Question_Id"]}:{d["Aging_Qty"]}").OrderBy(d => d));
-            Assert.All(stored.Where(r => (long)r["Item_Id"] != 2), r => Assert.All(r["Trx_Aging_Details"].AsArray(), d => Assert.Equal(0, (int)d["Aging_Qty"])));
+                var stored = await StoredAsync(app, "Task/TrxAgings", 4);
+                var coffee = stored.Where(r => (long)r["Item_Id"] == 2).OrderBy(r => (string)r["Trx_Date"]).Last();
+                Assert.Equal(new[] { "401:4", "402:2", "403:1" }, coffee["Trx_Aging_Details"].AsArray().Select(d => $"{d["Question_Id"]}:{d["Aging_Qty"]}").OrderBy(d => d));
+                Assert.All(stored.Where(r => (long)r["Item_Id"] != 2), r => Assert.All(r["Trx_Aging_Details"].AsArray(), d => Assert.Equal(0, (int)d["Aging_Qty"])));
+            });
         }
 
         [Fact]
         public async Task StockCountTakesTwoCountsOfOneProductThenMarksTheRestZero()
         {
-            using var app = await AppHost.StartAsync();
-            var tasks = await VisitAsync(app);
-            var screen = await OpenAsync<StockCountTaskSummaryViewModel>(app, tasks, TaskTypes.StockCount);
+            await RunAsync(async app =>
+            {
+                var tasks = await VisitAsync(app);
+                var screen = await OpenAsync<StockCountTaskSummaryViewModel>(app, tasks, TaskTypes.StockCount);
 
-            app.Presenter.Execute("run SelectProductCommand Products[3]");
-            app.Presenter.Execute("set TaskEntries[0].NumberInputText 7");
-            app.Presenter.Execute("run SaveProductDetailsCommand");
-            await app.WaitUntilAsync(() => ((StockCountTaskSummaryProductItemViewModel)screen.Products[3]).TotalCount == 7, what: "the first count");
-            app.Presenter.Execute("run MarkRemainingCommand");
-            await app.WaitUntilAsync(() => screen.Products.All(p => p.IsCompleted), what: "every product counted");
-            app.Presenter.Execute("back");
+                app.Presenter.Execute("run SelectProductCommand Products[3]");
+                app.Presenter.Execute("set TaskEntries[0].NumberInputText 7");
+                app.Presenter.Execute("run SaveProductDetailsCommand");
+                await app.WaitUntilAsync(() => ((StockCountTaskSummaryProductItemViewModel)screen.Products[3]).TotalCount == 7, what: "the first count");
+                app.Presenter.Execute("run MarkRemainingCommand");
+                await app.WaitUntilAsync(() => screen.Products.All(p => p.IsCompleted), what: "every product counted");
+                app.Presenter.Execute("back");
 
-            var stored = ByItem(await StoredAsync(app, "Task/TrxInventories", 4), "Shelf_Qty");
-            Assert.Equal(new Dictionary<long, string> { [1] = "0", [2] = "0", [3] = "0", [4] = "7" }, stored);
+                var stored = ByItem(await StoredAsync(app, "Task/TrxInventories", 4), "Shelf_Qty");
+                Assert.Equal(new Dictionary<long, string> { [1] = "0", [2] = "0", [3] = "0", [4] = "7" }, stored);
+            });
         }
 
         [Fact]
         public async Task ScanningAddsACountPerScanAndUploadsTheirTotal()
         {
-            using var app = await AppHost.StartAsync();
-            var tasks = await VisitAsync(app);
-            await OpenAsync<StockCountTaskSummaryViewModel>(app, tasks, TaskTypes.StockCount);
-            app.Presenter.Execute("run ShowCheckedStockCountCommand");
-            var scanning = await app.WaitForAsync<StockCountTaskCheckedViewModel>();
+            await RunAsync(async app =>
+            {
+                var tasks = await VisitAsync(app);
+                await OpenAsync<StockCountTaskSummaryViewModel>(app, tasks, TaskTypes.StockCount);
+                app.Presenter.Execute("run ShowCheckedStockCountCommand");
+                var scanning = await app.WaitForAsync<StockCountTaskCheckedViewModel>();
 
-            app.Presenter.Execute("run ToggleBarcodeScanCommand");
-            await app.WaitUntilAsync(() => scanning.AudioPlayer != null, what: "the scanner with its beep");
-            // The camera's reading of a code, as the Android view hands it over.
-            app.Presenter.Execute("run BarcodeReceived 9550000000035");
-            Assert.Equal("Oat Biscuits 300g", scanning.SelectedProductName);
-            app.Presenter.Execute("set TaskEntries[0].NumberInputText 5");
-            app.Presenter.Execute("run SaveProductDetailsCommand");
-            app.Presenter.Execute("run BarcodeReceived 9550000000035 ");
-            app.Presenter.Execute("set TaskEntries[0].NumberInputText 3");
-            app.Presenter.Execute("run SaveProductDetailsCommand");
-            app.Presenter.Execute("run BarcodeReceived 123");
-            Assert.Contains("[toast] No product match 123", app.Output);
-            Assert.Equal(new[] { "3", "5" }, scanning.Products.Select(p => p.CountText));
-            app.Presenter.Execute("back");
-            app.Presenter.Execute("back");
+                app.Presenter.Execute("run ToggleBarcodeScanCommand");
+                await app.WaitUntilAsync(() => scanning.AudioPlayer != null, what: "the scanner with its beep");
+                // The camera's reading of a code, as the Android view hands it over.
+                app.Presenter.Execute("run BarcodeReceived 9550000000035");
+                Assert.Equal("Oat Biscuits 300g", scanning.SelectedProductName);
+                app.Presenter.Execute("set TaskEntries[0].NumberInputText 5");
+                app.Presenter.Execute("run SaveProductDetailsCommand");
+                app.Presenter.Execute("run BarcodeReceived 9550000000035 ");
+                app.Presenter.Execute("set TaskEntries[0].NumberInputText 3");
+                app.Presenter.Execute("run SaveProductDetailsCommand");
+                app.Presenter.Execute("run BarcodeReceived 123");
+                Assert.Contains("[toast] No product match 123", app.Output);
+                Assert.Equal(new[] { "3", "5" }, scanning.Products.Select(p => p.CountText));
+                app.Presenter.Execute("back");
+                app.Presenter.Execute("back");
 
-            var summary = await app.WaitForAsync<StockCountTaskSummaryViewModel>();
-            await app.WaitUntilAsync(() => summary.Products.OfType<StockCountTaskSummaryProductItemViewModel>().Any(p => p.TotalCount == 8), what: "the scanned total");
-            var stored = await StoredAsync(app, "Task/TrxInventories", 1);
-            Assert.Equal("8", ByItem(stored, "Shelf_Qty")[3]);
+                var summary = await app.WaitForAsync<StockCountTaskSummaryViewModel>();
+                await app.WaitUntilAsync(() => summary.Products.OfType<StockCountTaskSummaryProductItemViewModel>().Any(p => p.TotalCount == 8), what: "the scanned total");
+                var stored = await StoredAsync(app, "Task/TrxInventories", 1);
+                Assert.Equal("8", ByItem(stored, "Shelf_Qty")[3]);
+            });
         }
 
         [Fact]
         public async Task ShareOfShelfTakesStatusesAndFacingsAndUploadsTheCompletedOnes()
         {
-            using var app = await AppHost.StartAsync();
-            var tasks = await VisitAsync(app);
-            var index = tasks.Tasks.ToList().FindIndex(t => t.TaskType == TaskTypes.ShelfShareCheck);
-            app.Presenter.Execute($"run SelectTaskCommand Tasks[{index}]");
-            var screen = await app.WaitForAsync<ShareOfShelvesTaskViewModel>();
-            await app.WaitUntilAsync(() => screen.Products?.Count == 3, what: "the shelf's products");
+            await RunAsync(async app =>
+            {
+                var tasks = await VisitAsync(app);
+                var index = tasks.Tasks.ToList().FindIndex(t => t.TaskType == TaskTypes.ShelfShareCheck);
+                app.Presenter.Execute($"run SelectTaskCommand Tasks[{index}]");
+                var screen = await app.WaitForAsync<ShareOfShelvesTaskViewModel>();
+                await app.WaitUntilAsync(() => screen.Products?.Count == 3, what: "the shelf's products");
 
-            app.Presenter.Execute("run Products[0].IncreaseCommand");
-            app.Presenter.Execute("run Products[0].IncreaseCommand");
-            app.Presenter.Execute("run Products[0].IncreaseCommand");
-            app.Presenter.Execute("run Products[1].ChangeStatusCommand");
-            var selection = await app.WaitForAsync<SelectionViewModel>();
-            await app.WaitUntilAsync(() => selection.Labels?.Count == 3, what: "the statuses");
-            app.Presenter.Execute("run SelectCommand Labels[1]");
-            await app.WaitUntilAsync(() => screen.Products[1].Status == ShelfShareStatus.NotListed, what: "the status chosen");
-            app.Presenter.Execute("back");
+                app.Presenter.Execute("run Products[0].IncreaseCommand");
+                app.Presenter.Execute("run Products[0].IncreaseCommand");
+                app.Presenter.Execute("run Products[0].IncreaseCommand");
+                app.Presenter.Execute("run Products[1].ChangeStatusCommand");
+                var selection = await app.WaitForAsync<SelectionViewModel>();
+                await app.WaitUntilAsync(() => selection.Labels?.Count == 3, what: "the statuses");
+                app.Presenter.Execute("run SelectCommand Labels[1]");
+                await app.WaitUntilAsync(() => screen.Products[1].Status == ShelfShareStatus.NotListed, what: "the status chosen");
+                app.Presenter.Execute("back");
 
-            var stored = await StoredAsync(app, "Task/TrxShareOfShelves", 2);
-            // Facings of a product counted in shelves step by a tenth.
-            Assert.Equal(new Dictionary<long, string> { [1] = "0.3", [2] = "0" }, ByItem(stored, "Length"));
+                var stored = await StoredAsync(app, "Task/TrxShareOfShelves", 2);
+                // Facings of a product counted in shelves step by a tenth.
+                Assert.Equal(new Dictionary<long, string> { [1] = "0.3", [2] = "0" }, ByItem(stored, "Length"));
+            });
         }
         [Fact]
         public async Task ThePromoterChecksTheShelfAndCountsTheChecklistAndSales()
         {
-            using var app = await AppHost.StartAsync();
-            var tasks = await PromoterVisitAsync(app);
+            await RunAsync(async app =>
+            {
+                var tasks = await PromoterVisitAsync(app);
 
-            var shelf = await OpenAsync<OutOfStockTaskViewModel>(app, tasks, TaskTypes.ShelfOos);
-            app.Presenter.Execute("run Products[2].OutOfStockToggleCommand");
-            app.Presenter.Execute("back");
-            tasks = await app.WaitForAsync<OutletTasksViewModel>();
+                var shelf = await OpenAsync<OutOfStockTaskViewModel>(app, tasks, TaskTypes.ShelfOos);
+                app.Presenter.Execute("run Products[2].OutOfStockToggleCommand");
+                app.Presenter.Execute("back");
+                tasks = await app.WaitForAsync<OutletTasksViewModel>();
 
-            var checklist = await OpenAsync<StockCountTaskSummaryViewModel>(app, tasks, TaskTypes.Checklist);
-            app.Presenter.Execute("run SelectProductCommand Products[0]");
-            app.Presenter.Execute("set TaskEntries[0].NumberInputText 9");
-            app.Presenter.Execute("run SaveProductDetailsCommand");
-            await app.WaitUntilAsync(() => checklist.Products[0].IsCompleted, what: "the checklist count");
-            app.Presenter.Execute("back");
-            tasks = await app.WaitForAsync<OutletTasksViewModel>();
+                var checklist = await OpenAsync<StockCountTaskSummaryViewModel>(app, tasks, TaskTypes.Checklist);
+                app.Presenter.Execute("run SelectProductCommand Products[0]");
+                app.Presenter.Execute("set TaskEntries[0].NumberInputText 9");
+                app.Presenter.Execute("run SaveProductDetailsCommand");
+                await app.WaitUntilAsync(() => checklist.Products[0].IsCompleted, what: "the checklist count");
+                app.Presenter.Execute("back");
+                tasks = await app.WaitForAsync<OutletTasksViewModel>();
 
-            var index = tasks.Tasks.ToList().FindIndex(t => t.TaskType == TaskTypes.Sales);
-            app.Presenter.Execute($"run SelectTaskCommand Tasks[{index}]");
-            var sales = await app.WaitForAsync<ShareOfShelvesTaskViewModel>();
-            await app.WaitUntilAsync(() => sales.Products?.Count == 4, what: "the products on sale");
-            app.Presenter.Execute("set Products[1].FacingCountText 6");
-            app.Presenter.Execute("run Products[3].IncreaseCommand");
-            Assert.Equal(7, sales.CurrentSalesQuantity);
-            app.Presenter.Execute("back");
+                var index = tasks.Tasks.ToList().FindIndex(t => t.TaskType == TaskTypes.Sales);
+                app.Presenter.Execute($"run SelectTaskCommand Tasks[{index}]");
+                var sales = await app.WaitForAsync<ShareOfShelvesTaskViewModel>();
+                await app.WaitUntilAsync(() => sales.Products?.Count == 4, what: "the products on sale");
+                app.Presenter.Execute("set Products[1].FacingCountText 6");
+                app.Presenter.Execute("run Products[3].IncreaseCommand");
+                Assert.Equal(7, sales.CurrentSalesQuantity);
+                app.Presenter.Execute("back");
 
-            Assert.Equal("OutOfStock", ByItem(await StoredAsync(app, "Promoter/TrxShelfOutOfStock", 1), "Status")[3]);
-            Assert.Equal("9", ByItem(await StoredAsync(app, "Promoter/TrxChecklist", 1), "Shelf_Qty")[1]);
-            var sold = await StoredAsync(app, "Promoter/TrxSales", 2);
-            Assert.Equal(new Dictionary<long, string> { [2] = "6", [4] = "1" }, ByItem(sold, "Sales_Unit"));
-            Assert.All(sold, r => Assert.Equal(601, (long)r["Activation_Event_Id"]));
+                Assert.Equal("OutOfStock", ByItem(await StoredAsync(app, "Promoter/TrxShelfOutOfStock", 1), "Status")[3]);
+                Assert.Equal("9", ByItem(await StoredAsync(app, "Promoter/TrxChecklist", 1), "Shelf_Qty")[1]);
+                var sold = await StoredAsync(app, "Promoter/TrxSales", 2);
+                Assert.Equal(new Dictionary<long, string> { [2] = "6", [4] = "1" }, ByItem(sold, "Sales_Unit"));
+                Assert.All(sold, r => Assert.Equal(601, (long)r["Activation_Event_Id"]));
+            });
+        }
+        [Fact]
+        public async Task TheSupervisorAuditsTheStaffsOutOfStockAndPricesReadBackFromTheServer()
+        {
+            await RunAsync(async app =>
+            {
+                await SignInAsync(app, "super1", "super123");
+                var home = await app.WaitForAsync<HomeSupervisorViewModel>();
+                await app.WaitUntilAsync(() => home.Outlets?.Any(g => g.Header.OutletName == "City Pharmacy Ampang") == true && !home.IsLoading, what: "the team's outlets");
+                home.Outlets.First(g => g.Header.OutletName == "City Pharmacy Ampang").Header.ShowOutletDetailsCommand.Execute(null);
+                var details = await app.WaitForAsync<OutletDetailsViewModel>();
+                await app.WaitUntilAsync(() => details.History?.Count > 0, what: "the outlet's history");
+                app.Presenter.Execute($"run SelectActionCommand SupervisorActions[{details.SupervisorActions.FindIndex(a => a.Action == SupervisorActions.AuditSpotCheck)}]");
+                var tasks = await TasksAsync(app, true);
+
+                var outOfStock = await OpenAsync<OutOfStockTaskViewModel>(app, tasks, TaskTypes.OutOfStockCheck);
+                Assert.Equal(new[] { "Choco Malt Drink 400g", "Instant Coffee 200g" }, outOfStock.Products.Select(p => p.Product.Name));
+                Assert.Equal("OutOfStock (Devi Merchandiser)", ((OutOfStockTaskProductItemViewModel)outOfStock.Products[0]).AuditValueAndMerchandiserText);
+                app.Presenter.Execute("run Products[0].InStockToggleCommand");
+                app.Presenter.Execute("back");
+                tasks = await app.WaitForAsync<OutletTasksViewModel>();
+
+                var prices = await OpenAsync<PriceCheckTaskViewModel>(app, tasks, TaskTypes.PriceCheck);
+                Assert.Equal("13.5 (Devi Merchandiser)", ((PriceCheckTaskProductItemViewModel)prices.Products.Single()).AuditValueAndMerchandiserText);
+                app.Presenter.Execute("set Products[0].Price 12.90");
+                await app.WaitUntilAsync(() => prices.Products[0].IsCompleted, what: "the audited price");
+                app.Presenter.Execute("back");
+
+                var audited = await StoredAsync(app, "Supervisor/AuditOutOfStocks", 1);
+                Assert.Equal("InStock", ByItem(audited, "Status")[1]);
+                Assert.Equal("12.9", ByItem(await StoredAsync(app, "Supervisor/AuditPriceChecks", 1), "Price")[1]);
+            });
         }
     }
 }

@@ -288,11 +288,9 @@ public class OutletTasksViewModel : BaseViewModel<OutletTasksParameter, Progress
 		if (!ProjectId.HasValue)
 			return;
 
-		List<TransactionHistory> history = null;
-		if (Mode != OutletTasksMode.Audit)
-		{
-			history = _staff.GeTransactionHistoryInOutlet(ProjectId.Value, SelectedOutlet.Id, SelectedDate);
-		}
+		// Audit mode reads the history that the outlet details screen fetched: the audited staff's
+		// transactions are what its tasks are listed by.
+		List<TransactionHistory> history = _staff.GeTransactionHistoryInOutlet(ProjectId.Value, SelectedOutlet.Id, SelectedDate);
 
 		// Items are sorted by Sequence after they are built, so server order does not matter.
 		var taskItemViewModels = tasks?
@@ -374,8 +372,7 @@ public class OutletTasksViewModel : BaseViewModel<OutletTasksParameter, Progress
 				IsTaskNotFound = Tasks == null || !Tasks.Any();
 			}
 
-			// Product entries are only tidied and created outside audit mode. Audit uses no
-			// transaction history either.
+			// Product entries are only tidied and created outside audit mode.
 			if (Mode != OutletTasksMode.Audit)
 			{
 				// This is a temporary fix for the issue where the tasks are not updating due to removed products.
