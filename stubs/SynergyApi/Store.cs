@@ -484,7 +484,8 @@ public sealed class Store
     /// <summary>
     ///     Stores the valid rows of a posted array and returns the indexes of the others, as the
     ///     app expects: a row is rejected when it names a staff, outlet, outlet task, product,
-    ///     event or project the stand-in does not have.
+    ///     event or project the stand-in does not have (or an outlet task of another outlet; the
+    ///     ageing audit names no outlet).
     /// </summary>
     public JsonArray Post(string url, JsonArray rows)
     {
@@ -512,7 +513,7 @@ public sealed class Store
         return Known("FF_Id", id => User(id) != null) && Known("Audit_FF_Id", id => User(id) != null) &&
                Known("Host_FF_Id", id => User(id) != null) && Known("Project_Id", id => id == ProjectId) &&
                Known("Project_Outlet_Id", id => Outlet(id) != null) && Known("Item_Id", id => Product(id) != null) &&
-               Known("Outlet_Task_Id", id => Template(id) != null && id / 100 == Num(row["Project_Outlet_Id"])) &&
+               Known("Outlet_Task_Id", id => Template(id) != null && (row["Project_Outlet_Id"] is null || id / 100 == Num(row["Project_Outlet_Id"]))) &&
                Known("Activation_Event_Id", id => Events(DateTime.Today).Any(e => Num(e["Activation_Event_Id"]) == id));
     }
 

@@ -141,7 +141,7 @@ namespace Synergy.Tests.Jobs
             }
             catch (Exception e)
             {
-                File.WriteAllText("/tmp/i7run/err.txt", e + "\n" + app.Output);
+                File.WriteAllText("/tmp/i7run/err.txt", e + "\n" + app.Output + File.ReadAllText(Path.Combine(app.DataFolder, "server", "transactions.jsonl")));
                 throw;
             }
             finally
@@ -365,6 +365,69 @@ namespace Synergy.Tests.Jobs
                 var audited = await StoredAsync(app, "Supervisor/AuditOutOfStocks", 1);
                 Assert.Equal("InStock", ByItem(audited, "Status")[1]);
                 Assert.Equal("12.9", ByItem(await StoredAsync(app, "Supervisor/AuditPriceChecks", 1), "Price")[1]);
+            });
+        }
+        [Fact]
+        public async Task TheSupervisorAuditsTheMerchandisersAgeingAndStockCount()
+        {
+            await RunAsync(async app =>
+            {
+                var tasks = await VisitAsync(app);
+                var ageing = await OpenAsync<AgeingTaskViewModel>(app, tasks, TaskTypes.AgeingCheck);
+                app.Presenter.Execute("run SelectProductCommand Products[0]");
+                app.Presenter.Execute("set TaskEntries[0].NumberInputText 4");
+                app.Presenter.Execute("set TaskEntries[1].NumberInputText 2");
+                app.Presenter.Execute("set TaskEntries[2].NumberInputText 0");
+                app.Presenter.Execute("run SaveProductDetailsCommand");
+                await app.WaitUntilAsync(() => ageing.Products[0].IsCompleted, what: "the product aged");
+                app.Presenter.Execute("back");
+                tasks = await app.WaitForAsync<OutletTasksViewModel>();
+                var count = await OpenAsync<StockCountTaskSummaryViewModel>(app, tasks, TaskTypes.StockCount);
+                app.Presenter.Execute("run SelectProductCommand Products[1]");
+                app.Presenter.Execute("set TaskEntries[0].NumberInputText 11");
+                app.Presenter.Execute("run SaveProductDetailsCommand");
+                await app.WaitUntilAsync(() => count.Products[1].IsCompleted, what: "the count");
+                app.Presenter.Execute("back");
+                await StoredAsync(app, "Task/TrxAgings", 1);
+                await StoredAsync(app, "Task/TrxInventories", 1);
+
+                app.Presenter.Execute("back");
+                var home = await app.WaitForAsync<HomeMerchandiserViewModel>();
+                app.Answer("y");
+                app.Presenter.Execute($"run SelectMenuCommand Menus[{home.Menus.ToList().FindIndex(m => m.MenuType == HomeMenuTypes.Logout)}]");
+                await SignInAsync(app, "super1", "super123");
+                var supervisorHome = await app.WaitForAsync<HomeSupervisorViewModel>();
+                await app.WaitUntilAsync(() => supervisorHome.Outlets?.Any(g => g.Header.OutletName == "Mega Mart Central") == true && !supervisorHome.IsLoading, what: "the team's outlets");
+                supervisorHome.Outlets.First(g => g.Header.OutletName == "Mega Mart Central").Header.ShowOutletDetailsCommand.Execute(null);
+                var details = await app.WaitForAsync<OutletDetailsViewModel>();
+                await app.WaitUntilAsync(() => details.History?.Count > 2, what: "the outlet's history");
+                app.Presenter.Execute($"run SelectActionCommand SupervisorActions[{details.SupervisorActions.FindIndex(a => a.Action == SupervisorActions.AuditSpotCheck)}]");
+                tasks = await TasksAsync(app, true);
+
+                ageing = await OpenAsync<AgeingTaskViewModel>(app, tasks, TaskTypes.AgeingCheck);
+                app.Presenter.Execute("run SelectProductCommand Products[0]");
+                Assert.Equal(new[] { "4 (Aina Merchandiser)", "2 (Aina Merchandiser)", "0 (Aina Merchandiser)" }, ageing.TaskEntries.Select(e => e.AuditValueAndMerchandiserText));
+                app.Presenter.Execute("set TaskEntries[0].NumberInputText 3");
+                app.Presenter.Execute("set TaskEntries[1].NumberInputText 0");
+                app.Presenter.Execute("set TaskEntries[2].NumberInputText 0");
+                app.Presenter.Execute("run SaveProductDetailsCommand");
+                await app.WaitUntilAsync(() => ageing.Products[0].IsCompleted, what: "the audited ageing");
+                app.Presenter.Execute("back");
+                tasks = await app.WaitForAsync<OutletTasksViewModel>();
+
+                count = await OpenAsync<StockCountTaskSummaryViewModel>(app, tasks, TaskTypes.StockCount);
+                var counted = (StockCountTaskSummaryProductItemViewModel)count.Products.Single();
+                Assert.Equal("11 (Aina Merchandiser)", counted.AuditValueAndMerchandiserText);
+                app.Presenter.Execute("run SelectProductCommand Products[0]");
+                app.Presenter.Execute("set TaskEntries[0].NumberInputText 10");
+                app.Presenter.Execute("run SaveProductDetailsCommand");
+                await app.WaitUntilAsync(() => counted.IsCompleted, what: "the audited count");
+                app.Presenter.Execute("back");
+
+                var audit = (await StoredAsync(app, "Supervisor/AuditAgings", 1)).Single();
+                Assert.Equal(new[] { "3", "0", "0" }, audit["Audit_Aging_Details"].AsArray().Select(d => Text(d["Aging_Qty"])));
+                Assert.Equal((long)(await StoredAsync(app, "Task/TrxAgings", 1)).Single()["Trx_Id"], (long)audit["Trx_Id"]);
+                Assert.Equal("10", ByItem(await StoredAsync(app, "Supervisor/AuditInventories", 1), "Shelf_Qty")[2]);
             });
         }
     }
