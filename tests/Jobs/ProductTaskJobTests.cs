@@ -97,6 +97,14 @@ namespace Synergy.Tests.Jobs
             return screen;
         }
 
+        private static async Task<ShareOfShelvesTaskViewModel> OpenShelfShareAsync(AppHost app, OutletTasksViewModel tasks)
+        {
+            app.Presenter.Execute($"run SelectTaskCommand Tasks[{tasks.Tasks.ToList().FindIndex(t => t.TaskType == TaskTypes.ShelfShareCheck)}]");
+            var screen = await app.WaitForAsync<ShareOfShelvesTaskViewModel>();
+            await app.WaitUntilAsync(() => screen.Products?.Count > 0, what: "the shelf's products");
+            return screen;
+        }
+
         /// <summary>
         /// The rows the server stand-in stored under a path, once there are at least count of them.
         /// </summary>
@@ -368,7 +376,7 @@ namespace Synergy.Tests.Jobs
             });
         }
         [Fact]
-        public async Task TheSupervisorAuditsTheMerchandisersAgeingAndStockCount()
+        public async Task TheSupervisorAuditsTheMerchandisersAgeingStockCountAndShelfShare()
         {
             await RunAsync(async app =>
             {
@@ -388,6 +396,11 @@ namespace Synergy.Tests.Jobs
                 app.Presenter.Execute("run SaveProductDetailsCommand");
                 await app.WaitUntilAsync(() => count.Products[1].IsCompleted, what: "the count");
                 app.Presenter.Execute("back");
+                tasks = await app.WaitForAsync<OutletTasksViewModel>();
+                var shelf = await OpenShelfShareAsync(app, tasks);
+                app.Presenter.Execute("set Products[2].FacingCountText 2.5");
+                app.Presenter.Execute("back");
+                await StoredAsync(app, "Task/TrxShareOfShelves", 1);
                 await StoredAsync(app, "Task/TrxAgings", 1);
                 await StoredAsync(app, "Task/TrxInventories", 1);
 
@@ -423,7 +436,14 @@ namespace Synergy.Tests.Jobs
                 app.Presenter.Execute("run SaveProductDetailsCommand");
                 await app.WaitUntilAsync(() => counted.IsCompleted, what: "the audited count");
                 app.Presenter.Execute("back");
+                tasks = await app.WaitForAsync<OutletTasksViewModel>();
 
+                shelf = await OpenShelfShareAsync(app, tasks);
+                Assert.Equal(new[] { null, null, "2.5 (Aina Merchandiser)" }, shelf.Products.Select(p => p.AuditValueAndMerchandiserText));
+                app.Presenter.Execute("set Products[2].FacingCountText 2");
+                app.Presenter.Execute("back");
+
+                Assert.Equal("2", ByItem(await StoredAsync(app, "Supervisor/AuditShareOfShelfs", 1), "Length")[3]);
                 var audit = (await StoredAsync(app, "Supervisor/AuditAgings", 1)).Single();
                 Assert.Equal(new[] { "3", "0", "0" }, audit["Audit_Aging_Details"].AsArray().Select(d => Text(d["Aging_Qty"])));
                 Assert.Equal((long)(await StoredAsync(app, "Task/TrxAgings", 1)).Single()["Trx_Id"], (long)audit["Trx_Id"]);
