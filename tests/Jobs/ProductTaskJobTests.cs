@@ -450,5 +450,35 @@ namespace Synergy.Tests.Jobs
                 Assert.Equal("10", ByItem(await StoredAsync(app, "Supervisor/AuditInventories", 1), "Shelf_Qty")[2]);
             });
         }
+        [Fact]
+        public async Task ProductSelectionSearchesAndTicksTheProductsOfAPromotionListing()
+        {
+            await RunAsync(async app =>
+            {
+                var tasks = await VisitAsync(app);
+                var promotion = await OpenAsync<PromoComplianceTaskViewModel>(app, tasks, TaskTypes.PromoComplianceCheck);
+                await app.WaitUntilAsync(() => promotion.GroupedQuestions?.Count > 0, what: "the questions");
+                var listing = promotion.GroupedQuestions.SelectMany(g => g).Single(q => q.QuestionType == QuestionTypes.Listing);
+
+                listing.ChangeSelectionCommand.Execute(null);
+                var selection = await app.WaitForAsync<ProductSelectionViewModel>();
+                await app.WaitUntilAsync(() => selection.Products?.Count == 2, what: "the listed products");
+                app.Presenter.Execute("set SearchText JUICE");
+                await app.WaitUntilAsync(() => selection.Products.Count == 1, what: "the search");
+                app.Presenter.Execute("run SelectCommand Products[0]");
+                app.Presenter.Execute("back");
+                await app.WaitUntilAsync(() => listing.TextAnswer == "1 selected", what: "the selection handed back");
+                Assert.Equal("Orange Juice 1L", listing.ListAnswers.Single().Name);
+
+                // Opened again, the pick is ticked; leaving without a change keeps it.
+                listing.ChangeSelectionCommand.Execute(null);
+                selection = await app.WaitForAsync<ProductSelectionViewModel>();
+                await app.WaitUntilAsync(() => selection.Products?.Count == 2, what: "the listed products");
+                Assert.Equal(new[] { false, true }, selection.Products.Select(p => p.IsSelected));
+                app.Presenter.Execute("back");
+                await app.WaitForAsync<PromoComplianceTaskViewModel>();
+                Assert.Equal("Orange Juice 1L", listing.ListAnswers.Single().Name);
+            });
+        }
     }
 }
