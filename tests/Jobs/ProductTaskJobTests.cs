@@ -147,14 +147,12 @@ namespace Synergy.Tests.Jobs
             {
                 await job(app);
             }
-            catch (Exception e)
-            {
-                File.WriteAllText("/tmp/i7run/err.txt", e + "\n" + app.Output + File.ReadAllText(Path.Combine(app.DataFolder, "server", "transactions.jsonl")));
-                throw;
-            }
             finally
             {
+                // Also the home screen's version and clean-up checks, which start a second after
+                // it shows (again after a restart).
                 await app.Presenter.SettleAsync(2000);
+                await Task.Delay(1500);
             }
         }
 
@@ -478,6 +476,74 @@ namespace Synergy.Tests.Jobs
                 app.Presenter.Execute("back");
                 await app.WaitForAsync<PromoComplianceTaskViewModel>();
                 Assert.Equal("Orange Juice 1L", listing.ListAnswers.Single().Name);
+            });
+        }
+        [Fact]
+        public async Task ProductTasksLockUntilCheckInFindProductsByTextOrScanAndQueueOnlyCompleteEntries()
+        {
+            await RunAsync(async app =>
+            {
+                // Before the check-in the task opens read-only and a status tap changes nothing.
+                var tasks = await VisitAsync(app, checkIn: false);
+                var outOfStock = await OpenAsync<OutOfStockTaskViewModel>(app, tasks, TaskTypes.OutOfStockCheck);
+                Assert.True(outOfStock.IsReadOnly);
+                Assert.Contains("[toast] You must check in first, before start working", app.Output);
+                app.Presenter.Execute("run Products[0].OutOfStockToggleCommand");
+                Assert.Null(((OutOfStockTaskProductItemViewModel)outOfStock.Products[0]).Status);
+                app.Presenter.Execute("back");
+                tasks = await TasksAsync(app, true);
+
+                // Search by words of the name or by barcode; sort; a scanned code opens its product.
+                outOfStock = await OpenAsync<OutOfStockTaskViewModel>(app, tasks, TaskTypes.OutOfStockCheck);
+                app.Presenter.Execute("set SearchText 400g choco");
+                await app.WaitUntilAsync(() => outOfStock.Products.Count == 1, what: "the search by name");
+                app.Presenter.Execute("set SearchText 00042");
+                await app.WaitUntilAsync(() => outOfStock.Products.Count == 1 && outOfStock.Products[0].Product.Id == 4, what: "the search by barcode");
+                app.Presenter.Execute("run ToggleSearchCommand");
+                app.Presenter.Execute("run ToggleSearchCommand");
+                await app.WaitUntilAsync(() => outOfStock.Products.Count == 4, what: "the whole list again");
+                app.Presenter.Execute("run SortCommand");
+                var order = await app.WaitForAsync<SelectionViewModel>();
+                await app.WaitUntilAsync(() => order.Labels?.Count == 10, what: "the orders");
+                app.Presenter.Execute("run SelectCommand Labels[1]");
+                await app.WaitUntilAsync(() => outOfStock.Products[0].Product.Name == "Orange Juice 1L", what: "the list sorted Z-A");
+                app.Presenter.Execute("run ToggleBarcodeScanCommand");
+                await app.WaitUntilAsync(() => outOfStock.AudioPlayer != null, what: "the scanner with its beep");
+                app.Presenter.Execute("run BarcodeReceived 9550000000000");
+                Assert.Contains("[toast] No product match 9550000000000", app.Output);
+                app.Presenter.Execute("run BarcodeReceived 9550000000028");
+                Assert.True(outOfStock.IsProductDetailsVisible);
+                Assert.Equal("Instant Coffee 200g", outOfStock.SelectedProductName);
+                app.Presenter.Execute("run TaskEntries[0].OutOfStockCommand");
+                app.Presenter.Execute("run SaveProductDetailsCommand");
+                await app.WaitUntilAsync(() => outOfStock.IsQueuedForUpload, what: "the status queued");
+                app.Presenter.Execute("back");
+                Assert.False(outOfStock.IsBarcodeScannerVisible);
+                app.Presenter.Execute("back");
+                tasks = await app.WaitForAsync<OutletTasksViewModel>();
+
+                // An ageing count with buckets left empty is kept as a draft but not queued; it
+                // is there when the app is opened again.
+                var ageing = await OpenAsync<AgeingTaskViewModel>(app, tasks, TaskTypes.AgeingCheck);
+                app.Presenter.Execute("run SelectProductCommand Products[2]");
+                app.Presenter.Execute("set TaskEntries[0].NumberInputText 6");
+                app.Presenter.Execute("run SaveProductDetailsCommand");
+                await Task.Delay(500);
+                Assert.False(ageing.IsQueuedForUpload);
+                Assert.False(ageing.Products[2].IsCompleted);
+                app.Presenter.Execute("back");
+                Assert.Equal("OutOfStock", ByItem(await StoredAsync(app, "Task/TrxOutOfStocks", 1), "Status")[2]);
+
+                await app.RestartAsync();
+                var home = await app.WaitForAsync<HomeMerchandiserViewModel>();
+                await app.WaitUntilAsync(() => home.Outlets?.Count == 2 && !home.IsLoading, what: "the day's outlets");
+                app.Presenter.Execute("run SelectOutletCommand Outlets[1]");
+                tasks = await TasksAsync(app, false);
+                ageing = await OpenAsync<AgeingTaskViewModel>(app, tasks, TaskTypes.AgeingCheck);
+                Assert.False(ageing.IsReadOnly);
+                app.Presenter.Execute("run SelectProductCommand Products[2]");
+                Assert.Equal(new[] { "6", "", "" }, ageing.TaskEntries.Select(e => e.NumberInputText));
+                Assert.DoesNotContain(File.ReadAllLines(Path.Combine(app.DataFolder, "server", "transactions.jsonl")), l => l.Contains("Task/TrxAgings"));
             });
         }
     }
