@@ -269,13 +269,15 @@ namespace Synergy.Tests.Jobs
                 app.Presenter.Execute("run BarcodeReceived 123");
                 Assert.Contains("[toast] No product match 123", app.Output);
                 Assert.Equal(new[] { "3", "5" }, scanning.Products.Select(p => p.CountText));
+                app.Presenter.Execute("run Products[0].IncreaseCommand");
                 app.Presenter.Execute("back");
                 app.Presenter.Execute("back");
 
                 var summary = await app.WaitForAsync<StockCountTaskSummaryViewModel>();
-                await app.WaitUntilAsync(() => summary.Products.OfType<StockCountTaskSummaryProductItemViewModel>().Any(p => p.TotalCount == 8), what: "the scanned total");
+                await app.WaitUntilAsync(() => summary.Products.OfType<StockCountTaskSummaryProductItemViewModel>().Any(p => p.TotalCount == 9), what: "the scanned total");
+                await app.WaitUntilAsync(() => File.ReadAllText(Path.Combine(app.DataFolder, "server", "transactions.jsonl")).Contains("\"Shelf_Qty\":9"), what: "the total uploaded");
                 var stored = await StoredAsync(app, "Task/TrxInventories", 1);
-                Assert.Equal("8", ByItem(stored, "Shelf_Qty")[3]);
+                Assert.Equal("9", ByItem(stored, "Shelf_Qty")[3]);
             });
         }
 

@@ -534,6 +534,7 @@ namespace Synergy.Base.Core.ViewModels
             RunInBackground(() =>
             {
                 _entry.UpsertEntry(projectId.Value, item.Entry);
+                _entry.UpsertEntryToQueue(projectId.Value, item.Entry);
             });
         }
 
@@ -567,6 +568,7 @@ namespace Synergy.Base.Core.ViewModels
                     }
                 }
                 _entry.UpsertEntry(projectId.Value, item.Entry);
+                _entry.UpsertEntryToQueue(projectId.Value, item.Entry);
             }
         }
 
