@@ -377,17 +377,18 @@ namespace Synergy.Example
         {
             foreach (var segment in path.Split('.'))
             {
-                var match = Regex.Match(segment, @"^(\w+)(?:\[(\d+)\])?$");
+                // List[i], or List[i][j] for an item of a grouped list.
+                var match = Regex.Match(segment, @"^(\w+)(?:\[(\d+)\])*$");
                 if (!match.Success || value == null)
                 {
                     throw new ArgumentException($"can't find {path}");
                 }
 
                 value = Property(value, match.Groups[1].Value).GetValue(value);
-                if (match.Groups[2].Success)
+                foreach (Capture capture in match.Groups[2].Captures)
                 {
                     var items = (value as IEnumerable)?.Cast<object>().ToList() ?? new List<object>();
-                    var index = int.Parse(match.Groups[2].Value);
+                    var index = int.Parse(capture.Value);
                     value = index < items.Count ? items[index] : throw new ArgumentException($"{segment}: no such item");
                 }
             }

@@ -49,7 +49,7 @@ namespace Synergy.Tests.Jobs
             await SignInAsync(app, "promo1", "promo123");
             var home = await app.WaitForAsync<HomePromoterViewModel>();
             await app.WaitUntilAsync(() => home.Outlets?.Count == 1, what: "the promoter's outlet");
-            home.SelectOutletCommand.Execute(home.Outlets[0][0]);
+            app.Presenter.Execute("run SelectOutletCommand Outlets[0][0]");
             return await TasksAsync(app, true);
         }
 
@@ -351,7 +351,7 @@ namespace Synergy.Tests.Jobs
                 await SignInAsync(app, "super1", "super123");
                 var home = await app.WaitForAsync<HomeSupervisorViewModel>();
                 await app.WaitUntilAsync(() => home.Outlets?.Any(g => g.Header.OutletName == "City Pharmacy Ampang") == true && !home.IsLoading, what: "the team's outlets");
-                home.Outlets.First(g => g.Header.OutletName == "City Pharmacy Ampang").Header.ShowOutletDetailsCommand.Execute(null);
+                app.Presenter.Execute($"run Outlets[{home.Outlets.FindIndex(g => g.Header.OutletName == "City Pharmacy Ampang")}].Header.ShowOutletDetailsCommand");
                 var details = await app.WaitForAsync<OutletDetailsViewModel>();
                 await app.WaitUntilAsync(() => details.History?.Count > 0, what: "the outlet's history");
                 app.Presenter.Execute($"run SelectActionCommand SupervisorActions[{details.SupervisorActions.FindIndex(a => a.Action == SupervisorActions.AuditSpotCheck)}]");
@@ -411,7 +411,7 @@ namespace Synergy.Tests.Jobs
                 await SignInAsync(app, "super1", "super123");
                 var supervisorHome = await app.WaitForAsync<HomeSupervisorViewModel>();
                 await app.WaitUntilAsync(() => supervisorHome.Outlets?.Any(g => g.Header.OutletName == "Mega Mart Central") == true && !supervisorHome.IsLoading, what: "the team's outlets");
-                supervisorHome.Outlets.First(g => g.Header.OutletName == "Mega Mart Central").Header.ShowOutletDetailsCommand.Execute(null);
+                app.Presenter.Execute($"run Outlets[{supervisorHome.Outlets.FindIndex(g => g.Header.OutletName == "Mega Mart Central")}].Header.ShowOutletDetailsCommand");
                 var details = await app.WaitForAsync<OutletDetailsViewModel>();
                 await app.WaitUntilAsync(() => details.History?.Count > 2, what: "the outlet's history");
                 app.Presenter.Execute($"run SelectActionCommand SupervisorActions[{details.SupervisorActions.FindIndex(a => a.Action == SupervisorActions.AuditSpotCheck)}]");
@@ -458,9 +458,10 @@ namespace Synergy.Tests.Jobs
                 var tasks = await VisitAsync(app);
                 var promotion = await OpenAsync<PromoComplianceTaskViewModel>(app, tasks, TaskTypes.PromoComplianceCheck);
                 await app.WaitUntilAsync(() => promotion.GroupedQuestions?.Count > 0, what: "the questions");
-                var listing = promotion.GroupedQuestions.SelectMany(g => g).Single(q => q.QuestionType == QuestionTypes.Listing);
+                var listing = promotion.GroupedQuestions[0].Single(q => q.QuestionType == QuestionTypes.Listing);
+                var run = $"run GroupedQuestions[0][{promotion.GroupedQuestions[0].IndexOf(listing)}].ChangeSelectionCommand";
 
-                listing.ChangeSelectionCommand.Execute(null);
+                app.Presenter.Execute(run);
                 var selection = await app.WaitForAsync<ProductSelectionViewModel>();
                 await app.WaitUntilAsync(() => selection.Products?.Count == 2, what: "the listed products");
                 app.Presenter.Execute("set SearchText JUICE");
@@ -471,7 +472,7 @@ namespace Synergy.Tests.Jobs
                 Assert.Equal("Orange Juice 1L", listing.ListAnswers.Single().Name);
 
                 // Opened again, the pick is ticked; leaving without a change keeps it.
-                listing.ChangeSelectionCommand.Execute(null);
+                app.Presenter.Execute(run);
                 selection = await app.WaitForAsync<ProductSelectionViewModel>();
                 await app.WaitUntilAsync(() => selection.Products?.Count == 2, what: "the listed products");
                 Assert.Equal(new[] { false, true }, selection.Products.Select(p => p.IsSelected));
