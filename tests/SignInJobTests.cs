@@ -16,13 +16,7 @@ namespace Synergy.Tests
         public async Task TheSeedMerchandiserSignsInToTheDaysOutletsAndTheNextStartGoesStraightHome()
         {
             using var app = await AppHost.StartAsync();
-            await app.WaitForAsync<SignInViewModel>();
-
-            app.Presenter.Execute("set Username merch1");
-            app.Presenter.Execute("set Password merch123");
-            app.Presenter.Execute("run SignInCommand");
-
-            var home = await app.WaitForAsync<HomeMerchandiserViewModel>();
+            var home = await app.SignInAsync<HomeMerchandiserViewModel>("merch1", "merch123");
             await app.WaitUntilAsync(() => home.Outlets?.Count == 2 && !home.IsLoading, what: "the day's outlets");
             Assert.Equal(new[] { "Fresh Grocer Bangsar", "Mega Mart Central" }, home.Outlets.Select(o => o.Name));
             Assert.Equal("Aina Merchandiser", home.CurrentUserName);

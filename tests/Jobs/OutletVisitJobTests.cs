@@ -387,11 +387,7 @@ namespace Synergy.Tests.Jobs
         private static async Task<AppHost> SignInAsync()
         {
             var app = await AppHost.StartAsync();
-            await app.WaitForAsync<SignInViewModel>();
-            app.Presenter.Execute("set Username merch1");
-            app.Presenter.Execute("set Password merch123");
-            app.Presenter.Execute("run SignInCommand");
-            var home = await app.WaitForAsync<HomeMerchandiserViewModel>();
+            var home = await app.SignInAsync<HomeMerchandiserViewModel>("merch1", "merch123");
             await app.WaitUntilAsync(() => home.Outlets?.Count == 2 && !home.IsLoading, what: "the day's outlets");
             return app;
         }

@@ -34,8 +34,7 @@ namespace Synergy.Tests.Jobs
         /// </summary>
         private static async Task<OutletTasksViewModel> VisitAsync(AppHost app, bool checkIn = true)
         {
-            await SignInAsync(app, "merch1", "merch123");
-            var home = await app.WaitForAsync<HomeMerchandiserViewModel>();
+            var home = await app.SignInAsync<HomeMerchandiserViewModel>("merch1", "merch123");
             await app.WaitUntilAsync(() => home.Outlets?.Count == 2 && !home.IsLoading, what: "the day's outlets");
             app.Presenter.Execute("run SelectOutletCommand Outlets[1]");
             return await TasksAsync(app, checkIn);
@@ -46,25 +45,10 @@ namespace Synergy.Tests.Jobs
         /// </summary>
         private static async Task<OutletTasksViewModel> PromoterVisitAsync(AppHost app)
         {
-            await SignInAsync(app, "promo1", "promo123");
-            var home = await app.WaitForAsync<HomePromoterViewModel>();
+            var home = await app.SignInAsync<HomePromoterViewModel>("promo1", "promo123");
             await app.WaitUntilAsync(() => home.Outlets?.Count == 1, what: "the promoter's outlet");
             app.Presenter.Execute("run SelectOutletCommand Outlets[0][0]");
             return await TasksAsync(app, true);
-        }
-
-        private static async Task SignInAsync(AppHost app, string user, string password)
-        {
-            await app.WaitForAsync<SignInViewModel>();
-            app.Presenter.Execute($"set Username {user}");
-            app.Presenter.Execute($"set Password {password}");
-            app.Presenter.Execute("run SignInCommand");
-
-            // A second after the home screen shows it checks the app version and clears old
-            // records; the test waits for that so it never closes the app under it.
-            var database = Mvx.IoCProvider.Resolve<IDatabaseService>();
-            await app.WaitUntilAsync(() => app.Presenter.Current is HomeBaseViewModel
-                && database.GetById<CoolDownRecord>("101", "ExpiryCheck_101") != null, what: "the home screen's start-up checks");
         }
 
         private static async Task<OutletTasksViewModel> TasksAsync(AppHost app, bool checkIn)
@@ -149,10 +133,7 @@ namespace Synergy.Tests.Jobs
             }
             finally
             {
-                // Also the home screen's version and clean-up checks, which start a second after
-                // it shows (again after a restart).
                 await app.Presenter.SettleAsync(2000);
-                await Task.Delay(1500);
             }
         }
 
@@ -348,8 +329,7 @@ namespace Synergy.Tests.Jobs
         {
             await RunAsync(async app =>
             {
-                await SignInAsync(app, "super1", "super123");
-                var home = await app.WaitForAsync<HomeSupervisorViewModel>();
+                var home = await app.SignInAsync<HomeSupervisorViewModel>("super1", "super123");
                 await app.WaitUntilAsync(() => home.Outlets?.Any(g => g.Header.OutletName == "City Pharmacy Ampang") == true && !home.IsLoading, what: "the team's outlets");
                 app.Presenter.Execute($"run Outlets[{home.Outlets.FindIndex(g => g.Header.OutletName == "City Pharmacy Ampang")}].Header.ShowOutletDetailsCommand");
                 var details = await app.WaitForAsync<OutletDetailsViewModel>();
@@ -406,10 +386,13 @@ namespace Synergy.Tests.Jobs
 
                 app.Presenter.Execute("back");
                 var home = await app.WaitForAsync<HomeMerchandiserViewModel>();
+
+                // The home's clean-up is over before logout clears the local data.
+                var database = Mvx.IoCProvider.Resolve<IDatabaseService>();
+                await app.WaitUntilAsync(() => database.GetById<CoolDownRecord>("101", "ExpiryCheck_101") != null, what: "the home screen's clean-up");
                 app.Answer("y");
                 app.Presenter.Execute($"run SelectMenuCommand Menus[{home.Menus.ToList().FindIndex(m => m.MenuType == HomeMenuTypes.Logout)}]");
-                await SignInAsync(app, "super1", "super123");
-                var supervisorHome = await app.WaitForAsync<HomeSupervisorViewModel>();
+                var supervisorHome = await app.SignInAsync<HomeSupervisorViewModel>("super1", "super123");
                 await app.WaitUntilAsync(() => supervisorHome.Outlets?.Any(g => g.Header.OutletName == "Mega Mart Central") == true && !supervisorHome.IsLoading, what: "the team's outlets");
                 app.Presenter.Execute($"run Outlets[{supervisorHome.Outlets.FindIndex(g => g.Header.OutletName == "Mega Mart Central")}].Header.ShowOutletDetailsCommand");
                 var details = await app.WaitForAsync<OutletDetailsViewModel>();

@@ -105,7 +105,6 @@ namespace Synergy.Tests.Jobs
             Assert.Equal(new[] { (1, 12), (4, 5) }, details.Select(d => ((int)d["Item_Id"], (int)d["Request"])));
 
             await app.RestartAsync();
-            await Task.Delay(3500);
             tasks = await PromoterTasksAsync(app);
             Open(app, tasks, TaskTypes.StockRequest);
             request = await app.WaitForAsync<StockRequestViewModel>();
@@ -117,8 +116,7 @@ namespace Synergy.Tests.Jobs
         public async Task AMerchandiserSendsFeedbackFromTheMenuWithATypeFromTheServerAnOutletAndTwoPhotos()
         {
             using var app = await AppHost.StartAsync();
-            await SignInAsync(app, "merch1", "merch123");
-            var home = await app.WaitForAsync<HomeMerchandiserViewModel>();
+            var home = await app.SignInAsync<HomeMerchandiserViewModel>("merch1", "merch123");
 
             app.Presenter.Execute($"run SelectMenuCommand Menus[{home.Menus.ToList().FindIndex(m => m.Label == "Feedback")}]");
             var feedback = await app.WaitForAsync<FeedbackViewModel>();
@@ -179,8 +177,7 @@ namespace Synergy.Tests.Jobs
         public async Task AMerchandiserAppliesForLeaveUntilAChosenEndAfterCancellingOnce()
         {
             using var app = await AppHost.StartAsync();
-            await SignInAsync(app, "merch1", "merch123");
-            var home = await app.WaitForAsync<HomeMerchandiserViewModel>();
+            var home = await app.SignInAsync<HomeMerchandiserViewModel>("merch1", "merch123");
 
             app.Presenter.Execute($"run SelectMenuCommand Menus[{home.Menus.ToList().FindIndex(m => m.MenuType == HomeMenuTypes.EmergencyLeave)}]");
             var leave = await app.WaitForAsync<EmergencyLeaveViewModel>();
@@ -209,8 +206,7 @@ namespace Synergy.Tests.Jobs
         public async Task AMerchandiserRecordsATradeReturnOnceEveryFieldAndPhotoIsGiven()
         {
             using var app = await AppHost.StartAsync();
-            await SignInAsync(app, "merch1", "merch123");
-            var home = await app.WaitForAsync<HomeMerchandiserViewModel>();
+            var home = await app.SignInAsync<HomeMerchandiserViewModel>("merch1", "merch123");
 
             app.Presenter.Execute($"run SelectMenuCommand Menus[{home.Menus.ToList().FindIndex(m => m.MenuType == HomeMenuTypes.TradeReturn)}]");
             var tradeReturn = await app.WaitForAsync<TradeReturnViewModel>();
@@ -276,19 +272,6 @@ namespace Synergy.Tests.Jobs
             Assert.Empty(Stored(app, "Promoter/TrxEngagement"));
         }
 
-        private static async Task SignInAsync(AppHost app, string user, string password)
-        {
-            await app.WaitForAsync<SignInViewModel>();
-            app.Presenter.Execute($"set Username {user}");
-            app.Presenter.Execute($"set Password {password}");
-            app.Presenter.Execute("run SignInCommand");
-
-            // The home screen's start-up work (version check, then clean-up) runs 3 s after it
-            // shows; a test ending before it would close the database under it.
-            await app.WaitUntilAsync(() => app.Presenter.Current is HomeBaseViewModel, what: "the home screen");
-            await Task.Delay(3500);
-        }
-
         /// <summary>
         /// The promoter's home, then the campaign sub-row of the day's outlet: its task list.
         /// </summary>
@@ -308,7 +291,7 @@ namespace Synergy.Tests.Jobs
         private static async Task<OutletTasksViewModel> CheckedInPromoterAsync(AppHost app)
         {
             Environment.SetEnvironmentVariable("SYNERGY_LOCATION", "3.1390,101.6869");
-            await SignInAsync(app, "promo1", "promo123");
+            await app.SignInAsync<HomePromoterViewModel>("promo1", "promo123");
             var tasks = await PromoterTasksAsync(app);
             Open(app, tasks, TaskTypes.CheckIn);
             var checkIn = await app.WaitForAsync<CheckInViewModel>();

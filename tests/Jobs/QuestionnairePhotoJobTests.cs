@@ -148,9 +148,7 @@ namespace Synergy.Tests.Jobs
             Run(app, "back");
             var home = await app.WaitForAsync<HomeMerchandiserViewModel>();
             app.Presenter.Execute($"run SelectMenuCommand Menus[{home.Menus.ToList().FindIndex(m => m.Label == "Logout")}]");
-            await app.WaitForAsync<SignInViewModel>();
-            Run(app, "set Username super1", "set Password super123", "run SignInCommand");
-            var supervisor = await app.WaitForAsync<HomeSupervisorViewModel>();
+            var supervisor = await app.SignInAsync<HomeSupervisorViewModel>("super1", "super123");
             await app.WaitUntilAsync(() => supervisor.Outlets?.Count == 3 && !supervisor.IsLoading, what: "the team's outlets");
             var group = supervisor.Outlets.FindIndex(g => g.Header.OutletName == "Mega Mart Central");
             Run(app, $"run Outlets[{group}][{supervisor.Outlets[group].FindIndex(r => r.Title == "Merchandisers")}].ShowOutletDetailsFromSubCommand");
@@ -317,9 +315,7 @@ namespace Synergy.Tests.Jobs
         public async Task TheSupervisorsMemberPickerRestoresTheChosenStaffAndTogglesThem()
         {
             using var app = await AppHost.StartAsync();
-            await app.WaitForAsync<SignInViewModel>();
-            Run(app, "set Username super1", "set Password super123", "run SignInCommand");
-            var home = await app.WaitForAsync<HomeSupervisorViewModel>();
+            var home = await app.SignInAsync<HomeSupervisorViewModel>("super1", "super123");
             Run(app, $"run SelectMenuCommand Menus[{home.Menus.ToList().FindIndex(m => m.Label == "Adhoc Tasks")}]");
             await app.WaitForAsync<ViewAdhocTasksViewModel>();
             Run(app, "run CreateAdHocTaskCommand");
@@ -425,17 +421,15 @@ namespace Synergy.Tests.Jobs
         private static async Task<OutletTasksViewModel> CheckInAsync(AppHost app, string username, string password, string outlet)
         {
             Environment.SetEnvironmentVariable("SYNERGY_LOCATION", "3.1390,101.6869");
-            await app.WaitForAsync<SignInViewModel>();
-            Run(app, $"set Username {username}", $"set Password {password}", "run SignInCommand");
             if (outlet != null)
             {
-                var home = await app.WaitForAsync<HomeMerchandiserViewModel>();
+                var home = await app.SignInAsync<HomeMerchandiserViewModel>(username, password);
                 await app.WaitUntilAsync(() => home.Outlets?.Count == 2 && !home.IsLoading, what: "the day's outlets");
                 Run(app, $"run SelectOutletCommand Outlets[{home.Outlets.ToList().FindIndex(o => o.Name == outlet)}]");
             }
             else
             {
-                var home = await app.WaitForAsync<HomePromoterViewModel>();
+                var home = await app.SignInAsync<HomePromoterViewModel>(username, password);
                 await app.WaitUntilAsync(() => home.Outlets?.Count == 1 && !home.IsLoading, what: "the day's events");
                 Run(app, "run Outlets[0][0].SelectOutletCommand");
             }
@@ -454,9 +448,7 @@ namespace Synergy.Tests.Jobs
 
         private static async Task<ViewAdhocTasksViewModel> AdhocListAsync(AppHost app)
         {
-            await app.WaitForAsync<SignInViewModel>();
-            Run(app, "set Username merch1", "set Password merch123", "run SignInCommand");
-            var home = await app.WaitForAsync<HomeMerchandiserViewModel>();
+            var home = await app.SignInAsync<HomeMerchandiserViewModel>("merch1", "merch123");
             await app.WaitUntilAsync(() => home.AdhocTaskCount == 2, what: "the ad hoc badge");
             Run(app, "run OpenAdhocTaskListCommand");
             var list = await app.WaitForAsync<ViewAdhocTasksViewModel>();

@@ -87,7 +87,7 @@ namespace Synergy.Tests.Jobs
             await app.WaitUntilAsync(() => !File.Exists(file), what: "the database file to be deleted");
 
             app.Presenter.Execute("back");
-            await SignInAsync<HomeMerchandiserViewModel>(app, "merch1", "merch123");
+            await app.SignInAsync<HomeMerchandiserViewModel>("merch1", "merch123");
 
             var requests = Requests(app);
             Assert.Contains("GET /dev/api/Login", requests);
@@ -102,7 +102,7 @@ namespace Synergy.Tests.Jobs
             try
             {
                 using var app = await AppHost.StartAsync();
-                await SignInAsync<HomePromoterViewModel>(app, "promo1", "promo123");
+                await app.SignInAsync<HomePromoterViewModel>("promo1", "promo123");
 
                 var update = await app.WaitForAsync<UpdateViewModel>();
                 Assert.Equal("Please update the app to version 1.0.0.", update.UpdateMessage);
@@ -121,7 +121,7 @@ namespace Synergy.Tests.Jobs
         public async Task ANewDaysHomeStartChecksTheSessionRefreshesSettingsUploadsTheQueueAndDropsOldEntries()
         {
             using var app = await AppHost.StartAsync();
-            var home = await SignInAsync<HomeMerchandiserViewModel>(app, "merch1", "merch123");
+            var home = await app.SignInAsync<HomeMerchandiserViewModel>("merch1", "merch123");
             await app.WaitUntilAsync(() => home.Outlets?.Count == 2 && !home.IsLoading, what: "the day's outlets");
             await WaitForCleanupAsync(app);
 
@@ -166,7 +166,7 @@ namespace Synergy.Tests.Jobs
         public async Task EachRolesHomeHasItsOwnSideMenu(string username, string password, string menu)
         {
             using var app = await AppHost.StartAsync();
-            var home = await SignInAsync<HomeBaseViewModel>(app, username, password);
+            var home = await app.SignInAsync<HomeBaseViewModel>(username, password);
 
             await app.WaitUntilAsync(() => home.Menus != null, what: "the menu");
             Assert.Equal(menu.Split('|'), home.Menus.Select(m => m.Label));
@@ -176,7 +176,7 @@ namespace Synergy.Tests.Jobs
         public async Task AnAccountTheServerNoLongerAcceptsIsSignedOutWhenTheHomeStarts()
         {
             using var app = await AppHost.StartAsync();
-            await SignInAsync<HomeMerchandiserViewModel>(app, "merch1", "merch123");
+            await app.SignInAsync<HomeMerchandiserViewModel>("merch1", "merch123");
             var preference = Mvx.IoCProvider.Resolve<IPreferenceService>();
             preference.Profile = preference.Profile.Replace("6D4B57D78FD5200D4205725EA3D5A9089A3CFFC9", "0000000000000000000000000000000000000000");
 
@@ -194,7 +194,7 @@ namespace Synergy.Tests.Jobs
         public async Task TheMerchandisersDayPlanShowsTheDaysOutletsAnotherDateTheAdhocBadgeAndOpensAnOutlet()
         {
             using var app = await AppHost.StartAsync();
-            var home = await SignInAsync<HomeMerchandiserViewModel>(app, "merch1", "merch123");
+            var home = await app.SignInAsync<HomeMerchandiserViewModel>("merch1", "merch123");
             await app.WaitUntilAsync(() => home.Outlets?.Count == 2 && !home.IsLoading && home.AdhocTaskCount == 2, what: "the day's outlets and ad hoc tasks");
             Assert.Equal(new[] { "Fresh Grocer Bangsar", "Mega Mart Central" }, home.Outlets.Select(o => o.Name));
 
@@ -229,7 +229,7 @@ namespace Synergy.Tests.Jobs
         public async Task TheSupervisorsDayGroupsTheTeamsOutletsWithARowPerCampaignEventAndOpensAnOutlet()
         {
             using var app = await AppHost.StartAsync();
-            var home = await SignInAsync<HomeSupervisorViewModel>(app, "super1", "super123");
+            var home = await app.SignInAsync<HomeSupervisorViewModel>("super1", "super123");
             await app.WaitUntilAsync(() => home.Outlets?.Count == 3 && !home.IsLoading, what: "the team's outlets");
 
             var megaMart = home.Outlets.Single(g => g.Header.OutletName == "Mega Mart Central");
@@ -248,7 +248,7 @@ namespace Synergy.Tests.Jobs
         public async Task ThePromotersDayShowsTheAssignedEventsAndOpensTheOutletForThatCampaign()
         {
             using var app = await AppHost.StartAsync();
-            var home = await SignInAsync<HomePromoterViewModel>(app, "promo1", "promo123");
+            var home = await app.SignInAsync<HomePromoterViewModel>("promo1", "promo123");
             await app.WaitUntilAsync(() => home.Outlets?.Count == 1 && !home.IsLoading, what: "the promoter's outlets");
 
             var group = home.Outlets[0];
@@ -262,15 +262,6 @@ namespace Synergy.Tests.Jobs
             Assert.Equal(601, tasks.ActivationEventId);
             await app.WaitUntilAsync(() => tasks.Tasks?.Count > 0 && !tasks.IsTaskLoading, what: "the campaign's tasks");
             Assert.Contains(tasks.Tasks, t => t.TaskType == TaskTypes.Checklist);
-        }
-
-        private static async Task<T> SignInAsync<T>(AppHost app, string username, string password) where T : HomeBaseViewModel
-        {
-            await app.WaitForAsync<SignInViewModel>();
-            app.Presenter.Execute($"set Username {username}");
-            app.Presenter.Execute($"set Password {password}");
-            app.Presenter.Execute("run SignInCommand");
-            return await app.WaitForAsync<T>();
         }
 
         /// <summary>

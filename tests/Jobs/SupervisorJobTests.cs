@@ -13,7 +13,6 @@ using Synergy.Base.Core.Enums;
 using Synergy.Base.Core.ItemViewModels;
 using Synergy.Base.Core.Models;
 using Synergy.Base.Core.Parameters;
-using Synergy.Base.Core.Services;
 using Synergy.Base.Core.ViewModels;
 using Synergy.Tests.Support;
 using Xunit;
@@ -389,17 +388,8 @@ namespace Synergy.Tests.Jobs
         private static async Task<AppHost> StartAsSupervisorAsync()
         {
             var app = await AppHost.StartAsync();
-            await app.WaitForAsync<SignInViewModel>();
-            app.Presenter.Execute("set Username super1");
-            app.Presenter.Execute("set Password super123");
-            app.Presenter.Execute("run SignInCommand");
-            var home = await app.WaitForAsync<HomeSupervisorViewModel>();
+            var home = await app.SignInAsync<HomeSupervisorViewModel>("super1", "super123");
             await app.WaitUntilAsync(() => home.Outlets?.Count == 3 && !home.IsLoading, what: "the day's outlets");
-
-            // The home screen's clean-up runs a second after it opens; a test that ends sooner
-            // would close the database under it.
-            var database = Mvx.IoCProvider.Resolve<IDatabaseService>();
-            await app.WaitUntilAsync(() => database.GetById<CoolDownRecord>("101", "ExpiryCheck_101") != null, what: "the home screen's clean-up");
             return app;
         }
 

@@ -88,6 +88,18 @@ namespace Synergy.Tests.Support
             return (T)Presenter.Current;
         }
 
+        /// <summary>
+        /// Signs in on the sign-in screen as a user would and returns the home screen it opens.
+        /// </summary>
+        public async Task<T> SignInAsync<T>(string username, string password) where T : HomeBaseViewModel
+        {
+            await WaitForAsync<SignInViewModel>();
+            Presenter.Execute($"set Username {username}");
+            Presenter.Execute($"set Password {password}");
+            Presenter.Execute("run SignInCommand");
+            return await WaitForAsync<T>();
+        }
+
         public async Task WaitUntilAsync(Func<bool> condition, int timeoutMilliseconds = 20000, string what = "the condition")
         {
             var start = DateTime.UtcNow;
