@@ -34,7 +34,7 @@ namespace Synergy.Tests.Jobs
         /// </summary>
         private static async Task<OutletTasksViewModel> VisitAsync(AppHost app, bool checkIn = true)
         {
-            var home = await app.SignInAsync<HomeMerchandiserViewModel>("merch1", "merch123");
+            var home = await SignInAsync<HomeMerchandiserViewModel>(app, "merch1", "merch123");
             await app.WaitUntilAsync(() => home.Outlets?.Count == 2 && !home.IsLoading, what: "the day's outlets");
             app.Presenter.Execute("run SelectOutletCommand Outlets[1]");
             return await TasksAsync(app, checkIn);
@@ -45,10 +45,36 @@ namespace Synergy.Tests.Jobs
         /// </summary>
         private static async Task<OutletTasksViewModel> PromoterVisitAsync(AppHost app)
         {
-            var home = await app.SignInAsync<HomePromoterViewModel>("promo1", "promo123");
+            var home = await SignInAsync<HomePromoterViewModel>(app, "promo1", "promo123");
             await app.WaitUntilAsync(() => home.Outlets?.Count == 1, what: "the promoter's outlet");
             app.Presenter.Execute("run SelectOutletCommand Outlets[0][0]");
             return await TasksAsync(app, true);
+        }
+
+        /// <summary>
+        /// Signs in as the supervisor, opens the outlet's details once more than the given number
+        /// of history rows are there, and starts a spot-check audit there, checked in.
+        /// </summary>
+        private static async Task<OutletTasksViewModel> AuditAsync(AppHost app, string outlet, int history)
+        {
+            var home = await SignInAsync<HomeSupervisorViewModel>(app, "super1", "super123");
+            await app.WaitUntilAsync(() => home.Outlets?.Any(g => g.Header.OutletName == outlet) == true && !home.IsLoading, what: "the team's outlets");
+            app.Presenter.Execute($"run Outlets[{home.Outlets.FindIndex(g => g.Header.OutletName == outlet)}].Header.ShowOutletDetailsCommand");
+            var details = await app.WaitForAsync<OutletDetailsViewModel>();
+            await app.WaitUntilAsync(() => details.History?.Count > history, what: "the outlet's history");
+            app.Presenter.Execute($"run SelectActionCommand SupervisorActions[{details.SupervisorActions.FindIndex(a => a.Action == SupervisorActions.AuditSpotCheck)}]");
+            return await TasksAsync(app, true);
+        }
+
+        private static async Task<T> SignInAsync<T>(AppHost app, string user, string password) where T : HomeBaseViewModel
+        {
+            var home = await app.SignInAsync<T>(user, password);
+
+            // A second after the home screen shows it checks the app version and clears old
+            // records; the visit waits for that before it starts.
+            var database = Mvx.IoCProvider.Resolve<IDatabaseService>();
+            await app.WaitUntilAsync(() => database.GetById<CoolDownRecord>("101", "ExpiryCheck_101") != null, what: "the home screen's start-up checks");
+            return home;
         }
 
         private static async Task<OutletTasksViewModel> TasksAsync(AppHost app, bool checkIn)
@@ -329,13 +355,7 @@ namespace Synergy.Tests.Jobs
         {
             await RunAsync(async app =>
             {
-                var home = await app.SignInAsync<HomeSupervisorViewModel>("super1", "super123");
-                await app.WaitUntilAsync(() => home.Outlets?.Any(g => g.Header.OutletName == "City Pharmacy Ampang") == true && !home.IsLoading, what: "the team's outlets");
-                app.Presenter.Execute($"run Outlets[{home.Outlets.FindIndex(g => g.Header.OutletName == "City Pharmacy Ampang")}].Header.ShowOutletDetailsCommand");
-                var details = await app.WaitForAsync<OutletDetailsViewModel>();
-                await app.WaitUntilAsync(() => details.History?.Count > 0, what: "the outlet's history");
-                app.Presenter.Execute($"run SelectActionCommand SupervisorActions[{details.SupervisorActions.FindIndex(a => a.Action == SupervisorActions.AuditSpotCheck)}]");
-                var tasks = await TasksAsync(app, true);
+                var tasks = await AuditAsync(app, "City Pharmacy Ampang", 0);
 
                 var outOfStock = await OpenAsync<OutOfStockTaskViewModel>(app, tasks, TaskTypes.OutOfStockCheck);
                 Assert.Equal(new[] { "Choco Malt Drink 400g", "Instant Coffee 200g" }, outOfStock.Products.Select(p => p.Product.Name));
@@ -386,19 +406,9 @@ namespace Synergy.Tests.Jobs
 
                 app.Presenter.Execute("back");
                 var home = await app.WaitForAsync<HomeMerchandiserViewModel>();
-
-                // The home's clean-up is over before logout clears the local data.
-                var database = Mvx.IoCProvider.Resolve<IDatabaseService>();
-                await app.WaitUntilAsync(() => database.GetById<CoolDownRecord>("101", "ExpiryCheck_101") != null, what: "the home screen's clean-up");
                 app.Answer("y");
                 app.Presenter.Execute($"run SelectMenuCommand Menus[{home.Menus.ToList().FindIndex(m => m.MenuType == HomeMenuTypes.Logout)}]");
-                var supervisorHome = await app.SignInAsync<HomeSupervisorViewModel>("super1", "super123");
-                await app.WaitUntilAsync(() => supervisorHome.Outlets?.Any(g => g.Header.OutletName == "Mega Mart Central") == true && !supervisorHome.IsLoading, what: "the team's outlets");
-                app.Presenter.Execute($"run Outlets[{supervisorHome.Outlets.FindIndex(g => g.Header.OutletName == "Mega Mart Central")}].Header.ShowOutletDetailsCommand");
-                var details = await app.WaitForAsync<OutletDetailsViewModel>();
-                await app.WaitUntilAsync(() => details.History?.Count > 2, what: "the outlet's history");
-                app.Presenter.Execute($"run SelectActionCommand SupervisorActions[{details.SupervisorActions.FindIndex(a => a.Action == SupervisorActions.AuditSpotCheck)}]");
-                tasks = await TasksAsync(app, true);
+                tasks = await AuditAsync(app, "Mega Mart Central", 2);
 
                 ageing = await OpenAsync<AgeingTaskViewModel>(app, tasks, TaskTypes.AgeingCheck);
                 app.Presenter.Execute("run SelectProductCommand Products[0]");
