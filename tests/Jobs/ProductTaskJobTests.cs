@@ -159,7 +159,10 @@ namespace Synergy.Tests.Jobs
             }
             finally
             {
+                // Also the home screen's version and clean-up checks, which start a second after
+                // it shows (again after a restart).
                 await app.Presenter.SettleAsync(2000);
+                await Task.Delay(1500);
             }
         }
 
