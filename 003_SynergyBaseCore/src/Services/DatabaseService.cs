@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Reflection;
 using LiteDB;
 using Microsoft.AppCenter.Crashes;
@@ -445,6 +446,7 @@ namespace Synergy.Base.Core.Services
             }
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public void DeleteDatabases()
         {
             if (SharedDatabase != null)
@@ -487,6 +489,7 @@ namespace Synergy.Base.Core.Services
             }
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public void DeleteProjectDatabases(string projectId)
         {
             if (ProjectId == projectId)
@@ -506,6 +509,9 @@ namespace Synergy.Base.Core.Services
             }
         }
 
+        // One thread at a time opens or deletes the files: two engines on one file, or a file
+        // deleted under a new engine, corrupt it (as when a sign-out meets a home's background work).
+        [MethodImpl(MethodImplOptions.Synchronized)]
         private LiteDatabase GetOrCreateDatabaseIfNeeded(string projectId = null)
         {
             LiteDatabase db = null;
