@@ -199,7 +199,7 @@ namespace Synergy.Tests.Jobs
                 app.Presenter.Execute("set Products[0].Price 13.40");
                 app.Presenter.Execute("set Products[1].Price abc");
                 app.Presenter.Execute("set Products[3].Price 5.75");
-                await app.WaitUntilAsync(() => screen.Products[0].IsCompleted && screen.Products[3].IsCompleted, what: "the prices confirmed");
+                await app.WaitUntilAsync(() => screen.Products[0].IsCompleted && screen.Products[3].IsCompleted && screen.IsQueuedForUpload, what: "the prices confirmed");
                 Assert.False(screen.Products[1].IsCompleted);
                 app.Presenter.Execute("back");
 
@@ -370,7 +370,7 @@ namespace Synergy.Tests.Jobs
                 var prices = await OpenAsync<PriceCheckTaskViewModel>(app, tasks, TaskTypes.PriceCheck);
                 Assert.Equal("13.5 (Devi Merchandiser)", ((PriceCheckTaskProductItemViewModel)prices.Products.Single()).AuditValueAndMerchandiserText);
                 app.Presenter.Execute("set Products[0].Price 12.90");
-                await app.WaitUntilAsync(() => prices.Products[0].IsCompleted, what: "the audited price");
+                await app.WaitUntilAsync(() => prices.IsQueuedForUpload, what: "the audited price queued");
                 app.Presenter.Execute("back");
 
                 var audited = await StoredAsync(app, "Supervisor/AuditOutOfStocks", 1);
