@@ -431,10 +431,7 @@ namespace Synergy.Tests.Jobs
         /// </summary>
         private static JsonObject[] Stored(AppHost app, string url)
         {
-            var file = Path.Combine(app.DataFolder, "server", "transactions.jsonl");
-            return File.ReadAllLines(file).Where(l => l.Length > 0).Select(l => JsonNode.Parse(l).AsObject())
-                .Where(r => (url == null || (string)r["_Url"] == url) && (int?)r["FF_Id"] == 1001)
-                .ToArray();
+            return app.Stored(url).Where(r => (int?)r["FF_Id"] == 1001).ToArray();
         }
 
         private static async Task<JsonObject> StoredAsync(AppHost app, string url, Func<JsonObject, bool> match)

@@ -120,12 +120,10 @@ namespace Synergy.Tests.Jobs
         /// </summary>
         private static async Task<List<JsonObject>> StoredAsync(AppHost app, string url, int count)
         {
-            var file = Path.Combine(app.DataFolder, "server", "transactions.jsonl");
             List<JsonObject> rows = null;
             await app.WaitUntilAsync(() =>
             {
-                rows = File.ReadAllLines(file).Select(l => JsonNode.Parse(l).AsObject())
-                    .Where(r => (string)r["_Url"] == url && (long?)r["FF_Id"] != 1004 && (long?)r["FF_Id"] != 1005).ToList();
+                rows = app.Stored(url).Where(r => (long?)r["FF_Id"] != 1004 && (long?)r["FF_Id"] != 1005).ToList();
                 return rows.Count >= count;
             }, 30000, $"{count} rows stored under {url}");
 

@@ -1,8 +1,6 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Text.Json;
 using System.Text.Json.Nodes;
 using System.Threading.Tasks;
 using Synergy.Base.Core.Enums;
@@ -43,8 +41,8 @@ namespace Synergy.Tests.Jobs
 
             app.Presenter.Execute("back");
             await BackOnTasksAsync(app, TaskTypes.Redemption);
-            await app.WaitUntilAsync(() => Stored(app, "Promoter/TrxRedemption").Count == 2, what: "the giveaways on the server");
-            var stored = Stored(app, "Promoter/TrxRedemption");
+            await app.WaitUntilAsync(() => app.Stored("Promoter/TrxRedemption").Count == 2, what: "the giveaways on the server");
+            var stored = app.Stored("Promoter/TrxRedemption");
             Assert.Equal(new[] { "R-1001", "R-1002" }, stored.Select(r => (string)r["Receipt_Number"]).OrderBy(r => r));
             Assert.All(stored, r => Assert.Equal((5, 601, 1003), ((int)r["Item_Id"], (int)r["Activation_Event_Id"], (int)r["FF_Id"])));
         }
@@ -71,8 +69,8 @@ namespace Synergy.Tests.Jobs
 
             app.Presenter.Execute("back");
             await BackOnTasksAsync(app, TaskTypes.Engagement);
-            await app.WaitUntilAsync(() => Stored(app, "Promoter/TrxEngagement").Any(), what: "the engagement on the server");
-            var details = Stored(app, "Promoter/TrxEngagement").Single()["Trx_Engagement_Details"].AsArray();
+            await app.WaitUntilAsync(() => app.Stored("Promoter/TrxEngagement").Any(), what: "the engagement on the server");
+            var details = app.Stored("Promoter/TrxEngagement").Single()["Trx_Engagement_Details"].AsArray();
             Assert.Equal(new int?[] { 12, 1, 0, null }, details.Select(d => (int?)d["Value"]));
             Assert.Equal("Choco Malt Drink 400g", (string)details[0]["Type"]);
         }
@@ -100,8 +98,8 @@ namespace Synergy.Tests.Jobs
             }
 
             await BackOnTasksAsync(app, TaskTypes.StockRequest);
-            await app.WaitUntilAsync(() => Stored(app, "Promoter/TrxStockRequests").Any(r => (int)r["FF_Id"] == 1003), what: "the request on the server");
-            var details = Stored(app, "Promoter/TrxStockRequests").Single(r => (int)r["FF_Id"] == 1003)["Trx_StockRequest_Details"].AsArray();
+            await app.WaitUntilAsync(() => app.Stored("Promoter/TrxStockRequests").Any(r => (int)r["FF_Id"] == 1003), what: "the request on the server");
+            var details = app.Stored("Promoter/TrxStockRequests").Single(r => (int)r["FF_Id"] == 1003)["Trx_StockRequest_Details"].AsArray();
             Assert.Equal(new[] { (1, 12), (4, 5) }, details.Select(d => ((int)d["Item_Id"], (int)d["Request"])));
 
             await app.RestartAsync();
@@ -144,8 +142,8 @@ namespace Synergy.Tests.Jobs
             app.Presenter.Execute("set Remark Shelf label for the oat biscuits is missing.");
             app.Presenter.Execute("run SubmitCommand");
             await app.WaitForAsync<HomeMerchandiserViewModel>();
-            await app.WaitUntilAsync(() => Stored(app, "Task/TrxFeedbacks").Any(r => (int)r["FF_Id"] == 1001), what: "the feedback on the server");
-            var stored = Stored(app, "Task/TrxFeedbacks").Single(r => (int)r["FF_Id"] == 1001);
+            await app.WaitUntilAsync(() => app.Stored("Task/TrxFeedbacks").Any(r => (int)r["FF_Id"] == 1001), what: "the feedback on the server");
+            var stored = app.Stored("Task/TrxFeedbacks").Single(r => (int)r["FF_Id"] == 1001);
             Assert.Equal(("Stock issue", "Shelf label for the oat biscuits is missing.", 201), ((string)stored["Type"], (string)stored["Remarks"], (int)stored["Project_Outlet_Id"]));
             Assert.Equal(2, stored["Photos"].AsArray().Count);
             Assert.All(stored["Photos"].AsArray(), p => Assert.True(File.Exists(Path.Combine(app.DataFolder, "server", "photos", Path.GetFileName((string)p)))));
@@ -166,8 +164,8 @@ namespace Synergy.Tests.Jobs
             app.Presenter.Execute("run SubmitCommand");
 
             await BackOnTasksAsync(app, TaskTypes.Feedback);
-            await app.WaitUntilAsync(() => Stored(app, "Promoter/TrxManPowerFeedback").Any(), what: "the feedback on the server");
-            var stored = Stored(app, "Promoter/TrxManPowerFeedback").Single();
+            await app.WaitUntilAsync(() => app.Stored("Promoter/TrxManPowerFeedback").Any(), what: "the feedback on the server");
+            var stored = app.Stored("Promoter/TrxManPowerFeedback").Single();
             Assert.Equal((201, 501, 601, 1003), ((int)stored["Project_Outlet_Id"], (int)stored["Activation_Campaign_Id"], (int)stored["Activation_Event_Id"], (int)stored["FF_Id"]));
             Assert.Equal(remark.Substring(0, 500), (string)stored["Remarks"]);
             Assert.Single(stored["Photos"].AsArray());
@@ -197,8 +195,8 @@ namespace Synergy.Tests.Jobs
             app.Presenter.Execute("run ApplyLeaveCommand");
 
             await app.WaitForAsync<HomeMerchandiserViewModel>();
-            await app.WaitUntilAsync(() => Stored(app, "EmergencyLeave").Any(), what: "the leave on the server");
-            var stored = Stored(app, "EmergencyLeave").Single();
+            await app.WaitUntilAsync(() => app.Stored("EmergencyLeave").Any(), what: "the leave on the server");
+            var stored = app.Stored("EmergencyLeave").Single();
             Assert.Equal((1001, "Family emergency.", end), ((int)stored["FF_Id"], (string)stored["Remark"], (DateTime)stored["Expiry_Date"]));
         }
 
@@ -234,8 +232,8 @@ namespace Synergy.Tests.Jobs
             app.Presenter.Execute("run SubmitCommand");
 
             await app.WaitForAsync<HomeMerchandiserViewModel>();
-            await app.WaitUntilAsync(() => Stored(app, "Task/TrxTradeReturns").Any(), what: "the trade return on the server");
-            var stored = Stored(app, "Task/TrxTradeReturns").Single();
+            await app.WaitUntilAsync(() => app.Stored("Task/TrxTradeReturns").Any(), what: "the trade return on the server");
+            var stored = app.Stored("Task/TrxTradeReturns").Single();
             Assert.Equal((202, "GRN-5521", tradeReturn.TRANumber, 3, 149.70m), ((int)stored["Project_Outlet_Id"], (string)stored["GRN_No"], (string)stored["TRA_No"], (int)stored["Carton_Qty"], (decimal)stored["Carton_Value"]));
             Assert.Equal(2, stored["Photos"].AsArray().Count);
         }
@@ -269,7 +267,7 @@ namespace Synergy.Tests.Jobs
             app.Presenter.Execute("back");
             await app.WaitForAsync<OutletTasksViewModel>();
             await Task.Delay(1000);
-            Assert.Empty(Stored(app, "Promoter/TrxEngagement"));
+            Assert.Empty(app.Stored("Promoter/TrxEngagement"));
         }
 
         /// <summary>
@@ -330,38 +328,6 @@ namespace Synergy.Tests.Jobs
             await app.WaitUntilAsync(() => picker.SelectedImageUrl != null, what: "the camera's photo");
             app.Presenter.Execute("run AcceptCommand");
             await app.WaitUntilAsync(added, what: "the photo on the form");
-        }
-
-        /// <summary>
-        /// The rows the server stand-in stored for a path (its transactions file).
-        /// </summary>
-        private static List<JsonObject> Stored(AppHost app, string url)
-        {
-            var file = Path.Combine(app.DataFolder, "server", "transactions.jsonl");
-            if (!File.Exists(file))
-            {
-                return new List<JsonObject>();
-            }
-
-            using var reader = new StreamReader(new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite));
-            var rows = new List<JsonObject>();
-            string line;
-            while ((line = reader.ReadLine()) != null)
-            {
-                try
-                {
-                    if (JsonNode.Parse(line) is JsonObject row && (string)row["_Url"] == url)
-                    {
-                        rows.Add(row);
-                    }
-                }
-                catch (JsonException)
-                {
-                    // A line still being written.
-                }
-            }
-
-            return rows;
         }
     }
 }

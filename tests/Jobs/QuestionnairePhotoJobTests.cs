@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
@@ -487,20 +486,12 @@ namespace Synergy.Tests.Jobs
         private static async Task<JsonObject> ServerRowAsync(AppHost app, string url, Func<JsonObject, bool> match = null)
         {
             JsonObject row = null;
-            await app.WaitUntilAsync(() => (row = ServerRows(app, url).LastOrDefault(match ?? (r => true))) != null, 30000, $"a row stored at {url}");
+            await app.WaitUntilAsync(() => (row = app.Stored(url).LastOrDefault(match ?? (r => true))) != null, 30000, $"a row stored at {url}");
 
             // The uploader has also taken what it sent off the queue.
             var entries = Mvx.IoCProvider.Resolve<IEntryService>();
             await app.WaitUntilAsync(() => entries.GetAllEntriesFromQueue(101).Count == 0, what: "an empty upload queue");
             return row;
-        }
-
-        private static List<JsonObject> ServerRows(AppHost app, string url)
-        {
-            var file = Path.Combine(app.DataFolder, "server", "transactions.jsonl");
-            return File.Exists(file)
-                ? File.ReadAllLines(file).Where(l => l.Length > 0).Select(l => JsonNode.Parse(l).AsObject()).Where(r => (string)r["_Url"] == url).ToList()
-                : new List<JsonObject>();
         }
 
         private static string ServerPhoto(AppHost app, string onlineUrl) => Path.Combine(app.DataFolder, "server", "photos", Path.GetFileName(onlineUrl));

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Security.Cryptography;
@@ -432,11 +431,8 @@ namespace Synergy.Tests.Jobs
         /// </summary>
         private static async Task<JsonObject> StoredAsync(AppHost app, string path, Func<JsonObject, bool> match)
         {
-            var file = Path.Combine(app.DataFolder, "server", "transactions.jsonl");
             JsonObject row = null;
-            await app.WaitUntilAsync(() => (row = !File.Exists(file) ? null : File.ReadAllLines(file)
-                .Where(l => l.Length > 0).Select(l => JsonNode.Parse(l).AsObject())
-                .LastOrDefault(r => r["_Url"]?.ToString() == path && match(r))) != null, what: "the upload to " + path);
+            await app.WaitUntilAsync(() => (row = app.Stored(path).LastOrDefault(match)) != null, what: "the upload to " + path);
             return row;
         }
 

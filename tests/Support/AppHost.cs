@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text.Json;
+using System.Text.Json.Nodes;
 using System.Threading;
 using System.Threading.Tasks;
 using MvvmCross;
@@ -98,6 +101,34 @@ namespace Synergy.Tests.Support
             Presenter.Execute($"set Password {password}");
             Presenter.Execute("run SignInCommand");
             return await WaitForAsync<T>();
+        }
+
+        /// <summary>
+        /// The rows the server stand-in stored (its transactions file), at a path or all, in the
+        /// order it got them; a line still being written is left out.
+        /// </summary>
+        public List<JsonObject> Stored(string url = null)
+        {
+            var file = Path.Combine(DataFolder, "server", "transactions.jsonl");
+            using var reader = new StreamReader(new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite));
+            var rows = new List<JsonObject>();
+            string line;
+            while ((line = reader.ReadLine()) != null)
+            {
+                try
+                {
+                    if (JsonNode.Parse(line) is JsonObject row && (url == null || (string)row["_Url"] == url))
+                    {
+                        rows.Add(row);
+                    }
+                }
+                catch (JsonException)
+                {
+                    // A line still being written.
+                }
+            }
+
+            return rows;
         }
 
         public async Task WaitUntilAsync(Func<bool> condition, int timeoutMilliseconds = 20000, string what = "the condition")
