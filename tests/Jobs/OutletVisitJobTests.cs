@@ -434,12 +434,7 @@ namespace Synergy.Tests.Jobs
             return app.Stored(url).Where(r => (int?)r["FF_Id"] == 1001).ToArray();
         }
 
-        private static async Task<JsonObject> StoredAsync(AppHost app, string url, Func<JsonObject, bool> match)
-        {
-            JsonObject row = null;
-            await app.WaitUntilAsync(() => (row = Stored(app, url).LastOrDefault(match)) != null, what: $"a row stored at {url}");
-            return row;
-        }
+        private static Task<JsonObject> StoredAsync(AppHost app, string url, Func<JsonObject, bool> match) => app.StoredAsync(url, r => (int?)r["FF_Id"] == 1001 && match(r));
 
         /// <summary>
         /// The device's position (null: no fix) until disposed.

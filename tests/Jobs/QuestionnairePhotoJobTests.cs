@@ -485,8 +485,7 @@ namespace Synergy.Tests.Jobs
         /// </summary>
         private static async Task<JsonObject> ServerRowAsync(AppHost app, string url, Func<JsonObject, bool> match = null)
         {
-            JsonObject row = null;
-            await app.WaitUntilAsync(() => (row = app.Stored(url).LastOrDefault(match ?? (r => true))) != null, 30000, $"a row stored at {url}");
+            var row = await app.StoredAsync(url, match ?? (r => true), 30000);
 
             // The uploader has also taken what it sent off the queue.
             var entries = Mvx.IoCProvider.Resolve<IEntryService>();

@@ -147,7 +147,7 @@ namespace Synergy.Tests.Jobs
             app.Presenter.Execute("run SubmitCommand");
 
             await app.WaitForAsync<OutletDetailsViewModel>();
-            var row = await StoredAsync(app, "Supervisor/AuditManPowerGradings", r => r["Signee"]?.ToString() == "Outlet manager Lee");
+            var row = await app.StoredAsync("Supervisor/AuditManPowerGradings", r => r["Signee"]?.ToString() == "Outlet manager Lee");
             Assert.Equal((1003, 1002, 601, 201, 1), ((int)row["FF_Id"], (int)row["Audit_FF_Id"], (int)row["Activation_Event_Id"], (int)row["Project_Outlet_Id"], (int)row["Grade_Weightage_Id"]));
             Assert.Equal((2.6m, 3.5m, 2.0m, 3.0m), ((decimal)row["Rating"], (decimal)row["Rating_A_Age"], (decimal)row["Rating_B_Communication_Skills"], (decimal)row["Rating_C_Selling_Skills"]));
 
@@ -194,7 +194,7 @@ namespace Synergy.Tests.Jobs
             app.Presenter.Execute("run SubmitCommand");
 
             await app.WaitForAsync<ScoringsViewModel>();
-            var row = await StoredAsync(app, "Supervisor/AuditManPowerScorings", r => r["Signee"]?.ToString() == "Counter lead Ali");
+            var row = await app.StoredAsync("Supervisor/AuditManPowerScorings", r => r["Signee"]?.ToString() == "Counter lead Ali");
             Assert.Equal((1003, 1002, 201), ((int)row["FF_Id"], (int)row["Audit_FF_Id"], (int)row["Project_Outlet_Id"]));
             var answers = row["Audit_ManPower_Scoring_Details"].AsArray();
             Assert.Equal(new int?[] { 8012, 8021, null, null }, answers.Select(a => (int?)a["Option_Id"]));
@@ -236,7 +236,7 @@ namespace Synergy.Tests.Jobs
             app.Presenter.Execute("run SubmitCommand");
 
             await app.WaitForAsync<OutletDetailsViewModel>();
-            var row = await StoredAsync(app, "Supervisor/AssignPromoter", r => true);
+            var row = await app.StoredAsync("Supervisor/AssignPromoter", r => true);
             Assert.Equal((1003, 602), ((int)row["FF_Id"], (int)row["Activation_Event_Id"]));
             await app.WaitUntilAsync(() => details.Staffs?[0].Count(s => s.FullName == "Chen Promoter") == 2, what: "Chen in both slots");
 
@@ -315,7 +315,7 @@ namespace Synergy.Tests.Jobs
             app.Presenter.Execute("set AdHocTaskTitle Planogram refresher");
             app.Presenter.Execute("run SubmitCommand");
 
-            var row = await StoredAsync(app, "Supervisor/AdhocTasks", r => r["Adhoc_Event_Title"]?.ToString() == "Planogram refresher");
+            var row = await app.StoredAsync("Supervisor/AdhocTasks", r => r["Adhoc_Event_Title"]?.ToString() == "Planogram refresher");
             Assert.Equal(("Training", "MERCHANDISER", 201, 1002), (row["Reason"].ToString(), row["UserRole"].ToString(), (int)row["Project_Outlet_Id"], (int)row["Host_FF_Id"]));
             Assert.Equal(new[] { 1001, 1004 }, row["FF_Ids"].AsArray().Select(i => (int)i));
             Assert.StartsWith(DateTime.Today.AddDays(1).ToString("yyyy-MM-dd") + "T17:30:00", row["Expiry_Date"].ToString());
@@ -424,16 +424,6 @@ namespace Synergy.Tests.Jobs
 
             app.Presenter.Execute("back");
             await app.WaitUntilAsync(() => !(app.Presenter.Current is MultiSelectionViewModel), what: "the selection to close");
-        }
-
-        /// <summary>
-        /// Waits for the server stand-in to store a row posted to the path.
-        /// </summary>
-        private static async Task<JsonObject> StoredAsync(AppHost app, string path, Func<JsonObject, bool> match)
-        {
-            JsonObject row = null;
-            await app.WaitUntilAsync(() => (row = app.Stored(path).LastOrDefault(match)) != null, what: "the upload to " + path);
-            return row;
         }
 
         private static string LoginUrl(AppHost app, string user, string password)

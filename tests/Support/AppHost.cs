@@ -131,6 +131,16 @@ namespace Synergy.Tests.Support
             return rows;
         }
 
+        /// <summary>
+        /// Waits for the server stand-in to store a matching row at a path and returns the latest.
+        /// </summary>
+        public async Task<JsonObject> StoredAsync(string url, Func<JsonObject, bool> match, int timeoutMilliseconds = 20000)
+        {
+            JsonObject row = null;
+            await WaitUntilAsync(() => (row = Stored(url).LastOrDefault(match)) != null, timeoutMilliseconds, $"a row stored at {url}");
+            return row;
+        }
+
         public async Task WaitUntilAsync(Func<bool> condition, int timeoutMilliseconds = 20000, string what = "the condition")
         {
             var start = DateTime.UtcNow;
