@@ -333,7 +333,7 @@ namespace Synergy.Tests.Jobs
             Assert.Equal(new[] { "In", "Out" }, rows.Take(2).Select(r => (string)r["Type"]));
             Assert.Equal("Tins moved", (string)rows[2]["Remarks"]);
             var photo = (string)rows[2]["Photo"].AsArray().Single();
-            Assert.True(File.Exists(Path.Combine(app.DataFolder, "server", "photos", Path.GetFileName(photo))));
+            Assert.True(File.Exists(app.ServerPhoto(photo)));
         }
 
         /// <summary>

@@ -146,7 +146,7 @@ namespace Synergy.Tests.Jobs
             var stored = app.Stored("Task/TrxFeedbacks").Single(r => (int)r["FF_Id"] == 1001);
             Assert.Equal(("Stock issue", "Shelf label for the oat biscuits is missing.", 201), ((string)stored["Type"], (string)stored["Remarks"], (int)stored["Project_Outlet_Id"]));
             Assert.Equal(2, stored["Photos"].AsArray().Count);
-            Assert.All(stored["Photos"].AsArray(), p => Assert.True(File.Exists(Path.Combine(app.DataFolder, "server", "photos", Path.GetFileName((string)p)))));
+            Assert.All(stored["Photos"].AsArray(), p => Assert.True(File.Exists(app.ServerPhoto((string)p))));
         }
 
         [Fact]

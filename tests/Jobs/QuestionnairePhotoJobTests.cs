@@ -70,7 +70,7 @@ namespace Synergy.Tests.Jobs
             Assert.Equal("4", Text(708, "Textbox"));
 
             // The photo went up first; the picker's rotation and watermark are in the stored file.
-            using (var stored = SKBitmap.Decode(ServerPhoto(app, Text(707, "Photo"))))
+            using (var stored = SKBitmap.Decode(app.ServerPhoto(Text(707, "Photo"))))
             {
                 Assert.Equal((48, 64), (stored.Width, stored.Height));
                 Assert.True(stored.GetPixel(24, 10).Blue < SKColors.SteelBlue.Blue - 40, "the watermark band darkens the photo");
@@ -234,7 +234,7 @@ namespace Synergy.Tests.Jobs
             var second = await ServerRowAsync(app, "Task/TrxPlanograms", r => (int)r["ML_Item_Id"] == 3032);
             var photos = first["Trx_Planogram_Details"].AsArray().Where(d => (int)d["Question_Id"] == 502).Select(d => (string)d["Photo"]).ToList();
             Assert.Equal(2, photos.Count);
-            Assert.All(photos, p => Assert.True(File.Exists(ServerPhoto(app, p))));
+            Assert.All(photos, p => Assert.True(File.Exists(app.ServerPhoto(p))));
             Assert.Equal("Item one shelf too low", (string)first["Trx_Planogram_Details"].AsArray().Single(d => (int)d["Question_Id"] == 503)["Textbox"]);
             Assert.Equal("true", second["Trx_Planogram_Details"].AsArray().Single(d => (int)d["Question_Id"] == 501)["Checkbox"].ToString());
         }
@@ -266,7 +266,7 @@ namespace Synergy.Tests.Jobs
             var viewer = await app.WaitForAsync<ImageViewerViewModel>();
             Assert.Equal(app.ApiAddress + online, viewer.ImageUrl);
             using var http = new HttpClient();
-            Assert.Equal(File.ReadAllBytes(ServerPhoto(app, online)), await http.GetByteArrayAsync(viewer.ImageUrl));
+            Assert.Equal(File.ReadAllBytes(app.ServerPhoto(online)), await http.GetByteArrayAsync(viewer.ImageUrl));
         }
 
         [Fact]
@@ -370,7 +370,7 @@ namespace Synergy.Tests.Jobs
             Assert.Equal(601, (int)row["Activation_Event_Id"]);
             var photos = row["Photos"].AsArray().Select(p => (string)p).ToList();
             Assert.Equal(2, photos.Count);
-            Assert.All(photos, p => Assert.True(File.Exists(ServerPhoto(app, p))));
+            Assert.All(photos, p => Assert.True(File.Exists(app.ServerPhoto(p))));
 
             // Opened again the same day it shows the uploaded photos; the next day's task is its own.
             Run(app, $"run SelectTaskCommand Tasks[{IndexOf(tasks, "Counter Set-up")}]");
@@ -492,7 +492,5 @@ namespace Synergy.Tests.Jobs
             await app.WaitUntilAsync(() => entries.GetAllEntriesFromQueue(101).Count == 0, what: "an empty upload queue");
             return row;
         }
-
-        private static string ServerPhoto(AppHost app, string onlineUrl) => Path.Combine(app.DataFolder, "server", "photos", Path.GetFileName(onlineUrl));
     }
 }

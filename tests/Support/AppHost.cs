@@ -132,6 +132,11 @@ namespace Synergy.Tests.Support
         }
 
         /// <summary>
+        /// Where the server stand-in keeps an uploaded photo, by the URL it answered for it.
+        /// </summary>
+        public string ServerPhoto(string onlineUrl) => Path.Combine(DataFolder, "server", "photos", Path.GetFileName(onlineUrl));
+
+        /// <summary>
         /// Waits for the server stand-in to store a matching row at a path and returns the latest.
         /// </summary>
         public async Task<JsonObject> StoredAsync(string url, Func<JsonObject, bool> match, int timeoutMilliseconds = 20000)
