@@ -332,6 +332,18 @@ namespace Synergy.Tests.Jobs
                 app.Presenter.Execute("set TaskEntries[0].NumberInputText 9");
                 app.Presenter.Execute("run SaveProductDetailsCommand");
                 await app.WaitUntilAsync(() => checklist.Products[0].IsCompleted, what: "the checklist count");
+
+                // A product first counted by scanning is a checklist row of the same event too.
+                app.Presenter.Execute("run ShowCheckedStockCountCommand");
+                var scanning = await app.WaitForAsync<StockCountTaskCheckedViewModel>();
+                app.Presenter.Execute("run ToggleBarcodeScanCommand");
+                await app.WaitUntilAsync(() => scanning.AudioPlayer != null, what: "the scanner with its beep");
+                app.Presenter.Execute("run BarcodeReceived 9550000000042");
+                app.Presenter.Execute("set TaskEntries[0].NumberInputText 4");
+                app.Presenter.Execute("run SaveProductDetailsCommand");
+                app.Presenter.Execute("back");
+                app.Presenter.Execute("back");
+                await app.WaitForAsync<StockCountTaskSummaryViewModel>();
                 app.Presenter.Execute("back");
                 tasks = await app.WaitForAsync<OutletTasksViewModel>();
 
@@ -345,7 +357,9 @@ namespace Synergy.Tests.Jobs
                 app.Presenter.Execute("back");
 
                 Assert.Equal("OutOfStock", ByItem(await StoredAsync(app, "Promoter/TrxShelfOutOfStock", 1), "Status")[3]);
-                Assert.Equal("9", ByItem(await StoredAsync(app, "Promoter/TrxChecklist", 1), "Shelf_Qty")[1]);
+                var counted = await StoredAsync(app, "Promoter/TrxChecklist", 2);
+                Assert.Equal(new Dictionary<long, string> { [1] = "9", [4] = "4" }, ByItem(counted, "Shelf_Qty"));
+                Assert.All(counted, r => Assert.Equal(601, (long)r["Activation_Event_Id"]));
                 var sold = await StoredAsync(app, "Promoter/TrxSales", 2);
                 Assert.Equal(new Dictionary<long, string> { [2] = "6", [4] = "1" }, ByItem(sold, "Sales_Unit"));
                 Assert.All(sold, r => Assert.Equal(601, (long)r["Activation_Event_Id"]));

@@ -137,10 +137,9 @@ namespace Synergy.Tests.Jobs
             var item = await app.WaitForAsync<PlanogramTaskDetailsViewModel>();
             await app.WaitUntilAsync(() => item.GroupedQuestions?.Count == 1, what: "the questions");
             Run(app, "run GroupedQuestions[0][0].BooleanAnswerTrueToggleCommand", "back");
-            await app.WaitUntilAsync(() => app.Presenter.Current == planogram && planogram.Items[0].IsCompleted, what: "the item answered");
+            await app.WaitUntilAsync(() => app.Presenter.Current == planogram && planogram.Items[0].Entry != null, what: "the item's answer kept");
             Run(app, "back");
             await app.WaitForAsync<OutletTasksViewModel>();
-            await app.WaitUntilAsync(() => Progress(tasks, "Planogram") == (1, 3), what: "the planogram's progress");
             var staffPlanogram = await ServerRowAsync(app, "Task/TrxPlanograms");
 
             // The supervisor: the outlet's details, its audit, a check-in there.
@@ -213,8 +212,8 @@ namespace Synergy.Tests.Jobs
             details = await app.WaitForAsync<PlanogramTaskDetailsViewModel>();
             await app.WaitUntilAsync(() => details.GroupedQuestions?.Count == 1, what: "the questions");
             Run(app, "run GroupedQuestions[0][0].BooleanAnswerTrueToggleCommand", "back");
-            await app.WaitUntilAsync(() => app.Presenter.Current == planogram && planogram.Items[1].IsCompleted, what: "the second item counted as answered");
-            Assert.False(planogram.Items[2].IsCompleted);
+            await app.WaitUntilAsync(() => app.Presenter.Current == planogram && planogram.Items[1].Entry != null, what: "the second item's answer kept");
+            Assert.False(planogram.Items[1].IsCompleted);
 
             // The third item's layout picture opens in the viewer, which opens its attachment.
             Run(app, "run SelectItemCommand Items[2]");
@@ -229,7 +228,7 @@ namespace Synergy.Tests.Jobs
 
             Run(app, "back");
             await app.WaitForAsync<OutletTasksViewModel>();
-            await app.WaitUntilAsync(() => Progress(tasks, "Planogram") == (2, 3), what: "two of three items answered");
+            await app.WaitUntilAsync(() => Progress(tasks, "Planogram") == (1, 3), what: "one of three items answered in full");
             var first = await ServerRowAsync(app, "Task/TrxPlanograms", r => (int)r["ML_Item_Id"] == 3031);
             var second = await ServerRowAsync(app, "Task/TrxPlanograms", r => (int)r["ML_Item_Id"] == 3032);
             var photos = first["Trx_Planogram_Details"].AsArray().Where(d => (int)d["Question_Id"] == 502).Select(d => (string)d["Photo"]).ToList();

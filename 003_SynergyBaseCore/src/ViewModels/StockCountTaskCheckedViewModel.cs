@@ -391,8 +391,33 @@ namespace Synergy.Base.Core.ViewModels
                     if (entry == null)
                     {
                         // This is the first count for this product on this visit, so a new entry
-                        // is created and given an id before it is stored.
-                        entry = new InventoryEntry(task, CurrentOutlet, product, userId, Mode);
+                        // is created and given an id before it is stored. As on the summary,
+                        // promoters get checklist entries that also carry the activation campaign
+                        // and event ids; other roles get inventory entries.
+                        if (_authentication.GetSignedInProfile().Role == UserRoles.Promoter)
+                        {
+                            entry = new ChecklistEntry
+                            {
+                                ActivationCampaignId = CurrentWorkTask.ActivationCampaignId,
+                                ActivationEventId = InitialParameter.ActivationEventId,
+                                TaskProjectId = task.ProjectId,
+                                EntryTaskType = task.TaskType,
+                                TaskId = task.TaskId,
+                                TaskDate = task.VisitDate,
+                                ProjectOutletId = task.ProjectOutletId,
+                                IsPlanned = CurrentOutlet.IsPlannedOutlet,
+                                UserId = userId,
+                                TaskMode = Mode,
+                                ProductItemId = product.ItemId,
+                                ProjectOutletDetailId = CurrentOutlet.ProjectOutletDetailId,
+                                ProductId = product.Id,
+                                ProductMasterItemId = product.MasterItemId,
+                            };
+                        }
+                        else
+                        {
+                            entry = new InventoryEntry(task, CurrentOutlet, product, userId, Mode);
+                        }
                         entry.GenerateId();
                     }                    
                 }

@@ -47,7 +47,7 @@ namespace Synergy.Base.Core.Models.Entries
         {
             if (QuestionEntries == null || !QuestionEntries.Any())
                 return false;
-            return QuestionEntries.Any(e => e.IsAnswered());
+            return QuestionEntries.All(e => e.IsAnswered());
         }
         public PlanogramEntry()
         {
