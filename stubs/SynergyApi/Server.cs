@@ -8,6 +8,7 @@ using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
+using Microsoft.AspNetCore.StaticFiles;
 using Microsoft.Extensions.Logging;
 
 namespace SynergyApi;
@@ -69,7 +70,7 @@ public sealed class Server : IAsyncDisposable, IDisposable
             ["GET Supervisor/OutletStatus"] = c => Json(Store.Outlet(c.Id("Project_Outlet_Id")) is null ? null : Store.OutletStatus(c.User, c.Id("Project_Outlet_Id"), c.Day("Date"))),
             ["GET Supervisor/GradeWeightage"] = c => Json(Store.GradeWeightage()),
             ["GET Supervisor/GenerateNewPromoterPassword"] = c => Json(Store.NewPromoterPassword(c.User, c.Id("FF_Id"))),
-            ["POST UploadPhotos"] = c => c.Photo is { Length: > 0 } ? Json(new JsonArray(Store.SavePhoto(c.Photo))) : Results.BadRequest()
+            ["POST UploadPhotos"] = c => c.Photo is { Length: > 0 } ? Json(new JsonArray(Url + Store.SavePhoto(c.Photo))) : Results.BadRequest()
         };
         foreach (var path in new[] { "Planograms", "Promotions", "OutOfStocks", "PriceChecks", "Inventories", "ShareOfShelves", "Agings" })
             _routes[$"GET Task/Trx{path}"] = c => Json(Store.Related(c.Id("Related_Trx_Id")));
@@ -94,9 +95,8 @@ public sealed class Server : IAsyncDisposable, IDisposable
         builder.Logging.ClearProviders();
         builder.WebHost.ConfigureKestrel(kestrel => kestrel.Listen(IPAddress.Loopback, port));
         var app = builder.Build();
-        var server = new Server(app, new Store(
-            seedFile ?? Path.Combine(AppContext.BaseDirectory, "seed.json"),
-            dataFolder ?? Directory.CreateTempSubdirectory("SynergyApi").FullName));
+        seedFile ??= Path.Combine(AppContext.BaseDirectory, "seed.json");
+        var server = new Server(app, new Store(seedFile, dataFolder ?? Directory.CreateTempSubdirectory("SynergyApi").FullName));
 
         app.Map("/dev/api/{**path}", server.Answer);
         app.Map("/sp1.1/api/{**path}", server.Answer);
@@ -104,6 +104,13 @@ public sealed class Server : IAsyncDisposable, IDisposable
         {
             var file = Path.Combine(server.Store.PhotoFolder, Path.GetFileName(name));
             return File.Exists(file) ? Results.File(file, "image/jpeg") : Results.NotFound();
+        });
+
+        // The files the seed names (Item_Img, Attachment_Url): blank placeholders in files/ beside it.
+        app.MapGet("/files/{name}", (string name) =>
+        {
+            var file = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(seedFile)), "files", Path.GetFileName(name));
+            return File.Exists(file) && new FileExtensionContentTypeProvider().TryGetContentType(file, out var type) ? Results.File(file, type) : Results.NotFound();
         });
         app.StartAsync().GetAwaiter().GetResult();
         return server;

@@ -690,7 +690,7 @@ public sealed class Store
     }
 
     /// <summary>
-    ///     Keeps an uploaded photo and returns the path it is served at.
+    ///     Keeps an uploaded photo and returns the path it is served at, below the stand-in's address.
     /// </summary>
     public string SavePhoto(byte[] photo)
     {

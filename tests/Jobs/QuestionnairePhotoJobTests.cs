@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
+using System.Text;
 using System.Text.Json.Nodes;
 using System.Threading.Tasks;
 using MvvmCross;
@@ -224,6 +225,11 @@ namespace Synergy.Tests.Jobs
             Assert.Equal(app.ApiAddress + "/files/endcap-display.jpg", viewer.ImageUrl);
             Run(app, "run OpenInBrowserCommand", "back", "back");
             Assert.Contains($"[browser] {app.ApiAddress}/files/endcap-layout.pdf", app.Output);
+            using (var http = new HttpClient())
+            {
+                Assert.Equal("%PDF", Encoding.ASCII.GetString(await http.GetByteArrayAsync(viewer.DownloadUrl), 0, 4));
+                Assert.Equal("image/jpeg", (await http.GetAsync(viewer.ImageUrl)).EnsureSuccessStatusCode().Content.Headers.ContentType.MediaType);
+            }
             await app.WaitForAsync<PlanogramTaskViewModel>();
 
             Run(app, "back");
@@ -263,7 +269,7 @@ namespace Synergy.Tests.Jobs
             await app.WaitUntilAsync(() => task.Images?.Count == 1, what: "the saved photo");
             Run(app, "run EditImageCommand Images[0]");
             var viewer = await app.WaitForAsync<ImageViewerViewModel>();
-            Assert.Equal(app.ApiAddress + online, viewer.ImageUrl);
+            Assert.Equal(online, viewer.ImageUrl);
             using var http = new HttpClient();
             Assert.Equal(File.ReadAllBytes(app.ServerPhoto(online)), await http.GetByteArrayAsync(viewer.ImageUrl));
         }
@@ -377,6 +383,14 @@ namespace Synergy.Tests.Jobs
             await app.WaitUntilAsync(() => instructional.Images?.Count == 2, what: "the saved photos");
             Assert.True(instructional.IsComplete);
             Assert.Equal(photos, instructional.Images.Select(i => i.OnlineUrl));
+            Run(app, "run OpenImageCommand Images[1]");
+            var viewer = await app.WaitForAsync<ImageViewerViewModel>();
+            using (var http = new HttpClient())
+            {
+                Assert.Equal(File.ReadAllBytes(app.ServerPhoto(photos[1])), await http.GetByteArrayAsync(viewer.ImageUrl));
+            }
+            Run(app, "back");
+            await app.WaitForAsync<InstructionalTaskViewModel>();
             Run(app, "back");
             await app.WaitForAsync<OutletTasksViewModel>();
             Run(app, "back");
