@@ -9,6 +9,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Windows.Input;
+using Acr.UserDialogs;
 using MvvmCross.ViewModels;
 using MvvmCross.Views;
 using Synergy.Base.Core;
@@ -297,20 +298,23 @@ namespace Synergy.Example
 
         /// <summary>
         /// Reads lines from standard input until quit, the end of the input or the last screen is
-        /// closed, letting the screen settle after each.
+        /// closed, letting the screen settle after each: the quiet time counts from the line, so
+        /// what the line starts a moment later is waited for. A line typed while a dialog waits
+        /// answers the dialog (ConsoleUserDialogs.ReadLine).
         /// </summary>
         public async Task RunAsync()
         {
             await SettleAsync();
             Console.WriteLine($"Type a line ({Help})");
             string line;
-            while ((line = Console.In.ReadLine()) != null)
+            while ((line = ConsoleUserDialogs.ReadLine()) != null)
             {
-                if (Console.IsInputRedirected)
+                if (Console.IsInputRedirected && line.Length > 0)
                 {
                     Console.WriteLine($"> {line}");
                 }
 
+                Touch(0);
                 if (!Execute(line))
                 {
                     return;

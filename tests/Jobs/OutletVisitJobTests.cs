@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.IO.Pipes;
 using System.Linq;
 using System.Text.Json.Nodes;
 using System.Threading.Tasks;
@@ -184,6 +185,33 @@ namespace Synergy.Tests.Jobs
             Assert.Equal(longitude, (double)row["Geo_Long"]);
             Assert.Equal(accuracy, (double)row["Accuracy"]);
             Assert.Equal(remark, (string)row["Remarks"]);
+        }
+
+        /// <summary>
+        /// Lines typed into the host's console ahead of the screen each act on the screen they
+        /// follow: the promoter's outlet opens before the next line runs. The line typed after
+        /// the check-in's question, while the host waits for a line, answers the question.
+        /// </summary>
+        [Fact]
+        public async Task LinesTypedAheadActOnTheScreenTheyFollowAndTheLineAfterAQuestionAnswersIt()
+        {
+            using var location = Location(null);
+            using var app = await AppHost.StartAsync();
+            using var keys = new AnonymousPipeServerStream(PipeDirection.Out);
+            using var keyboard = new StreamWriter(keys) { AutoFlush = true };
+            using var input = new AnonymousPipeClientStream(PipeDirection.In, keys.ClientSafePipeHandle);
+            Console.SetIn(TextReader.Synchronized(new StreamReader(input)));
+            keyboard.Write("set Username promo1\nset Password promo123\nrun SignInCommand\nrun SelectOutletCommand Outlets[0][0]\nrun SelectTaskCommand Tasks[1]\nrun CheckInCommand\n");
+            var running = app.Presenter.RunAsync();
+            await app.WaitUntilAsync(() => app.Output.Contains("[confirm] Location Not Available"), what: "the question");
+            await Task.Delay(1500);
+            keyboard.Write("y\nback\n");
+            keyboard.Close();
+            await running;
+
+            Assert.IsType<HomePromoterViewModel>(app.Presenter.Current);
+            var row = await app.StoredAsync("Promoter/TrxPromoterAttendances", r => (string)r["Type"] == "In");
+            Assert.Equal("Device failed to acquire data/GPS based location", (string)row["Remarks"]);
         }
 
         /// <summary>

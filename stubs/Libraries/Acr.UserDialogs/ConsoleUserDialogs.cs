@@ -1,7 +1,9 @@
 // Stand-in for Acr.UserDialogs: the dialogs of the console. Alerts, toasts and loading messages are
 // printed to Console.Out; confirm, date and time dialogs print their question and read the answer
 // as one line from Console.In (y or yes confirms; a date as yyyy-MM-dd; a time as HH:mm). An empty
-// line, the end of input or an answer that is not one of those cancels.
+// line, the end of input or an answer that is not one of those cancels. While the console host's
+// loop waits for a line (ReadLine), the line typed after a question answers it, whichever thread
+// asked.
 using System;
 using System.Globalization;
 using System.Threading;
@@ -11,6 +13,50 @@ namespace Acr.UserDialogs
 {
     public class ConsoleUserDialogs : IUserDialogs
     {
+        private static readonly object Reading = new object();
+        private static bool _isLoopReading;
+        private static bool _isAsking;
+        private static TaskCompletionSource<string> _answer;
+
+        /// <summary>
+        /// The console host's next line. A line read while a dialog waits for its answer goes to
+        /// that dialog; a dialog that asked before the host began to read takes its answer itself.
+        /// Either way an empty line is returned, so that the host lets the screen settle before
+        /// it reads on.
+        /// </summary>
+        public static string ReadLine()
+        {
+            lock (Reading)
+            {
+                if (_isAsking)
+                {
+                    while (_isAsking)
+                    {
+                        Monitor.Wait(Reading);
+                    }
+
+                    return string.Empty;
+                }
+
+                _isLoopReading = true;
+            }
+
+            var line = Console.In.ReadLine();
+            lock (Reading)
+            {
+                _isLoopReading = false;
+                if (_answer == null)
+                {
+                    return line;
+                }
+
+                // The end of the input cancels the question.
+                _answer.SetResult(line);
+                _answer = null;
+                return line == null ? null : string.Empty;
+            }
+        }
+
         public IDisposable Alert(string message, string title = null, string okText = null)
         {
             Console.WriteLine(Line("alert", title, message));
@@ -75,8 +121,40 @@ namespace Acr.UserDialogs
 
         private static string Ask(string kind, string title, string question)
         {
+            TaskCompletionSource<string> answer = null;
+            lock (Reading)
+            {
+                if (_isLoopReading)
+                {
+                    answer = _answer = new TaskCompletionSource<string>();
+                }
+                else
+                {
+                    _isAsking = true;
+                }
+            }
+
             Console.WriteLine(Line(kind, title, question));
-            return Console.In.ReadLine()?.Trim().ToLowerInvariant() ?? string.Empty;
+            string line;
+            try
+            {
+                line = answer != null ? answer.Task.Result : Console.In.ReadLine();
+            }
+            finally
+            {
+                lock (Reading)
+                {
+                    _isAsking = false;
+                    Monitor.PulseAll(Reading);
+                }
+            }
+
+            if (line != null && Console.IsInputRedirected)
+            {
+                Console.WriteLine($"> {line}");
+            }
+
+            return line?.Trim().ToLowerInvariant() ?? string.Empty;
         }
 
         private sealed class Nothing : IDisposable
