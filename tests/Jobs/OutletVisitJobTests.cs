@@ -189,27 +189,34 @@ namespace Synergy.Tests.Jobs
 
         /// <summary>
         /// Lines typed into the host's console ahead of the screen each act on the screen they
-        /// follow: the promoter's outlet opens before the next line runs. The line typed after
-        /// the check-in's question, while the host waits for a line, answers the question.
+        /// follow: the promoter's outlet opens (after its loading message) before the next line
+        /// picks its check-in. The line typed after the check-in's question answers it, and the
+        /// next line waits for what the answer started.
         /// </summary>
         [Fact]
         public async Task LinesTypedAheadActOnTheScreenTheyFollowAndTheLineAfterAQuestionAnswersIt()
         {
             using var location = Location(null);
             using var app = await AppHost.StartAsync();
+            var home = await app.SignInAsync<HomePromoterViewModel>("promo1", "promo123");
+            await app.WaitUntilAsync(() => home.Outlets?.Count == 1 && !home.IsLoading, what: "the promoter's outlet");
+            // The keyboard is a pipe. It is closed before its reading end on every path, so that the
+            // host's waiting read ends first.
             using var keys = new AnonymousPipeServerStream(PipeDirection.Out);
-            using var keyboard = new StreamWriter(keys) { AutoFlush = true };
             using var input = new AnonymousPipeClientStream(PipeDirection.In, keys.ClientSafePipeHandle);
+            using var keyboard = new StreamWriter(keys) { AutoFlush = true };
             Console.SetIn(TextReader.Synchronized(new StreamReader(input)));
-            keyboard.Write("set Username promo1\nset Password promo123\nrun SignInCommand\nrun SelectOutletCommand Outlets[0][0]\nrun SelectTaskCommand Tasks[1]\nrun CheckInCommand\n");
+            keyboard.Write("run SelectOutletCommand Outlets[0][0]\nrun SelectTaskCommand Tasks[1]\nrun CheckInCommand\n");
             var running = app.Presenter.RunAsync();
             await app.WaitUntilAsync(() => app.Output.Contains("[confirm] Location Not Available"), what: "the question");
             await Task.Delay(1500);
-            keyboard.Write("y\nback\n");
+            keyboard.Write("y\nshow\n");
             keyboard.Close();
             await running;
 
-            Assert.IsType<HomePromoterViewModel>(app.Presenter.Current);
+            var answered = app.Output.Substring(app.Output.IndexOf("[confirm] Location Not Available"));
+            Assert.Contains("ViewState: CheckInSuccessful", answered);
+            Assert.DoesNotContain("ViewState: NotCheckIn", answered);
             var row = await app.StoredAsync("Promoter/TrxPromoterAttendances", r => (string)r["Type"] == "In");
             Assert.Equal("Device failed to acquire data/GPS based location", (string)row["Remarks"]);
         }

@@ -25,6 +25,7 @@ namespace Synergy.Tests.Support
         private readonly SynergyApi.Server _server;
         private readonly TextWriter _console = Console.Out;
         private readonly StringWriter _output = new StringWriter();
+        private readonly TextWriter _writer;
         private object _home;
         private DateTime _homeStartedAt;
 
@@ -35,7 +36,8 @@ namespace Synergy.Tests.Support
             // Port 0: the stand-in takes a free loopback port.
             _server = SynergyApi.Server.Start(0, Path.Combine(DataFolder, "server"));
             ApiAddress = _server.Url;
-            Console.SetOut(TextWriter.Synchronized(_output));
+            _writer = TextWriter.Synchronized(_output);
+            Console.SetOut(_writer);
             Answer();
         }
 
@@ -45,7 +47,19 @@ namespace Synergy.Tests.Support
 
         public ConsolePresenter Presenter { get; private set; }
 
-        public string Output => _output.ToString();
+        /// <summary>
+        /// What the app printed so far, read under the lock its writers take.
+        /// </summary>
+        public string Output
+        {
+            get
+            {
+                lock (_writer)
+                {
+                    return _output.ToString();
+                }
+            }
+        }
 
         /// <summary>
         /// Starts the server stand-in and the app; the first screen is shown when this returns.
