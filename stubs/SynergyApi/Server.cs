@@ -107,10 +107,12 @@ public sealed class Server : IAsyncDisposable, IDisposable
         });
 
         // The files the seed names (Item_Img, Attachment_Url): blank placeholders in files/ beside it.
+        var files = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(seedFile)), "files");
+        var types = new FileExtensionContentTypeProvider();
         app.MapGet("/files/{name}", (string name) =>
         {
-            var file = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(seedFile)), "files", Path.GetFileName(name));
-            return File.Exists(file) && new FileExtensionContentTypeProvider().TryGetContentType(file, out var type) ? Results.File(file, type) : Results.NotFound();
+            var file = Path.Combine(files, Path.GetFileName(name));
+            return File.Exists(file) && types.TryGetContentType(file, out var type) ? Results.File(file, type) : Results.NotFound();
         });
         app.StartAsync().GetAwaiter().GetResult();
         return server;

@@ -136,16 +136,23 @@ namespace Acr.UserDialogs
 
             Console.WriteLine(Line(kind, title, question));
             string line;
-            try
+            if (answer != null)
             {
-                line = answer != null ? answer.Task.Result : Console.In.ReadLine();
+                line = answer.Task.Result;
             }
-            finally
+            else
             {
-                lock (Reading)
+                try
                 {
-                    _isAsking = false;
-                    Monitor.PulseAll(Reading);
+                    line = Console.In.ReadLine();
+                }
+                finally
+                {
+                    lock (Reading)
+                    {
+                        _isAsking = false;
+                        Monitor.PulseAll(Reading);
+                    }
                 }
             }
 
