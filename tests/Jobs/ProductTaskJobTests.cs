@@ -107,6 +107,18 @@ namespace Synergy.Tests.Jobs
             return screen;
         }
 
+        /// <summary>
+        /// Opens a stock count's scanned counts from its summary and turns the scanner on.
+        /// </summary>
+        private static async Task<StockCountTaskCheckedViewModel> OpenScannerAsync(AppHost app)
+        {
+            app.Presenter.Execute("run ShowCheckedStockCountCommand");
+            var scanning = await app.WaitForAsync<StockCountTaskCheckedViewModel>();
+            app.Presenter.Execute("run ToggleBarcodeScanCommand");
+            await app.WaitUntilAsync(() => scanning.AudioPlayer != null, what: "the scanner with its beep");
+            return scanning;
+        }
+
         private static async Task<ShareOfShelvesTaskViewModel> OpenShelfShareAsync(AppHost app, OutletTasksViewModel tasks)
         {
             app.Presenter.Execute($"run SelectTaskCommand Tasks[{tasks.Tasks.ToList().FindIndex(t => t.TaskType == TaskTypes.ShelfShareCheck)}]");
@@ -261,11 +273,7 @@ namespace Synergy.Tests.Jobs
             {
                 var tasks = await VisitAsync(app);
                 await OpenAsync<StockCountTaskSummaryViewModel>(app, tasks, TaskTypes.StockCount);
-                app.Presenter.Execute("run ShowCheckedStockCountCommand");
-                var scanning = await app.WaitForAsync<StockCountTaskCheckedViewModel>();
-
-                app.Presenter.Execute("run ToggleBarcodeScanCommand");
-                await app.WaitUntilAsync(() => scanning.AudioPlayer != null, what: "the scanner with its beep");
+                var scanning = await OpenScannerAsync(app);
                 // The camera's reading of a code, as the Android view hands it over.
                 app.Presenter.Execute("run BarcodeReceived 9550000000035");
                 Assert.Equal("Oat Biscuits 300g", scanning.SelectedProductName);
@@ -334,10 +342,7 @@ namespace Synergy.Tests.Jobs
                 await app.WaitUntilAsync(() => checklist.Products[0].IsCompleted, what: "the checklist count");
 
                 // A product first counted by scanning is a checklist row of the same event too.
-                app.Presenter.Execute("run ShowCheckedStockCountCommand");
-                var scanning = await app.WaitForAsync<StockCountTaskCheckedViewModel>();
-                app.Presenter.Execute("run ToggleBarcodeScanCommand");
-                await app.WaitUntilAsync(() => scanning.AudioPlayer != null, what: "the scanner with its beep");
+                var scanning = await OpenScannerAsync(app);
                 app.Presenter.Execute("run BarcodeReceived 9550000000042");
                 app.Presenter.Execute("set TaskEntries[0].NumberInputText 4");
                 app.Presenter.Execute("run SaveProductDetailsCommand");
