@@ -92,26 +92,29 @@ namespace Com.Milaro.Android.Widget.Advrecyclerview.Adapter {
 			__args [0] = new JValue (p0);
 			__args [1] = new JValue (p1);
 
-			if (GetType () != typeof (AdapterPathSegment)) {
+			try {
+				if (GetType () != typeof (AdapterPathSegment)) {
+					SetHandle (
+							JNIEnv.StartCreateInstance (GetType (), __id, __args),
+							JniHandleOwnership.TransferLocalRef);
+					JNIEnv.FinishCreateInstance (Handle, __id, __args);
+					return;
+				}
+
+				if (id_ctor_Landroid_support_v7_widget_RecyclerView_Adapter_Ljava_lang_Object_ == IntPtr.Zero)
+					id_ctor_Landroid_support_v7_widget_RecyclerView_Adapter_Ljava_lang_Object_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Landroidx/recyclerview/widget/RecyclerView$Adapter;Ljava/lang/Object;)V");
+
 				SetHandle (
-						JNIEnv.StartCreateInstance (GetType (), __id, __args),
+						JNIEnv.StartCreateInstance (class_ref, id_ctor_Landroid_support_v7_widget_RecyclerView_Adapter_Ljava_lang_Object_, __args),
 						JniHandleOwnership.TransferLocalRef);
-				JNIEnv.FinishCreateInstance (Handle, __id, __args);
-				return;
+
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Landroid_support_v7_widget_RecyclerView_Adapter_Ljava_lang_Object_, __args);
+			} finally {
+				// Keeps the adapter and tag reachable until the Java constructor has finished with
+				// their handles.
+				GC.KeepAlive (p0);
+				GC.KeepAlive (p1);
 			}
-
-			if (id_ctor_Landroid_support_v7_widget_RecyclerView_Adapter_Ljava_lang_Object_ == IntPtr.Zero)
-				id_ctor_Landroid_support_v7_widget_RecyclerView_Adapter_Ljava_lang_Object_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Landroidx/recyclerview/widget/RecyclerView$Adapter;Ljava/lang/Object;)V");
-
-			SetHandle (
-					JNIEnv.StartCreateInstance (class_ref, id_ctor_Landroid_support_v7_widget_RecyclerView_Adapter_Ljava_lang_Object_, __args),
-					JniHandleOwnership.TransferLocalRef);
-
-			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Landroid_support_v7_widget_RecyclerView_Adapter_Ljava_lang_Object_, __args);
-			// Keeps the adapter and tag reachable until the Java constructor has finished with
-			// their handles.
-			GC.KeepAlive (p0);
-			GC.KeepAlive (p1);
 		}
 
 	}
