@@ -14,12 +14,12 @@ namespace Com.Milaro.Android.Widget.Advrecyclerview.Animator.Impl
 		public global::AndroidX.RecyclerView.Widget.RecyclerView.ViewHolder Holder {
 			get {
 				if (holder_jfieldId == IntPtr.Zero)
-					holder_jfieldId = JNIEnv.GetFieldID (class_ref, "holder", "Landroid/support/v7/widget/RecyclerView$ViewHolder;");
+					holder_jfieldId = JNIEnv.GetFieldID (class_ref, "holder", "Landroidx/recyclerview/widget/RecyclerView$ViewHolder;");
 				return global::Java.Lang.Object.GetObject<global::AndroidX.RecyclerView.Widget.RecyclerView.ViewHolder> (JNIEnv.GetObjectField (Handle, holder_jfieldId), JniHandleOwnership.TransferLocalRef);
 			}
 			set {
 				if (holder_jfieldId == IntPtr.Zero)
-					holder_jfieldId = JNIEnv.GetFieldID (class_ref, "holder", "Landroid/support/v7/widget/RecyclerView$ViewHolder;");
+					holder_jfieldId = JNIEnv.GetFieldID (class_ref, "holder", "Landroidx/recyclerview/widget/RecyclerView$ViewHolder;");
 				IntPtr local_value = JNIEnv.ToLocalJniHandle (value);
 				try {
 					JNIEnv.SetField (Handle, holder_jfieldId, local_value);
