@@ -12,7 +12,7 @@ using Xamarin.Essentials;
 
 namespace Synergy.Base.Droid
 {
-    public class BaseSplashScreen : MvxSplashScreenActivity<MvxAndroidSetup<Core.App>, Core.App>
+    public class BaseSplashScreen : MvxSplashScreenActivity
     {
         /// <summary>
         /// Subclasses pass their splash layout; 0 is the default.

@@ -92,9 +92,10 @@ namespace MvvmCross.Platforms.Android.Views
         }
     }
 
-    public abstract class MvxSplashScreenActivity<TMvxAndroidSetup, TApplication> : MvxActivity
-        where TMvxAndroidSetup : MvxAndroidSetup<TApplication>, new()
-        where TApplication : class, IMvxApplication, new()
+    /// <summary>
+    /// Builds the setup that the application registered; the generic form registers its own first.
+    /// </summary>
+    public abstract class MvxSplashScreenActivity : MvxActivity
     {
         private readonly int _resourceId;
 
@@ -106,7 +107,6 @@ namespace MvvmCross.Platforms.Android.Views
 
         protected virtual void RegisterSetup()
         {
-            this.RegisterSetupType<TMvxAndroidSetup>();
         }
 
         protected override void OnCreate(Bundle bundle)
@@ -118,6 +118,20 @@ namespace MvvmCross.Platforms.Android.Views
             {
                 SetContentView(_resourceId);
             }
+        }
+    }
+
+    public abstract class MvxSplashScreenActivity<TMvxAndroidSetup, TApplication> : MvxSplashScreenActivity
+        where TMvxAndroidSetup : MvxAndroidSetup<TApplication>, new()
+        where TApplication : class, IMvxApplication, new()
+    {
+        protected MvxSplashScreenActivity(int resourceId = 0) : base(resourceId)
+        {
+        }
+
+        protected override void RegisterSetup()
+        {
+            this.RegisterSetupType<TMvxAndroidSetup>();
         }
     }
 }
