@@ -60,10 +60,9 @@ namespace Synergy.Base.Droid.Views
                     if (needsPermissionRequest == PermissionStatus.Denied || needsPermissionRequest == PermissionStatus.Disabled)
                     {
                         // Runs only when the camera check came back Denied or Disabled. The
-                        // request is for LocationWhenInUse, not Camera. The second test reuses the
-                        // earlier camera status, so a Disabled camera always clears
-                        // IsBarcodeScannerVisible here.
-                        if (await Permissions.RequestAsync<Permissions.LocationWhenInUse>() == PermissionStatus.Denied || needsPermissionRequest == PermissionStatus.Disabled)
+                        // second test reuses the earlier camera status, so a Disabled camera
+                        // always clears IsBarcodeScannerVisible here.
+                        if (await Permissions.RequestAsync<Permissions.Camera>() == PermissionStatus.Denied || needsPermissionRequest == PermissionStatus.Disabled)
                         {
                             ViewModel.IsBarcodeScannerVisible = false;
                             return;
