@@ -107,6 +107,12 @@ namespace Synergy.Base.Droid.Views
                 checkOutFrameLayout.ClearAnimation();
                 checkOutAndTaskNotCompletedFrameLayout.ClearAnimation();
                 checkingOutFrameLayout.ClearAnimation();
+                notCheckInFrameLayout.Animate().Cancel();
+                checkOutFrameLayout.Animate().Cancel();
+                checkOutAndTaskNotCompletedFrameLayout.Animate().Cancel();
+                checkingOutFrameLayout.Animate().Cancel();
+                checkOutSuccessfulFrameLayout.Animate().Cancel();
+                checkedOutFrameLayout.Animate().Cancel();
                 // This stops the endless bounce started in CheckingOut. The TranslateAnimation
                 // repeats forever, so nothing else ends it.
                 checkingOutImageView.ClearAnimation();

@@ -254,6 +254,13 @@ namespace Android.Views
             listener?.OnAnimationEnd(null);
             return this;
         }
+
+        /// <summary>
+        /// Animations end as they are set, so none is left running to cancel.
+        /// </summary>
+        public void Cancel()
+        {
+        }
     }
 
     public class Window : Java.Lang.Object
