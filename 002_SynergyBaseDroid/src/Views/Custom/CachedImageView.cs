@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Android.Content;
 using Android.Util;
 
@@ -36,13 +37,13 @@ namespace Synergy.Base.Droid.Views.Custom
                         // Drops the three-letter "dip" suffix, e.g. "120.0dip" becomes "120.0" and
                         // is read as 120 dp.
                         widthStr = widthStr.Substring(0, widthStr.Length - 3);
-                        if (Single.TryParse(widthStr, out float widthDp))
+                        if (Single.TryParse(widthStr, NumberStyles.Float, CultureInfo.InvariantCulture, out float widthDp))
                         {
                             widthPixels = widthDp;
                             useDpunits = true;
                         }
                     }
-                    else if (Single.TryParse(widthStr, out float widthFloatValue)) // Value as float
+                    else if (Single.TryParse(widthStr, NumberStyles.Float, CultureInfo.InvariantCulture, out float widthFloatValue)) // Value as float
                     {
                         widthPixels = widthFloatValue;
                         useDpunits = false;
@@ -80,13 +81,13 @@ namespace Synergy.Base.Droid.Views.Custom
                     if (heightStr.EndsWith("dip"))
                     {
                         heightStr = heightStr.Substring(0, heightStr.Length - 3);
-                        if (Single.TryParse(heightStr, out var heightDp))
+                        if (Single.TryParse(heightStr, NumberStyles.Float, CultureInfo.InvariantCulture, out var heightDp))
                         {
                             heightPixels = heightDp;
                             useDpunits = true;
                         }
                     }
-                    else if (Single.TryParse(heightStr, out var heightFloatValue)) // Value as float
+                    else if (Single.TryParse(heightStr, NumberStyles.Float, CultureInfo.InvariantCulture, out var heightFloatValue)) // Value as float
                     {
                         heightPixels = heightFloatValue;
                         useDpunits = false;
