@@ -254,9 +254,9 @@ namespace Synergy.Base.Droid.Views
 
         protected CameraResolution HandleCameraResolutionSelectorDelegate(List<CameraResolution> availableResolutions)
         {
+            availableResolutions = availableResolutions?.Where(x => BarcodeScannerHelper.IsCameraResolutionUseable(x)).ToList();
             if (availableResolutions != null && availableResolutions.Any())
             {
-                availableResolutions = availableResolutions.Where(x => BarcodeScannerHelper.IsCameraResolutionUseable(x)).ToList();
                 // This is the default choice while the container has no measured size yet.
                 CameraResolution resolution = availableResolutions.First();
 
