@@ -247,11 +247,10 @@ namespace Synergy.Base.Droid.Views
 		protected CameraResolution HandleCameraResolutionSelectorDelegate(List<CameraResolution> availableResolutions)
 		{
 			if (availableResolutions != null
-				&& availableResolutions.Any())
+				&& availableResolutions.Any(x => BarcodeScannerHelper.IsCameraResolutionUseable(x)))
 			{
 				// Only resolutions that BarcodeScannerHelper.IsCameraResolutionUseable accepts are
-				// kept. If it accepts none, the list is empty and First() below throws
-				// InvalidOperationException.
+				// kept. If it accepts none, the default resolution below is used.
 				availableResolutions = availableResolutions.Where(x => BarcodeScannerHelper.IsCameraResolutionUseable(x)).ToList();
 
 				var selectedResolution = availableResolutions.First();
@@ -296,7 +295,7 @@ namespace Synergy.Base.Droid.Views
 				return selectedResolution;
 			}
 
-			// Used when the scanner offers no resolutions or a null list.
+			// Used when the scanner offers no usable resolutions or a null list.
 			return new CameraResolution { Width = 720, Height = 720 };
 		}
 		#endregion
