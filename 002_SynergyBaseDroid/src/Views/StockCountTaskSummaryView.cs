@@ -240,7 +240,7 @@ namespace Synergy.Base.Droid.Views
 		protected CameraResolution HandleCameraResolutionSelectorDelegate(
 			System.Collections.Generic.List<CameraResolution> availableResolutions)
 		{
-			if (availableResolutions != null && availableResolutions.Any())
+			if (availableResolutions != null && availableResolutions.Any(x => BarcodeScannerHelper.IsCameraResolutionUseable(x)))
 			{
 				availableResolutions = availableResolutions
 					.Where(x => BarcodeScannerHelper.IsCameraResolutionUseable(x))
@@ -290,7 +290,7 @@ namespace Synergy.Base.Droid.Views
 				return aResolution;
 			}
 
-			// This fallback is used only when the list is null or empty.
+			// This fallback is used only when the list is null or has no usable resolution.
 			return new CameraResolution
 			{
 				Width = 720,
