@@ -268,6 +268,7 @@ namespace Synergy.Base.Core.ItemViewModels
 					break;
 
 				case QuestionTypes.Numeric:
+				case QuestionTypes.OptionalNumeric:
 
 					NumericAnswer = Entry?.NumericAnswer ?? 0;
 
@@ -473,9 +474,9 @@ namespace Synergy.Base.Core.ItemViewModels
 					}
 					else
 					{
-						// Products are compared with ==, and only in one direction: every current
+						// Products are compared with ==: the counts must match and every current
 						// product must appear in the saved list.
-						isChanged = Entry?.Products != null && ListAnswers.All(p1 => Entry.Products.Any(p2 => p1 == p2));
+						isChanged = Entry?.Products != null && ListAnswers.Count == Entry.Products.Count && ListAnswers.All(p1 => Entry.Products.Any(p2 => p1 == p2));
 					}
 
 					break;
