@@ -191,7 +191,7 @@ namespace Synergy.Base.Core.ItemViewModels
         /// </summary>
         public string GetUniqueId()
         {
-            if (!IsPromoter)
+            if (!IsPromoter && !IsEmptySlot)
             {
                 return $"{FieldForceId}";
             }
