@@ -59,7 +59,7 @@ namespace Synergy.Base.Core.Models.Entries
                 ProjectOutletId = ProjectOutletId,
                 Remarks = Remarks,
                 PhotoUrls = PhotoUrls?.Select(p => p.OnlineUrl).ToList(),
-                TransactionDate = DateTime.Now
+                TransactionDate = TransactionDate
             };
         }
 
