@@ -45,7 +45,7 @@ namespace Synergy.Base.Core.Models.Entries
         {
             if (QuestionEntries == null || !QuestionEntries.Any())
                 return false;
-            return QuestionEntries.Any(e => e.IsAnswered());
+            return QuestionEntries.All(e => e.IsAnswered());
         }
         public PromotionEntry()
         {
@@ -117,7 +117,7 @@ namespace Synergy.Base.Core.Models.Entries
         }
         public bool HasPendingToUploadPhotos()
         {
-            var photoAnswers = QuestionEntries.Where(x => x.QuestionType == QuestionTypes.TakePhoto)
+            var photoAnswers = QuestionEntries.Where(x => x.QuestionType == QuestionTypes.TakePhoto && x.PhotoUrls != null)
                 .SelectMany(x => x.PhotoUrls)?.ToList();
             var pendings = photoAnswers?.Where(x => !x.IsUploaded).ToList();
             return pendings != null && pendings.Any();
