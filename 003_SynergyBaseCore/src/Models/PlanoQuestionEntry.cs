@@ -89,12 +89,12 @@ namespace Synergy.Base.Core.Models
                             break;
                         case QuestionTypes.Numeric:
                         case QuestionTypes.OptionalNumeric:
-                            // NumericAnswer.Value throws when the answer is null, so any numeric
-                            // entry reaching here must hold a value.
+                            // A null numeric answer is sent as a null TextBox, like an empty text
+                            // answer.
                             var numericSynTransactionPlanogramDetail = new SynTransactionPlanogramDetail()
                             {
                                 QuestionId = entry.QuestionId,
-                                TextBox = entry.NumericAnswer.Value.ToString()
+                                TextBox = entry.NumericAnswer?.ToString()
                             };
                             results.Add(numericSynTransactionPlanogramDetail);
                             break;
