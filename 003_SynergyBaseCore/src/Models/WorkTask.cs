@@ -244,9 +244,9 @@ namespace Synergy.Base.Core.Models
                 switch (result.TaskType)
                 {
                     case TaskTypes.AgeingCheck:
-                        // Throws when the task has aging periods but its list has no items,
-                        // because Products is then null.
-                        if (outletTask.AgingPeriods != null && outletTask.AgingPeriods.Any())
+                        // Skipped when the task's list has no items, because Products is then
+                        // null.
+                        if (outletTask.AgingPeriods != null && outletTask.AgingPeriods.Any() && result.Products != null)
                             foreach (Product p in result.Products)
                             {
                                 // Each product gets its own converted list of aging conditions.
@@ -274,9 +274,8 @@ namespace Synergy.Base.Core.Models
                         result.Promotion = Promotion.ConvertSynOutletTaskToPromotion(outletTask);
                         if (!string.IsNullOrEmpty(result.Promotion?.ImageUrl) || !string.IsNullOrEmpty(result.Promotion?.SchemaImageUrl))
                         {
-                            // The audit list is only checked here, while the main question list is
-                            // the one updated.
-                            if (result.Promotion.PromoAuditQuestions != null && result.Promotion.PromoAuditQuestions.Any())
+                            // The main question list is checked and then updated.
+                            if (result.Promotion.PromoQuestions != null && result.Promotion.PromoQuestions.Any())
                             {
                                 UpdatePhotoQuestionsInPromoCompliance(result.Promotion.PromoQuestions, result, imageBaseUrl);
                             }
