@@ -140,7 +140,7 @@ namespace Synergy.Base.Core.Services
             }
             catch (Exception ex)
             {
-                DeleteCollectionFromDatabaseAndTrack<T>(ex, projectId);
+                DeleteCollectionFromDatabaseAndTrack<T>(ex, projectId, key);
                 return null;
             }
         }
@@ -167,7 +167,7 @@ namespace Synergy.Base.Core.Services
             }
             catch (Exception ex)
             {
-                DeleteCollectionFromDatabaseAndTrack<T>(ex, projectId);
+                DeleteCollectionFromDatabaseAndTrack<T>(ex, projectId, key);
                 return default(T);
             }
         }
@@ -223,7 +223,7 @@ namespace Synergy.Base.Core.Services
             }
             catch (Exception ex)
             {
-                DeleteCollectionFromDatabaseAndTrack<T>(ex, projectId);
+                DeleteCollectionFromDatabaseAndTrack<T>(ex, projectId, key);
                 return default(T);
             }
         }
@@ -528,6 +528,7 @@ namespace Synergy.Base.Core.Services
             {
                 if (ProjectDatabase == null || ProjectId != projectId)
                 {
+                    ProjectDatabase?.Dispose();
                     ProjectDatabase = new LiteDatabase(GetDatabaseFullPath(projectId, isDirectoryAutoCreate: true));
                     ProjectId = projectId;
                 }
@@ -591,6 +592,23 @@ namespace Synergy.Base.Core.Services
         {
             // Something Wrong Happend to Collection - We just Delete It Right Away
             DeleteAll<T>(projectId);
+
+            // And we should also log this exception
+            var text = $"Db Error {typeof(T).FullName} {ex}";
+            Console.WriteLine(text);
+
+            var properties = new Dictionary<string, string>
+            {
+                { "Collection Type", typeof(T).FullName }
+            };
+
+            Crashes.TrackError(ex, properties);
+        }
+
+        private void DeleteCollectionFromDatabaseAndTrack<T>(Exception ex, string projectId, string key) where T : ILiteObject
+        {
+            // Something Wrong Happend to Keyed Collection - We just Delete It Right Away
+            DeleteAll<T>(projectId, key);
 
             // And we should also log this exception
             var text = $"Db Error {typeof(T).FullName} {ex}";
