@@ -47,8 +47,9 @@ namespace Synergy.Base.Core.Services
 
             var convertedItems = items.Select(x => FeedbackType.Convert(x, taskProjectId)).ToList();
 
-            // Replaces the stored types with the fetched ones.
-            _database.ReplaceBulk(globalProjectId.ToString(), convertedItems);
+            // Replaces this task project's stored types with the fetched ones, keeping other task
+            // projects' types.
+            _database.ReplaceBulk(globalProjectId.ToString(), GetFeedbackTypes(globalProjectId, taskProjectId), convertedItems);
 
             return true;
         }
