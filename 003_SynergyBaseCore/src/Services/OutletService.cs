@@ -193,10 +193,9 @@ namespace Synergy.Base.Core.Services
                 }
             }
 
-            // Coordinates of zero or below are treated as missing, so no map opens then. This also
-            // skips valid locations with a negative latitude or longitude, for example in the
-            // southern or western hemisphere.
-            if (latitude > 0 && longitude > 0)
+            // Coordinates of zero are treated as missing, so no map opens then. Negative values,
+            // for example in the southern or western hemisphere, are valid locations.
+            if (latitude != 0 && longitude != 0)
             {
                 var loc = new Location(latitude, longitude);
                 var mapLaunchOptions = new MapLaunchOptions { Name = name };
