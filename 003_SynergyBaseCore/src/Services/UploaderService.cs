@@ -31,6 +31,7 @@ namespace Synergy.Base.Core.Services
 		private readonly IAuthenticationService _authentication;
 		private readonly MvxSubscriptionToken _token;
 		private CancellationTokenSource _cts;
+		private readonly object _ctsLock = new object();
         private long? GlobalProjectId { get; set; }
         int delay = 1;
 
@@ -74,10 +75,12 @@ namespace Synergy.Base.Core.Services
 		/// </summary>
 		private CancellationToken RestartCancellationToken()
 		{
-			_cts.Cancel();
-			_cts.Dispose();
-			_cts = new CancellationTokenSource();
-			return _cts.Token;
+			lock (_ctsLock) {
+				_cts.Cancel();
+				_cts.Dispose();
+				_cts = new CancellationTokenSource();
+				return _cts.Token;
+			}
 		}
 
 		private void OnEntryMessageReceived(EntryMessage obj)
@@ -283,26 +286,26 @@ namespace Synergy.Base.Core.Services
 
         private async Task UploadAndUpdateCacheAsync(long projectId, List<EntryGeneric> batchEntries, CancellationToken token)
         {
+            if (token.IsCancellationRequested)
+            {
+                return;
+            }
+
             UploadableJson uploadable = PrepareUploadable(batchEntries);
             var errorIndexes = await _fetch.PostTransactionAsync(uploadable);
             // A null result leaves the whole batch queued and untouched, so it is sent again on a
             // later run.
             if (errorIndexes != null)
             {
-                if (token.IsCancellationRequested)
-                {
-                    return;
-                }
-
                 if (errorIndexes.Any())
                 {
                     // Failed entries are flagged and taken out of the batch before UpdateToSuccess
                     // runs. The batch list is changed in place, so success handling never sees
                     // them.
-                    HandleErrorEntries(projectId, errorIndexes, batchEntries, token);
+                    HandleErrorEntries(projectId, errorIndexes, batchEntries, CancellationToken.None);
                 }
 
-                UpdateToSuccess(projectId, batchEntries, token);
+                UpdateToSuccess(projectId, batchEntries, CancellationToken.None);
             }
         }
 
