@@ -18,7 +18,7 @@ namespace Synergy.Base.Core.Utilities
                 // Ensure baseUrl does not end with a "/"
                 baseUrl = !string.IsNullOrEmpty(baseUrl) && baseUrl.EndsWith("/") ? baseUrl.Remove(baseUrl.Length - 1, 1) : baseUrl;
 
-                Uri tempUri = new Uri(baseUrl + relativeUrl);
+                Uri tempUri = new Uri(baseUrl + ("/?#".IndexOf(relativeUrl[0]) < 0 ? "/" : "") + relativeUrl);
 
                 uri = tempUri.AbsoluteUri;
             }
