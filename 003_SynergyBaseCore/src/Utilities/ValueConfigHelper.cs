@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using Acr.UserDialogs;
 using Synergy.Base.Core.Enums;
 using Xamarin.Essentials;
@@ -22,10 +23,10 @@ namespace Synergy.Base.Core.Utilities
             "https://apps.apple.com/my/app/synergy-mobility/id0000000000";
 
         /// <summary>
-        /// Start of the Unix epoch, parsed with the current culture, which fixed digits in this
-        /// format do not affect.
+        /// Start of the Unix epoch, parsed with the invariant culture so the year is always read
+        /// in the Gregorian calendar.
         /// </summary>
-        public static readonly DateTime EpoxStartDate = DateTime.ParseExact("1970-01-01", "yyyy-MM-dd", null);
+        public static readonly DateTime EpoxStartDate = DateTime.ParseExact("1970-01-01", "yyyy-MM-dd", CultureInfo.InvariantCulture);
         public static readonly string EntryQueueTable = "EntryQueueTable";
         public static readonly string EntryMainTable = "EntryMainTable";
         public static readonly string SingleCheckinTable = "SingleCheckinTable";
