@@ -453,6 +453,8 @@ namespace Synergy.Base.Core.ViewModels
                 return;
             }
 
+            promoterList = promoterList ?? new List<GenericLabel<AssignPromoter>>();
+
             RunInBackground(() =>
             {
                 //Create list of user label
@@ -538,7 +540,7 @@ namespace Synergy.Base.Core.ViewModels
 
             var entry = new AssignPromoterEntry
             {
-                ActivationEventId = InitialParameter == null ? SelectedTimeSlot?.Value.ActivationEventId : ActivationEventId,
+                ActivationEventId = InitialParameter?.ActivationEventId ?? SelectedTimeSlot?.Value.ActivationEventId,
                 UserId = SelectedPromoter.Value.FieldForceId,
                 EntryTaskType = Enums.TaskTypes.AssignPromoter,
                 TaskDate = DateTime.Now
