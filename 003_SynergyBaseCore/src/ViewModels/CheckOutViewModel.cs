@@ -352,14 +352,16 @@ namespace Synergy.Base.Core.ViewModels
                         _dialog.ShowLoading("Getting GPS from device");
                     }
                     currentLocation = await _location.GetCurrentLocationOrLastKnownLocation();
-                    // A null location offers a forced check-out; if the user declines or the view
-                    // is hidden, currentLocation stays null and the failure branch below resets
-                    // the state.
+                    // A null location offers a forced check-out; if the user declines,
+                    // currentLocation stays null and the failure branch below resets the state;
+                    // if the view is hidden, the state is reset here.
                     if (currentLocation == null)
                     {
                         Analytics.TrackEvent("Location fail: Check in");
                         if (!IsVisible)
                         {
+                            ViewState = CheckOutViewStates.NotCheckOut;
+                            ErrorMessage = "Something went wrong, please try again later.";
                             return;
                         }
                         var isConfirmed = await _dialog.ConfirmAsync(
@@ -388,6 +390,7 @@ namespace Synergy.Base.Core.ViewModels
                 {
                     // Handle not supported on device exception
                     errorMessage = "GPS feature is not available";
+                    ViewState = CheckOutViewStates.NotCheckOut;
                     ErrorMessage = errorMessage;
                     return;
                 }
@@ -395,12 +398,14 @@ namespace Synergy.Base.Core.ViewModels
                 {
                     // Handle not enabled on device exception
                     errorMessage = "GPS feature is not enabled, turn on location and retry";
+                    ViewState = CheckOutViewStates.NotCheckOut;
                     ErrorMessage = errorMessage;
                     return;
                 }
                 catch (PermissionException)
                 {
                     errorMessage = "GPS feature is not given permission";
+                    ViewState = CheckOutViewStates.NotCheckOut;
                     ErrorMessage = errorMessage;
                     return;
                     // Handle permission exception
@@ -408,6 +413,7 @@ namespace Synergy.Base.Core.ViewModels
                 catch (Exception)
                 {
                     errorMessage = "Unable to retrieve GPS location, try switching to high accuracy GPS";
+                    ViewState = CheckOutViewStates.NotCheckOut;
                     ErrorMessage = errorMessage;
                     return;
                     // Unable to get location
