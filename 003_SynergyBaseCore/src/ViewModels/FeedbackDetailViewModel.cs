@@ -137,9 +137,8 @@ namespace Synergy.Base.Core.ViewModels
 
             Title = "Feedback Details";
 
-            // The check is on ProjectOutletDetailId, but the lookup reads ProjectOutletId.Value,
-            // which throws if that one is null.
-            if (Feedback.ProjectOutletDetailId.HasValue)
+            // The lookup runs only when both ProjectOutletDetailId and ProjectOutletId are set.
+            if (Feedback.ProjectOutletDetailId.HasValue && Feedback.ProjectOutletId.HasValue)
             {
                 var outlet = _outlet.GetOutlet(Feedback.ProjectId, Feedback.ProjectOutletId.Value);
                 // Any name found here is overwritten a few lines down by Feedback.OutletName.
