@@ -279,7 +279,7 @@ namespace Synergy.Base.Core.ViewModels
             if (OutletId != null)
             {
                 var outlet = _outlet.GetOutlet(projectId.Value, OutletId.Value);
-                mxGrPhotoType = outlet.Name;
+                mxGrPhotoType = outlet?.Name ?? SelectedOutletName;
             }
             else if (!string.IsNullOrEmpty(SelectedOutletName) || SelectedOutletName == "N/A")
             {
@@ -323,7 +323,7 @@ namespace Synergy.Base.Core.ViewModels
             if (OutletId != null)
             {
                 var outlet = _outlet.GetOutlet(projectId.Value, OutletId.Value);
-                mxGrPhotoType = outlet.Name;
+                mxGrPhotoType = outlet?.Name ?? SelectedOutletName;
             }
             else if (!string.IsNullOrEmpty(SelectedOutletName) || SelectedOutletName == "N/A")
             {
