@@ -403,6 +403,12 @@ namespace Synergy.Base.Core.ViewModels
 				return;
 			}
 
+			if (this.GradeWeightage == null)
+			{
+				if(this.IsVisible) _dialog.Alert("No grade weightage was retrieved. Please try again.", "Notice");
+				return;
+			}
+
 			RunInBackground(() =>
 			{
 				// The project is read again at submit time. If none is current, nothing is queued,
