@@ -235,15 +235,15 @@ namespace Synergy.Base.Core.ViewModels
 
         #region Enforcement of being complete
         /// <summary>
-        /// Toggles the completion flag, but it can only be set to true once a photo list exists.
+        /// Toggles the completion flag, but it can only be set to true once at least one photo exists.
         /// </summary>
         public async void SetupCompleteClick()
         {
-            if (!IsComplete && Images != null)
+            if (!IsComplete && Images != null && Images.Count > 0)
             {
                 IsComplete = true;
             }
-            else if (!IsComplete && Images == null)
+            else if (!IsComplete && (Images == null || Images.Count == 0))
             {
                 // The alert is skipped while the view is hidden, but the flag is still forced to
                 // false.
@@ -392,9 +392,11 @@ namespace Synergy.Base.Core.ViewModels
             // upload again.
             var shouldUpsertQueue = InitialEntryString != currentEntryString;
 
-            // GlobalProjectId.Value is read before the HasValue check below, so a missing project
-            // id throws here.
-            _entry.UpsertEntry(GlobalProjectId.Value, CreatedEntry);
+            // The entry is only stored when a current project id is set.
+            if (GlobalProjectId.HasValue)
+            {
+                _entry.UpsertEntry(GlobalProjectId.Value, CreatedEntry);
+            }
 
             if (GlobalProjectId.HasValue && this.IsComplete && shouldUpsertQueue)
             {
