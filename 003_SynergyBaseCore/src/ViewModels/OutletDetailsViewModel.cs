@@ -302,6 +302,7 @@ namespace Synergy.Base.Core.ViewModels
                     RunOnForeground(() =>
                     {
                         IsRequestError = true;
+                        IsLoading = false;
                     });
                 }
             }
@@ -497,9 +498,9 @@ namespace Synergy.Base.Core.ViewModels
                 case Enums.SupervisorActions.AuditSpotCheck:
                 case Enums.SupervisorActions.AuditFull:
                     //display alert dialog with message if there is no task to audit
-                    var hasTasksToAudit = History.Where(x => x.Title != "Check In" &&
+                    var hasTasksToAudit = History?.Where(x => x.Title != "Check In" &&
                                                              x.Title != "Check Out" &&
-                                                             x.Title != "Feedback").ToList().Any();
+                                                             x.Title != "Feedback").ToList().Any() ?? false;
                     if (!hasTasksToAudit)
                     {
                         if (IsVisible)
