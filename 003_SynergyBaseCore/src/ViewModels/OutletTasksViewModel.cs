@@ -324,7 +324,7 @@ public class OutletTasksViewModel : BaseViewModel<OutletTasksParameter, Progress
 			// Tasks are editable only while check-in is complete and check-out is not. Otherwise
 			// every task except StockRequest is locked, so stock requests stay open before
 			// check-in and after check-out.
-			if (checkInTask.IsCompleted && !checkOutTask.IsCompleted)
+			if ((checkInTask == null || checkInTask.IsCompleted) && !(checkOutTask?.IsCompleted ?? false))
 			{
 				foreach (var task in taskItemViewModels)
 					task.IsReadOnly = false;
@@ -340,7 +340,8 @@ public class OutletTasksViewModel : BaseViewModel<OutletTasksParameter, Progress
 
 			// Check-in is always left editable, whatever the state above, so the user can always
 			// reach it.
-			checkInTask.IsReadOnly = false;
+			if (checkInTask != null)
+				checkInTask.IsReadOnly = false;
 
 			//Keep only Check In, Check Out, and Feedback Task
 			//As Note: Access Information per Task
