@@ -316,7 +316,7 @@ namespace Synergy.Base.Core.ViewModels
             {
                 try
                 {
-                    await CrossPermissions.Current.CheckPermissionStatusAsync<LocationPermission>();
+                    await CrossPermissions.Current.RequestPermissionAsync<LocationPermission>();
                     await Task.Delay(1000);
                 }
                 catch (TaskCanceledException)

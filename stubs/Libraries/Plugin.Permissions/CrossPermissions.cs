@@ -18,6 +18,8 @@ namespace Plugin.Permissions
 
             public Task<Dictionary<Permission, PermissionStatus>> RequestPermissionsAsync(params Permission[] permissions) =>
                 Task.FromResult(permissions.Distinct().ToDictionary(p => p, p => PermissionStatus.Granted));
+
+            public Task<PermissionStatus> RequestPermissionAsync<T>() where T : BasePermission, new() => Task.FromResult(PermissionStatus.Granted);
         }
     }
 
@@ -39,6 +41,8 @@ namespace Plugin.Permissions.Abstractions
         Task<PermissionStatus> CheckPermissionStatusAsync<T>() where T : BasePermission, new();
 
         Task<Dictionary<Permission, PermissionStatus>> RequestPermissionsAsync(params Permission[] permissions);
+
+        Task<PermissionStatus> RequestPermissionAsync<T>() where T : BasePermission, new();
     }
 
     public enum Permission
