@@ -278,6 +278,7 @@ namespace Synergy.Base.Core.ViewModels
                     // A new capture arrives already upright because of RotateImage, so the user's
                     // rotation starts again from zero.
                     RotationDegree = 0;
+                    Transformations = new List<ITransformation>();
                     file = photo.Path;
                 }
             }
@@ -326,10 +327,18 @@ namespace Synergy.Base.Core.ViewModels
                     // SelectedImageUrl to the library path, and that path becomes the result.
                     if (Input.PhotoPath != SelectedImageUrl)
                     {
+                        var capturedPath = SelectedImageUrl;
                         await EditAndSaveBitmap(SelectedImageUrl);
                         // Runs only after the new photo has been saved. It removes the photo the
                         // screen opened with, which has now been replaced.
-                        _photo.DeletePhoto(InitialImageUrl);
+                        if (SelectedImageUrl != capturedPath)
+                        {
+                            _photo.DeletePhoto(InitialImageUrl);
+                        }
+                        else if (!string.IsNullOrEmpty(InitialImageUrl))
+                        {
+                            SelectedImageUrl = InitialImageUrl;
+                        }
                     }
                 }
                 else if (IsVisible)
@@ -412,6 +421,7 @@ namespace Synergy.Base.Core.ViewModels
                     SelectedImageUrl = photo.Path;
                     // A newly picked photo starts with no user rotation.
                     RotationDegree = 0;
+                    Transformations = new List<ITransformation>();
                 }
             }
             catch (MediaPermissionException)
