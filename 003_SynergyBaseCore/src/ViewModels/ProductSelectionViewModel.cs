@@ -9,6 +9,7 @@ namespace Synergy.Base.Core.ViewModels
     public class ProductSelectionViewModel : BaseViewModel<ProductSelectionInput, ProductSelectionOutput>
     {
         private readonly IMvxNavigationService _navigation;
+        private System.Collections.Generic.HashSet<int> _selectedIds;
 
         public ProductSelectionViewModel(IMvxNavigationService navigation)
         {
@@ -62,6 +63,7 @@ namespace Synergy.Base.Core.ViewModels
         public override async System.Threading.Tasks.Task Initialize()
         {
             await base.Initialize();
+            _selectedIds = new System.Collections.Generic.HashSet<int>(InitialParameter.SelectedIds ?? Enumerable.Empty<int>());
             // The first list build runs in the background so Initialize returns without waiting
             // for it.
             RunInBackground(() => UpdateProducts());
@@ -72,10 +74,10 @@ namespace Synergy.Base.Core.ViewModels
             // Returning true after Close means the base back handling does not run as well.
             if (IsChanged)
             {
-                // Only items currently held in Products are read for the output.
+                // The whole selection list is read for the output, so filtered-out ticks are kept.
                 var output = new ProductSelectionOutput
                 {
-                    SelectedProducts = Products.Where(p => p.IsSelected).Select(p => p.Product).ToList()
+                    SelectedProducts = InitialParameter.SelectionList.Where(p => _selectedIds.Contains(p.Id)).ToList()
                 };
                 _navigation.Close(this, output);
 
@@ -107,7 +109,6 @@ namespace Synergy.Base.Core.ViewModels
         public void UpdateProducts()
         {
             var products = InitialParameter.SelectionList;
-            var selectedIds = InitialParameter.SelectedIds;
             // Both the keyword and the fields are lowercased, so matching ignores case; a null or
             // empty keyword shows the whole list.
             var keyword = SearchText?.ToLower();
@@ -123,9 +124,11 @@ namespace Synergy.Base.Core.ViewModels
                 for (int i = 0; i < products.Count; i++)
                 {
                     var product = products[i];
-                    // Initial ticks come from SelectedIds; a null SelectedIds means nothing starts
-                    // selected.
-                    bool selected = selectedIds?.Any(id => id == product.Id) ?? false;
+                    // Ticks come from the tracked selection, seeded from SelectedIds; a null
+                    // SelectedIds means nothing starts selected.
+                    bool selected;
+                    lock (_selectedIds)
+                        selected = _selectedIds.Contains(product.Id);
                     productVMs.Add(new ProductSelectionItemViewModel(this, product, i, selected));
                 }
 
@@ -142,6 +145,7 @@ namespace Synergy.Base.Core.ViewModels
                 RunOnForeground(() =>
                 {
                     Products = new System.Collections.ObjectModel.ObservableCollection<ProductSelectionItemViewModel>();
+                    IsFilterNoResult = !string.IsNullOrEmpty(keyword);
                 });
             }
         }
@@ -153,6 +157,13 @@ namespace Synergy.Base.Core.ViewModels
             if (selectedProduct != null && !IsReadOnly)
             {
                 selectedProduct.IsSelected = !selectedProduct.IsSelected;
+                lock (_selectedIds)
+                {
+                    if (selectedProduct.IsSelected)
+                        _selectedIds.Add(selectedProduct.Product.Id);
+                    else
+                        _selectedIds.Remove(selectedProduct.Product.Id);
+                }
                 // Set on any toggle, even one that undoes an earlier toggle, so going back still
                 // hands over a result.
                 IsChanged = true;
