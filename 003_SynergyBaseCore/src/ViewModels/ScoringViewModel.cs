@@ -162,13 +162,12 @@ namespace Synergy.Base.Core.ViewModels
 
         private void UpdatePromoters()
         {
-            // CurrentProjectId.Value throws if no current project is set; Initialize calls this
-            // without a null check.
-            var outletStatus = _staff.GetOutletStaffStatus(CurrentProjectId.Value, Date);
+            // With no current project set there is no outlet status to read.
+            var outletStatus = CurrentProjectId != null ? _staff.GetOutletStaffStatus(CurrentProjectId.Value, Date) : null;
 
-            // Promoters stays null when there is no outlet status or no promoter details, and
-            // ChangeCampaign and ChangePromoterAsync then throw on it.
-            Promoters = outletStatus?.PromoterDetails?.Select(y => ConvertToGroupedStaffItemViewModel(y)).ToList();
+            // Promoters is an empty list when there is no outlet status or no promoter details.
+            Promoters = outletStatus?.PromoterDetails?.Select(y => ConvertToGroupedStaffItemViewModel(y)).ToList()
+                ?? new List<GroupedItemViewModel<StaffHeaderItemViewModel, StaffInOutletItemViewModel>>();
         }
 
         private GroupedItemViewModel<StaffHeaderItemViewModel, StaffInOutletItemViewModel> ConvertToGroupedStaffItemViewModel(PromoterEvent promEvent)
@@ -206,7 +205,7 @@ namespace Synergy.Base.Core.ViewModels
 
         private void UpdateQuestions()
         {
-            var list = _task.GetScoringQuestions(CurrentProjectId.Value);
+            var list = CurrentProjectId != null ? _task.GetScoringQuestions(CurrentProjectId.Value) : null;
 
             // Questions are shown in Sequence order; an empty or null cache yields an empty
             // collection rather than null.
@@ -300,9 +299,8 @@ namespace Synergy.Base.Core.ViewModels
         }
 
         /// <summary>
-        /// Sums only dropdown answers. TotalScore is written only after each valid value, so it
-        /// keeps the last partial sum, e.g. answers "2", "x", "3" give "5 (Has Invalid Values)".
-        /// With no valid dropdown answer it keeps its previous value.
+        /// Sums only dropdown answers, e.g. answers "2", "x", "3" give "5 (Has Invalid Values)".
+        /// With no valid dropdown answer the sum is 0.
         /// </summary>
         public void CalculateTotalScore()
         {
@@ -325,6 +323,8 @@ namespace Synergy.Base.Core.ViewModels
                     }
                 }
             }
+
+            TotalScore = $"{totalScore}";
 
             if (invalidCalculation)
             {
