@@ -86,7 +86,10 @@ namespace Synergy.Base.Core.ViewModels
             IsLoading = true;
             // Passing true shows the cached list but leaves IsLoading on, so the spinner stays
             // until the server refresh finishes or fails.
-            UpdateScorings(true);
+            if (CurrentProjectId != null)
+            {
+                UpdateScorings(true);
+            }
             RunInBackground(async () =>
             {
                 await UpdateScoringsFromServer();
@@ -134,6 +137,7 @@ namespace Synergy.Base.Core.ViewModels
                 if (!isFirstTime)
                 {
                     IsLoading = false;
+                    IsRequestError = false;
                     // Empty is reported only without a request error, so the two states never show
                     // together.
                     IsDataNotFound = !IsRequestError && (Scorings == null || !Scorings.Any());
