@@ -30,6 +30,7 @@ namespace Synergy.Base.Core.ViewModels
         private readonly IEntryService _entry;
 
         private bool _isCurrentUserPromoter;
+        private bool _hasSavedEntries;
         private ICommand _helpCommand;
         private bool _isImageRequired;
         private bool _isNewImageAdded;
@@ -230,7 +231,7 @@ namespace Synergy.Base.Core.ViewModels
                     // Pending edits are written before the list is rebuilt, because
                     // UpdateShelfShare replaces every item view model and would drop unsaved
                     // facing counts and statuses.
-                    Save();
+                    Save(false);
                     await UpdateShelfShare();
                 }
             });
@@ -274,7 +275,7 @@ namespace Synergy.Base.Core.ViewModels
                     {
                         // Same ordering as in Search: save first, then rebuild, so changes made
                         // under the old sort order are not lost when the items are recreated.
-                        Save();
+                        Save(false);
                         await UpdateShelfShare();
                     });
                 }
@@ -499,6 +500,11 @@ namespace Synergy.Base.Core.ViewModels
 
         public bool Save()
         {
+            return Save(true);
+        }
+
+        private bool Save(bool closeScreen)
+        {
             var projectId = _project.GetCurrentProjectId();
 
             if (!projectId.HasValue || IsReadOnly)
@@ -538,12 +544,17 @@ namespace Synergy.Base.Core.ViewModels
 
                 _entry.NotifyUploader(projectId.Value);
 
+                _hasSavedEntries = true;
+            }
+
+            // Search and Sort store their changes without closing the screen, so a later save on
+            // back still closes it with progress for anything stored since it opened.
+            if (closeScreen && _hasSavedEntries)
+            {
                 var totalCount = Products?.Count() ?? 0;
                 var completedCount = Products?.Where(x => x.IsCompleted).Count() ?? 0;
 
                 // Closing here returns the total and completed product counts to the caller.
-                // Because Save is also called from Search and Sort, any save that finds changed
-                // entries closes the screen, not only a save on back.
                 _navigation.Close(this, new ProgressParameter(totalCount, completedCount, false));
 
                 return true;
