@@ -262,9 +262,11 @@ namespace Synergy.Base.Core.ViewModels
 
             var userRoles = _auth.GetUserRole();
 
-            // Assigning SelectedDate goes through its setter, whose callback raises
-            // SelectedDateString and calls DateChanged, which starts a Reload.
-            SelectedDate = InitialParameter.SelectedDate;
+            // The backing field is assigned directly so that the setter's callback does not start
+            // a Reload here; the single Reload at the end of this method loads the screen.
+            _selectedDate = InitialParameter.SelectedDate;
+            RaisePropertyChanged(() => SelectedDate);
+            RaisePropertyChanged(() => SelectedDateString);
             StaffToDisplay = InitialParameter.Staff;
             IsRatingOpen = false;
             IsHistoryOpen = true;
