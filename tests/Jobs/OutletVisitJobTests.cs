@@ -414,7 +414,7 @@ namespace Synergy.Tests.Jobs
             }, MvxReference.Strong);
             app.Presenter.Execute("run RetryUploadWithErrorEntriesCommand");
             await app.WaitUntilAsync(() => done, what: "the retry");
-            Assert.True(uploads.IsErrorLoading);
+            Assert.False(uploads.IsErrorLoading);
             Assert.Equal(299, Assert.Single(entries.GetAllErrorEntries(101)).ProjectOutletId);
             Assert.Single(Stored(app, "Task/TrxAttendances"), r => (string)r["Type"] == "Out");
         }

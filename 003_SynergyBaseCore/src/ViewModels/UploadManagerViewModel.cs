@@ -219,6 +219,7 @@ namespace Synergy.Base.Core.ViewModels
                     QueueEntries = queueEntries != null && queueEntries.Any() ? new ObservableCollection<UploadManagerItemViewModel>(queueEntriesWithoutFailed) : new ObservableCollection<UploadManagerItemViewModel>();
                     ErrorCount = failedEntries?.Count() ?? 0;
                     IsErrorVisible = ErrorCount > 0;
+                    IsErrorLoading = false;
                     // This is true only when there are no failed entries and no pending groups.
                     IsAllDataUploaded = !IsErrorVisible && !QueueEntries.Any();
                 });
@@ -241,7 +242,7 @@ namespace Synergy.Base.Core.ViewModels
             var projectId = _project.GetCurrentProjectId();
             if (projectId != null)
             {
-                // This is set but never cleared in this class.
+                // This is cleared when the list next finishes loading.
                 IsErrorLoading = true;
                 _uploader.UploadQueueEntriesInBackground(projectId.Value, false);
             }
