@@ -275,6 +275,7 @@ namespace Synergy.Base.Core.ViewModels
             RunOnForeground(async () =>
             {
                 this.IsAdhocTasksLoading = true;
+                this.IsAdhocError = false;
                 await UpdateAdhocTasksFromServerAsync();
             });
         }
