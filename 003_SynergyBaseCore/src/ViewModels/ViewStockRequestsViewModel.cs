@@ -108,13 +108,14 @@ namespace Synergy.Base.Core.ViewModels
         }
 
         /// <summary>
-        /// Flattens every request into one row per detail line; ProjectId.Value throws if no
-        /// project is currently selected.
+        /// Flattens every request into one row per detail line; with no project selected the
+        /// list is left empty.
         /// </summary>
         private void UpdateStockRequests(bool isLoadingDone = true)
         {
-            Requests =
-                _task.GetSupervisorStockRequest(ProjectId.Value, SelectedDate);
+            Requests = ProjectId.HasValue
+                ? _task.GetSupervisorStockRequest(ProjectId.Value, SelectedDate)
+                : null;
 
             var stockRequestItems = new List<ViewStockRequestItemViewModel>();
 
@@ -136,8 +137,8 @@ namespace Synergy.Base.Core.ViewModels
             stockRequestItems = stockRequestItems.OrderByDescending(r => r.TransactionDateTime).ToList();
             stockRequestItems = stockRequestItems.OrderBy(r => r.IsRead).ToList();
 
-            // The collection is assigned on the UI thread, but the IsRequestEmpty check below may
-            // run before that assignment lands and read the previous list.
+            // The collection is assigned on the UI thread, so the IsRequestEmpty check below uses
+            // the local list rather than StockRequests.
             RunOnForeground(() => StockRequests = stockRequestItems.Any()
                                   ? new ObservableCollection<ViewStockRequestItemViewModel>(stockRequestItems)
                                   : new ObservableCollection<ViewStockRequestItemViewModel>());
@@ -145,27 +146,31 @@ namespace Synergy.Base.Core.ViewModels
             if (isLoadingDone)
             {
                 IsLoading = false;
-                IsRequestEmpty = !StockRequests.Any();
+                IsRequestEmpty = !stockRequestItems.Any();
             }
         }
 
         /// <summary>
-        /// Returns without clearing IsLoading when no project is selected.
+        /// Shows the cached state and clears IsLoading when no project is selected.
         /// </summary>
         private async Task UpdateStockRequestsFromServerAsync()
         {
             var projectId = _project.GetCurrentProjectId();
             if (projectId == null)
+            {
+                UpdateStockRequests();
                 return;
+            }
 
-            // A false result leaves the cached rows on screen and IsLoading still true, and only
-            // shows an error toast.
+            // A false result keeps the cached rows on screen, clears IsLoading and shows an
+            // error toast.
             if (await _task.FetchAndCacheStockRequestsAsync(projectId.Value, StaffId, SelectedDate))
             {
                 UpdateStockRequests();
             }
             else
             {
+                UpdateStockRequests();
                 _dialog.Toast(ValueConfigHelper.ErrorToastConfigFactory("No data was found. Please try again"));
             }
         }
