@@ -50,26 +50,29 @@ namespace Com.Milaro.Android.Widget.Advrecyclerview.Adapter {
 			// A managed subclass must be created through its own generated Java type, so that Java
 			// calls overridden members back into it; only the exact binding type uses the cached
 			// constructor ID of the bound Java class.
-			if (GetType () != typeof (BridgeAdapterDataObserver)) {
-				SetHandle (
-						JNIEnv.StartCreateInstance (GetType (), "(Lcom/milaro/android/widget/advrecyclerview/adapter/BridgeAdapterDataObserver$Subscriber;Landroidx/recyclerview/widget/RecyclerView$Adapter;Ljava/lang/Object;)V", __args),
-						JniHandleOwnership.TransferLocalRef);
-				JNIEnv.FinishCreateInstance (Handle, "(Lcom/milaro/android/widget/advrecyclerview/adapter/BridgeAdapterDataObserver$Subscriber;Landroidx/recyclerview/widget/RecyclerView$Adapter;Ljava/lang/Object;)V", __args);
-				return;
-			}
+			try {
+				if (GetType () != typeof (BridgeAdapterDataObserver)) {
+					SetHandle (
+							JNIEnv.StartCreateInstance (GetType (), "(Lcom/milaro/android/widget/advrecyclerview/adapter/BridgeAdapterDataObserver$Subscriber;Landroidx/recyclerview/widget/RecyclerView$Adapter;Ljava/lang/Object;)V", __args),
+							JniHandleOwnership.TransferLocalRef);
+					JNIEnv.FinishCreateInstance (Handle, "(Lcom/milaro/android/widget/advrecyclerview/adapter/BridgeAdapterDataObserver$Subscriber;Landroidx/recyclerview/widget/RecyclerView$Adapter;Ljava/lang/Object;)V", __args);
+					return;
+				}
 
-			if (id_ctor_Lcom_milaro_android_widget_advrecyclerview_adapter_BridgeAdapterDataObserver_Subscriber_Landroid_support_v7_widget_RecyclerView_Adapter_Ljava_lang_Object_ == IntPtr.Zero)
-				id_ctor_Lcom_milaro_android_widget_advrecyclerview_adapter_BridgeAdapterDataObserver_Subscriber_Landroid_support_v7_widget_RecyclerView_Adapter_Ljava_lang_Object_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lcom/milaro/android/widget/advrecyclerview/adapter/BridgeAdapterDataObserver$Subscriber;Landroidx/recyclerview/widget/RecyclerView$Adapter;Ljava/lang/Object;)V");
-			SetHandle (
-					JNIEnv.StartCreateInstance (class_ref, id_ctor_Lcom_milaro_android_widget_advrecyclerview_adapter_BridgeAdapterDataObserver_Subscriber_Landroid_support_v7_widget_RecyclerView_Adapter_Ljava_lang_Object_, __args),
-					JniHandleOwnership.TransferLocalRef);
-			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lcom_milaro_android_widget_advrecyclerview_adapter_BridgeAdapterDataObserver_Subscriber_Landroid_support_v7_widget_RecyclerView_Adapter_Ljava_lang_Object_, __args);
-			// Keeps the managed arguments reachable until the Java constructor has returned, so
-			// the runtime cannot collect them while Java still holds only the raw handles copied
-			// into __args.
-			GC.KeepAlive (p0);
-			GC.KeepAlive (p1);
-			GC.KeepAlive (p2);
+				if (id_ctor_Lcom_milaro_android_widget_advrecyclerview_adapter_BridgeAdapterDataObserver_Subscriber_Landroid_support_v7_widget_RecyclerView_Adapter_Ljava_lang_Object_ == IntPtr.Zero)
+					id_ctor_Lcom_milaro_android_widget_advrecyclerview_adapter_BridgeAdapterDataObserver_Subscriber_Landroid_support_v7_widget_RecyclerView_Adapter_Ljava_lang_Object_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lcom/milaro/android/widget/advrecyclerview/adapter/BridgeAdapterDataObserver$Subscriber;Landroidx/recyclerview/widget/RecyclerView$Adapter;Ljava/lang/Object;)V");
+				SetHandle (
+						JNIEnv.StartCreateInstance (class_ref, id_ctor_Lcom_milaro_android_widget_advrecyclerview_adapter_BridgeAdapterDataObserver_Subscriber_Landroid_support_v7_widget_RecyclerView_Adapter_Ljava_lang_Object_, __args),
+						JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lcom_milaro_android_widget_advrecyclerview_adapter_BridgeAdapterDataObserver_Subscriber_Landroid_support_v7_widget_RecyclerView_Adapter_Ljava_lang_Object_, __args);
+			} finally {
+				// Keeps the managed arguments reachable until the Java constructor has returned, so
+				// the runtime cannot collect them while Java still holds only the raw handles copied
+				// into __args.
+				GC.KeepAlive (p0);
+				GC.KeepAlive (p1);
+				GC.KeepAlive (p2);
+			}
 		}
 
 		static Delegate cb_getTag;

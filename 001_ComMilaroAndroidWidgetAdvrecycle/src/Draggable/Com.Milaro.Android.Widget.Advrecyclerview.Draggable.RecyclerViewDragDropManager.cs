@@ -2411,22 +2411,25 @@ namespace Com.Milaro.Android.Widget.Advrecyclerview.Draggable
 				__args [0] = new JValue (p0);
 				// A managed subclass is created from its own Java class, passing the manager
 				// argument along.
-				if (GetType () != typeof (ScrollOnDraggingProcessRunnable)) {
-					SetHandle (
-							global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(Lcom/milaro/android/widget/advrecyclerview/draggable/RecyclerViewDragDropManager;)V", __args),
-							JniHandleOwnership.TransferLocalRef);
-					global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(Lcom/milaro/android/widget/advrecyclerview/draggable/RecyclerViewDragDropManager;)V", __args);
-					return;
-				}
+				try {
+					if (GetType () != typeof (ScrollOnDraggingProcessRunnable)) {
+						SetHandle (
+								global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(Lcom/milaro/android/widget/advrecyclerview/draggable/RecyclerViewDragDropManager;)V", __args),
+								JniHandleOwnership.TransferLocalRef);
+						global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(Lcom/milaro/android/widget/advrecyclerview/draggable/RecyclerViewDragDropManager;)V", __args);
+						return;
+					}
 			
-				if (id_ctor_Lcom_milaro_android_widget_advrecyclerview_draggable_RecyclerViewDragDropManager_ == IntPtr.Zero)
-					id_ctor_Lcom_milaro_android_widget_advrecyclerview_draggable_RecyclerViewDragDropManager_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lcom/milaro/android/widget/advrecyclerview/draggable/RecyclerViewDragDropManager;)V");
-				SetHandle (
-						global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Lcom_milaro_android_widget_advrecyclerview_draggable_RecyclerViewDragDropManager_, __args),
-						JniHandleOwnership.TransferLocalRef);
-				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lcom_milaro_android_widget_advrecyclerview_draggable_RecyclerViewDragDropManager_, __args);
-				// Keeps the manager's peer alive until the Java constructor has run.
-				GC.KeepAlive (p0);
+					if (id_ctor_Lcom_milaro_android_widget_advrecyclerview_draggable_RecyclerViewDragDropManager_ == IntPtr.Zero)
+						id_ctor_Lcom_milaro_android_widget_advrecyclerview_draggable_RecyclerViewDragDropManager_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lcom/milaro/android/widget/advrecyclerview/draggable/RecyclerViewDragDropManager;)V");
+					SetHandle (
+							global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Lcom_milaro_android_widget_advrecyclerview_draggable_RecyclerViewDragDropManager_, __args),
+							JniHandleOwnership.TransferLocalRef);
+					JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lcom_milaro_android_widget_advrecyclerview_draggable_RecyclerViewDragDropManager_, __args);
+				} finally {
+					// Keeps the manager's peer alive until the Java constructor has run.
+					GC.KeepAlive (p0);
+				}
 			}
 
 			static Delegate cb_release;
@@ -2582,22 +2585,25 @@ namespace Com.Milaro.Android.Widget.Advrecyclerview.Draggable
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (p0);
 				// A subclass is created through its own Java class, as in the other constructors.
-				if (GetType () != typeof (InternalHandler)) {
-					SetHandle (
-							global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(Lcom/milaro/android/widget/advrecyclerview/draggable/RecyclerViewDragDropManager;)V", __args),
-							JniHandleOwnership.TransferLocalRef);
-					global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(Lcom/milaro/android/widget/advrecyclerview/draggable/RecyclerViewDragDropManager;)V", __args);
-					return;
-				}
+				try {
+					if (GetType () != typeof (InternalHandler)) {
+						SetHandle (
+								global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(Lcom/milaro/android/widget/advrecyclerview/draggable/RecyclerViewDragDropManager;)V", __args),
+								JniHandleOwnership.TransferLocalRef);
+						global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(Lcom/milaro/android/widget/advrecyclerview/draggable/RecyclerViewDragDropManager;)V", __args);
+						return;
+					}
 			
-				if (id_ctor_Lcom_milaro_android_widget_advrecyclerview_draggable_RecyclerViewDragDropManager_ == IntPtr.Zero)
-					id_ctor_Lcom_milaro_android_widget_advrecyclerview_draggable_RecyclerViewDragDropManager_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lcom/milaro/android/widget/advrecyclerview/draggable/RecyclerViewDragDropManager;)V");
-				SetHandle (
-						global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Lcom_milaro_android_widget_advrecyclerview_draggable_RecyclerViewDragDropManager_, __args),
-						JniHandleOwnership.TransferLocalRef);
-				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lcom_milaro_android_widget_advrecyclerview_draggable_RecyclerViewDragDropManager_, __args);
-				// Keeps the manager's peer alive until the Java constructor has run.
-				GC.KeepAlive (p0);
+					if (id_ctor_Lcom_milaro_android_widget_advrecyclerview_draggable_RecyclerViewDragDropManager_ == IntPtr.Zero)
+						id_ctor_Lcom_milaro_android_widget_advrecyclerview_draggable_RecyclerViewDragDropManager_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lcom/milaro/android/widget/advrecyclerview/draggable/RecyclerViewDragDropManager;)V");
+					SetHandle (
+							global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Lcom_milaro_android_widget_advrecyclerview_draggable_RecyclerViewDragDropManager_, __args),
+							JniHandleOwnership.TransferLocalRef);
+					JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lcom_milaro_android_widget_advrecyclerview_draggable_RecyclerViewDragDropManager_, __args);
+				} finally {
+					// Keeps the manager's peer alive until the Java constructor has run.
+					GC.KeepAlive (p0);
+				}
 			}
 
 			static Delegate cb_isCancelDragRequested;

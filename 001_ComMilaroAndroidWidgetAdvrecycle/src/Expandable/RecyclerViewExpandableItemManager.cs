@@ -33,29 +33,32 @@ namespace Com.Milaro.Android.Widget.Advrecyclerview.Expandable {
 			__args [0] = new JValue (p0);
 			// A managed subclass must get a Java peer of its own generated type. Otherwise Java
 			// calls to overridden methods would never reach the managed overrides.
-			if (GetType () != typeof (RecyclerViewExpandableItemManager)) {
-				SetHandle (
-						global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(Landroid/os/Parcelable;)V", __args),
-						JniHandleOwnership.TransferLocalRef);
-				// FinishCreateInstance runs the Java constructor on the peer that
-				// StartCreateInstance allocated. The two calls must stay paired and in this order.
-				global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(Landroid/os/Parcelable;)V", __args);
-				return;
-			}
+			try {
+				if (GetType () != typeof (RecyclerViewExpandableItemManager)) {
+					SetHandle (
+							global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(Landroid/os/Parcelable;)V", __args),
+							JniHandleOwnership.TransferLocalRef);
+					// FinishCreateInstance runs the Java constructor on the peer that
+					// StartCreateInstance allocated. The two calls must stay paired and in this order.
+					global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(Landroid/os/Parcelable;)V", __args);
+					return;
+				}
 
-			// The method ID is looked up once and cached. A zero value means it has not been
-			// resolved yet.
-			if (id_ctor_Landroid_os_Parcelable_ == IntPtr.Zero)
-				id_ctor_Landroid_os_Parcelable_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Landroid/os/Parcelable;)V");
-			// TransferLocalRef hands the new local reference to this wrapper, which turns it into
-			// the reference it keeps. The caller must not delete it.
-			SetHandle (
-					global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Landroid_os_Parcelable_, __args),
-					JniHandleOwnership.TransferLocalRef);
-			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Landroid_os_Parcelable_, __args);
-			// Keeps p0 reachable until the JNI call has finished, so the collector cannot free its
-			// Java peer while Java is still reading the argument.
-			GC.KeepAlive (p0);
+				// The method ID is looked up once and cached. A zero value means it has not been
+				// resolved yet.
+				if (id_ctor_Landroid_os_Parcelable_ == IntPtr.Zero)
+					id_ctor_Landroid_os_Parcelable_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Landroid/os/Parcelable;)V");
+				// TransferLocalRef hands the new local reference to this wrapper, which turns it into
+				// the reference it keeps. The caller must not delete it.
+				SetHandle (
+						global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Landroid_os_Parcelable_, __args),
+						JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Landroid_os_Parcelable_, __args);
+			} finally {
+				// Keeps p0 reachable until the JNI call has finished, so the collector cannot free its
+				// Java peer while Java is still reading the argument.
+				GC.KeepAlive (p0);
+			}
 		}
 
 		/// <summary>

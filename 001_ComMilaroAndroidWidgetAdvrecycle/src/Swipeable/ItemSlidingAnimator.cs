@@ -84,29 +84,32 @@ namespace Com.Milaro.Android.Widget.Advrecyclerview.Swipeable {
 			// A managed subclass needs a Java instance of its own Java-side type, so its overrides
 			// can be called back from Java. That is why the instance is built from GetType() and
 			// not from this class's constructor ID.
-			if (GetType () != typeof (ItemSlidingAnimator)) {
-				// TransferLocalRef hands the new local reference to SetHandle, which then owns it.
-				// The reference must not be freed again here.
+			try {
+				if (GetType () != typeof (ItemSlidingAnimator)) {
+					// TransferLocalRef hands the new local reference to SetHandle, which then owns it.
+					// The reference must not be freed again here.
+					SetHandle (
+							JNIEnv.StartCreateInstance (GetType (), "(Lcom/milaro/android/widget/advrecyclerview/swipeable/SwipeableItemWrapperAdapter;)V", __args),
+							JniHandleOwnership.TransferLocalRef);
+					JNIEnv.FinishCreateInstance (Handle, "(Lcom/milaro/android/widget/advrecyclerview/swipeable/SwipeableItemWrapperAdapter;)V", __args);
+					return;
+				}
+
+				// The constructor ID is looked up once and kept in a static field. Two threads racing
+				// here store the same value, so the race does no harm.
+				if (id_ctor_Lcom_milaro_android_widget_advrecyclerview_swipeable_SwipeableItemWrapperAdapter_ == IntPtr.Zero)
+					id_ctor_Lcom_milaro_android_widget_advrecyclerview_swipeable_SwipeableItemWrapperAdapter_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lcom/milaro/android/widget/advrecyclerview/swipeable/SwipeableItemWrapperAdapter;)V");
 				SetHandle (
-						JNIEnv.StartCreateInstance (GetType (), "(Lcom/milaro/android/widget/advrecyclerview/swipeable/SwipeableItemWrapperAdapter;)V", __args),
+						JNIEnv.StartCreateInstance (class_ref, id_ctor_Lcom_milaro_android_widget_advrecyclerview_swipeable_SwipeableItemWrapperAdapter_, __args),
 						JniHandleOwnership.TransferLocalRef);
-				JNIEnv.FinishCreateInstance (Handle, "(Lcom/milaro/android/widget/advrecyclerview/swipeable/SwipeableItemWrapperAdapter;)V", __args);
-				return;
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lcom_milaro_android_widget_advrecyclerview_swipeable_SwipeableItemWrapperAdapter_, __args);
+
+			} finally {
+				// This keeps the adapter's managed wrapper reachable until the Java constructor has
+				// returned. Without it the wrapper could be collected and its reference released while
+				// Java is still reading the argument.
+				GC.KeepAlive (p0);
 			}
-
-			// The constructor ID is looked up once and kept in a static field. Two threads racing
-			// here store the same value, so the race does no harm.
-			if (id_ctor_Lcom_milaro_android_widget_advrecyclerview_swipeable_SwipeableItemWrapperAdapter_ == IntPtr.Zero)
-				id_ctor_Lcom_milaro_android_widget_advrecyclerview_swipeable_SwipeableItemWrapperAdapter_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lcom/milaro/android/widget/advrecyclerview/swipeable/SwipeableItemWrapperAdapter;)V");
-			SetHandle (
-					JNIEnv.StartCreateInstance (class_ref, id_ctor_Lcom_milaro_android_widget_advrecyclerview_swipeable_SwipeableItemWrapperAdapter_, __args),
-					JniHandleOwnership.TransferLocalRef);
-			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lcom_milaro_android_widget_advrecyclerview_swipeable_SwipeableItemWrapperAdapter_, __args);
-
-			// This keeps the adapter's managed wrapper reachable until the Java constructor has
-			// returned. Without it the wrapper could be collected and its reference released while
-			// Java is still reading the argument.
-			GC.KeepAlive (p0);
 		}
 
 		/// <summary>
@@ -674,24 +677,27 @@ namespace Com.Milaro.Android.Widget.Advrecyclerview.Swipeable {
 				__args [2] = new JValue (p2);
 				// For a sealed class this branch is never taken, because GetType() always equals
 				// DeferredSlideProcess. It is kept so all constructors follow the same pattern.
-				if (GetType () != typeof (DeferredSlideProcess)) {
+				try {
+					if (GetType () != typeof (DeferredSlideProcess)) {
+						SetHandle (
+								JNIEnv.StartCreateInstance (GetType (), "(Landroidx/recyclerview/widget/RecyclerView$ViewHolder;FZ)V", __args),
+								JniHandleOwnership.TransferLocalRef);
+						JNIEnv.FinishCreateInstance (Handle, "(Landroidx/recyclerview/widget/RecyclerView$ViewHolder;FZ)V", __args);
+						return;
+					}
+
+					if (id_ctor_Landroid_support_v7_widget_RecyclerView_ViewHolder_FZ == IntPtr.Zero)
+						id_ctor_Landroid_support_v7_widget_RecyclerView_ViewHolder_FZ = JNIEnv.GetMethodID (class_ref, "<init>", "(Landroidx/recyclerview/widget/RecyclerView$ViewHolder;FZ)V");
 					SetHandle (
-							JNIEnv.StartCreateInstance (GetType (), "(Landroidx/recyclerview/widget/RecyclerView$ViewHolder;FZ)V", __args),
+							JNIEnv.StartCreateInstance (class_ref, id_ctor_Landroid_support_v7_widget_RecyclerView_ViewHolder_FZ, __args),
 							JniHandleOwnership.TransferLocalRef);
-					JNIEnv.FinishCreateInstance (Handle, "(Landroidx/recyclerview/widget/RecyclerView$ViewHolder;FZ)V", __args);
-					return;
+					JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Landroid_support_v7_widget_RecyclerView_ViewHolder_FZ, __args);
+
+				} finally {
+					// Only p0 needs keeping alive. The float and the boolean are copied into the
+					// argument block by value.
+					GC.KeepAlive (p0);
 				}
-
-				if (id_ctor_Landroid_support_v7_widget_RecyclerView_ViewHolder_FZ == IntPtr.Zero)
-					id_ctor_Landroid_support_v7_widget_RecyclerView_ViewHolder_FZ = JNIEnv.GetMethodID (class_ref, "<init>", "(Landroidx/recyclerview/widget/RecyclerView$ViewHolder;FZ)V");
-				SetHandle (
-						JNIEnv.StartCreateInstance (class_ref, id_ctor_Landroid_support_v7_widget_RecyclerView_ViewHolder_FZ, __args),
-						JniHandleOwnership.TransferLocalRef);
-				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Landroid_support_v7_widget_RecyclerView_ViewHolder_FZ, __args);
-
-				// Only p0 needs keeping alive. The float and the boolean are copied into the
-				// argument block by value.
-				GC.KeepAlive (p0);
 			}
 
 			static IntPtr id_onProcess_Landroid_support_v7_widget_RecyclerView_ViewHolder_;
@@ -904,23 +910,26 @@ namespace Com.Milaro.Android.Widget.Advrecyclerview.Swipeable {
 				JValue* __args = stackalloc JValue [2];
 				__args [0] = new JValue (p0);
 				__args [1] = new JValue (p1);
-				if (GetType () != typeof (SwipeFinishInfo)) {
+				try {
+					if (GetType () != typeof (SwipeFinishInfo)) {
+						SetHandle (
+								JNIEnv.StartCreateInstance (GetType (), "(ILcom/milaro/android/widget/advrecyclerview/swipeable/action/SwipeResultAction;)V", __args),
+								JniHandleOwnership.TransferLocalRef);
+						JNIEnv.FinishCreateInstance (Handle, "(ILcom/milaro/android/widget/advrecyclerview/swipeable/action/SwipeResultAction;)V", __args);
+						return;
+					}
+
+					if (id_ctor_ILcom_milaro_android_widget_advrecyclerview_swipeable_action_SwipeResultAction_ == IntPtr.Zero)
+						id_ctor_ILcom_milaro_android_widget_advrecyclerview_swipeable_action_SwipeResultAction_ = JNIEnv.GetMethodID (class_ref, "<init>", "(ILcom/milaro/android/widget/advrecyclerview/swipeable/action/SwipeResultAction;)V");
 					SetHandle (
-							JNIEnv.StartCreateInstance (GetType (), "(ILcom/milaro/android/widget/advrecyclerview/swipeable/action/SwipeResultAction;)V", __args),
+							JNIEnv.StartCreateInstance (class_ref, id_ctor_ILcom_milaro_android_widget_advrecyclerview_swipeable_action_SwipeResultAction_, __args),
 							JniHandleOwnership.TransferLocalRef);
-					JNIEnv.FinishCreateInstance (Handle, "(ILcom/milaro/android/widget/advrecyclerview/swipeable/action/SwipeResultAction;)V", __args);
-					return;
+					JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_ILcom_milaro_android_widget_advrecyclerview_swipeable_action_SwipeResultAction_, __args);
+
+				} finally {
+					// p0 is an int, so it has no managed wrapper to keep reachable.
+					GC.KeepAlive (p1);
 				}
-
-				if (id_ctor_ILcom_milaro_android_widget_advrecyclerview_swipeable_action_SwipeResultAction_ == IntPtr.Zero)
-					id_ctor_ILcom_milaro_android_widget_advrecyclerview_swipeable_action_SwipeResultAction_ = JNIEnv.GetMethodID (class_ref, "<init>", "(ILcom/milaro/android/widget/advrecyclerview/swipeable/action/SwipeResultAction;)V");
-				SetHandle (
-						JNIEnv.StartCreateInstance (class_ref, id_ctor_ILcom_milaro_android_widget_advrecyclerview_swipeable_action_SwipeResultAction_, __args),
-						JniHandleOwnership.TransferLocalRef);
-				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_ILcom_milaro_android_widget_advrecyclerview_swipeable_action_SwipeResultAction_, __args);
-
-				// p0 is an int, so it has no managed wrapper to keep reachable.
-				GC.KeepAlive (p1);
 			}
 
 			static Delegate cb_clear;

@@ -1030,19 +1030,21 @@ namespace Com.Milaro.Android.Widget.Advrecyclerview.Swipeable
                 __args [0] = new JValue (p0);
                 // For a managed subclass, the subclass peer's constructor is used and the same
                 // argument is passed, so its overrides are reachable from Java.
-                if (GetType () != typeof (InternalHandler)) {
-                    SetHandle (JNIEnv.StartCreateInstance (GetType (), "(Lcom/milaro/android/widget/advrecyclerview/swipeable/RecyclerViewSwipeManager;)V", __args), JniHandleOwnership.TransferLocalRef);
-                    JNIEnv.FinishCreateInstance (Handle, "(Lcom/milaro/android/widget/advrecyclerview/swipeable/RecyclerViewSwipeManager;)V", __args);
-                    return;
-                }
+                try {
+                    if (GetType () != typeof (InternalHandler)) {
+                        SetHandle (JNIEnv.StartCreateInstance (GetType (), "(Lcom/milaro/android/widget/advrecyclerview/swipeable/RecyclerViewSwipeManager;)V", __args), JniHandleOwnership.TransferLocalRef);
+                        JNIEnv.FinishCreateInstance (Handle, "(Lcom/milaro/android/widget/advrecyclerview/swipeable/RecyclerViewSwipeManager;)V", __args);
+                        return;
+                    }
 
-                if (id_ctor_Lcom_milaro_android_widget_advrecyclerview_swipeable_RecyclerViewSwipeManager_ == IntPtr.Zero)
-                    id_ctor_Lcom_milaro_android_widget_advrecyclerview_swipeable_RecyclerViewSwipeManager_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lcom/milaro/android/widget/advrecyclerview/swipeable/RecyclerViewSwipeManager;)V");
-                SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor_Lcom_milaro_android_widget_advrecyclerview_swipeable_RecyclerViewSwipeManager_, __args), JniHandleOwnership.TransferLocalRef);
-                JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lcom_milaro_android_widget_advrecyclerview_swipeable_RecyclerViewSwipeManager_, __args);
-                // Keeps the manager argument alive until the Java constructor has finished. This
-                // runs only on the non-subclass path, because the subclass path returns earlier.
-                GC.KeepAlive (p0);
+                    if (id_ctor_Lcom_milaro_android_widget_advrecyclerview_swipeable_RecyclerViewSwipeManager_ == IntPtr.Zero)
+                        id_ctor_Lcom_milaro_android_widget_advrecyclerview_swipeable_RecyclerViewSwipeManager_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lcom/milaro/android/widget/advrecyclerview/swipeable/RecyclerViewSwipeManager;)V");
+                    SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor_Lcom_milaro_android_widget_advrecyclerview_swipeable_RecyclerViewSwipeManager_, __args), JniHandleOwnership.TransferLocalRef);
+                    JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lcom_milaro_android_widget_advrecyclerview_swipeable_RecyclerViewSwipeManager_, __args);
+                } finally {
+                    // Keeps the manager argument alive until the Java constructor has finished.
+                    GC.KeepAlive (p0);
+                }
             }
 
             static Delegate cb_isCancelSwipeRequested;

@@ -175,25 +175,28 @@ namespace Com.Milaro.Android.Widget.Advrecyclerview.Animator.Impl
 			__args [5] = new JValue (p5);
 			// A .NET subclass must create its own Java peer type, so the constructor is looked up
 			// by signature on the runtime type instead of on this class.
-			if (GetType () != typeof (ChangeAnimationInfo)) {
+			try {
+				if (GetType () != typeof (ChangeAnimationInfo)) {
+					SetHandle (
+							JNIEnv.StartCreateInstance (GetType (), "(Landroidx/recyclerview/widget/RecyclerView$ViewHolder;Landroidx/recyclerview/widget/RecyclerView$ViewHolder;IIII)V", __args),
+							JniHandleOwnership.TransferLocalRef);
+					JNIEnv.FinishCreateInstance (Handle, "(Landroidx/recyclerview/widget/RecyclerView$ViewHolder;Landroidx/recyclerview/widget/RecyclerView$ViewHolder;IIII)V", __args);
+					return;
+				}
+
+				if (id_ctor_Landroid_support_v7_widget_RecyclerView_ViewHolder_Landroid_support_v7_widget_RecyclerView_ViewHolder_IIII == IntPtr.Zero)
+					id_ctor_Landroid_support_v7_widget_RecyclerView_ViewHolder_Landroid_support_v7_widget_RecyclerView_ViewHolder_IIII = JNIEnv.GetMethodID (class_ref, "<init>", "(Landroidx/recyclerview/widget/RecyclerView$ViewHolder;Landroidx/recyclerview/widget/RecyclerView$ViewHolder;IIII)V");
 				SetHandle (
-						JNIEnv.StartCreateInstance (GetType (), "(Landroidx/recyclerview/widget/RecyclerView$ViewHolder;Landroidx/recyclerview/widget/RecyclerView$ViewHolder;IIII)V", __args),
+						JNIEnv.StartCreateInstance (class_ref, id_ctor_Landroid_support_v7_widget_RecyclerView_ViewHolder_Landroid_support_v7_widget_RecyclerView_ViewHolder_IIII, __args),
 						JniHandleOwnership.TransferLocalRef);
-				JNIEnv.FinishCreateInstance (Handle, "(Landroidx/recyclerview/widget/RecyclerView$ViewHolder;Landroidx/recyclerview/widget/RecyclerView$ViewHolder;IIII)V", __args);
-				return;
+
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Landroid_support_v7_widget_RecyclerView_ViewHolder_Landroid_support_v7_widget_RecyclerView_ViewHolder_IIII, __args);
+			} finally {
+				// Keeps both holders reachable until the Java constructor has returned, so their Java
+				// objects cannot be collected while the arguments still point at them.
+				GC.KeepAlive (p0);
+				GC.KeepAlive (p1);
 			}
-
-			if (id_ctor_Landroid_support_v7_widget_RecyclerView_ViewHolder_Landroid_support_v7_widget_RecyclerView_ViewHolder_IIII == IntPtr.Zero)
-				id_ctor_Landroid_support_v7_widget_RecyclerView_ViewHolder_Landroid_support_v7_widget_RecyclerView_ViewHolder_IIII = JNIEnv.GetMethodID (class_ref, "<init>", "(Landroidx/recyclerview/widget/RecyclerView$ViewHolder;Landroidx/recyclerview/widget/RecyclerView$ViewHolder;IIII)V");
-			SetHandle (
-					JNIEnv.StartCreateInstance (class_ref, id_ctor_Landroid_support_v7_widget_RecyclerView_ViewHolder_Landroid_support_v7_widget_RecyclerView_ViewHolder_IIII, __args),
-					JniHandleOwnership.TransferLocalRef);
-
-			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Landroid_support_v7_widget_RecyclerView_ViewHolder_Landroid_support_v7_widget_RecyclerView_ViewHolder_IIII, __args);
-			// Keeps both holders reachable until the Java constructor has returned, so their Java
-			// objects cannot be collected while the arguments still point at them.
-			GC.KeepAlive (p0);
-			GC.KeepAlive (p1);
 		}
 
 		static Delegate cb_getAvailableViewHolder;

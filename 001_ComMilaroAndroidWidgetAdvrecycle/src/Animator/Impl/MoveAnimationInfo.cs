@@ -157,26 +157,29 @@ namespace Com.Milaro.Android.Widget.Advrecyclerview.Animator.Impl {
 			__args [4] = new JValue (p4);
 			// A managed subclass needs its own Java peer class to be created by type, so the
 			// cached constructor ID of this class is not used.
-			if (GetType () != typeof (MoveAnimationInfo)) {
+			try {
+				if (GetType () != typeof (MoveAnimationInfo)) {
+					SetHandle (
+							JNIEnv.StartCreateInstance (GetType (), "(Landroidx/recyclerview/widget/RecyclerView$ViewHolder;IIII)V", __args),
+							JniHandleOwnership.TransferLocalRef);
+					JNIEnv.FinishCreateInstance (Handle, "(Landroidx/recyclerview/widget/RecyclerView$ViewHolder;IIII)V", __args);
+					return;
+				}
+
+				// The cached constructor ID is only valid for this exact class, which is why it is
+				// used only after the subclass check.
+				if (id_ctor_Landroid_support_v7_widget_RecyclerView_ViewHolder_IIII == IntPtr.Zero)
+					id_ctor_Landroid_support_v7_widget_RecyclerView_ViewHolder_IIII = JNIEnv.GetMethodID (class_ref, "<init>", "(Landroidx/recyclerview/widget/RecyclerView$ViewHolder;IIII)V");
 				SetHandle (
-						JNIEnv.StartCreateInstance (GetType (), "(Landroidx/recyclerview/widget/RecyclerView$ViewHolder;IIII)V", __args),
+						JNIEnv.StartCreateInstance (class_ref, id_ctor_Landroid_support_v7_widget_RecyclerView_ViewHolder_IIII, __args),
 						JniHandleOwnership.TransferLocalRef);
-				JNIEnv.FinishCreateInstance (Handle, "(Landroidx/recyclerview/widget/RecyclerView$ViewHolder;IIII)V", __args);
-				return;
+
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Landroid_support_v7_widget_RecyclerView_ViewHolder_IIII, __args);
+			} finally {
+				// Keeps p0 reachable until the Java constructor has returned. Its handle sits in
+				// __args, which the garbage collector does not trace.
+				global::System.GC.KeepAlive (p0);
 			}
-
-			// The cached constructor ID is only valid for this exact class, which is why it is
-			// used only after the subclass check.
-			if (id_ctor_Landroid_support_v7_widget_RecyclerView_ViewHolder_IIII == IntPtr.Zero)
-				id_ctor_Landroid_support_v7_widget_RecyclerView_ViewHolder_IIII = JNIEnv.GetMethodID (class_ref, "<init>", "(Landroidx/recyclerview/widget/RecyclerView$ViewHolder;IIII)V");
-			SetHandle (
-					JNIEnv.StartCreateInstance (class_ref, id_ctor_Landroid_support_v7_widget_RecyclerView_ViewHolder_IIII, __args),
-					JniHandleOwnership.TransferLocalRef);
-
-			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Landroid_support_v7_widget_RecyclerView_ViewHolder_IIII, __args);
-			// Keeps p0 reachable until the Java constructor has returned. Its handle sits in
-			// __args, which the garbage collector does not trace.
-			global::System.GC.KeepAlive (p0);
 		}
 
 		static Delegate cb_getAvailableViewHolder;

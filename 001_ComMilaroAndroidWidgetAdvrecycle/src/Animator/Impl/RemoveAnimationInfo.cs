@@ -75,24 +75,27 @@ namespace Com.Milaro.Android.Widget.Advrecyclerview.Animator.Impl {
 			__args [0] = new JValue (p0);
 			// Subclasses are built through their own Java peer type. The cached constructor ID
 			// below belongs only to this class.
-			if (GetType () != typeof (RemoveAnimationInfo)) {
+			try {
+				if (GetType () != typeof (RemoveAnimationInfo)) {
+					SetHandle (
+							JNIEnv.StartCreateInstance (GetType (), "(Landroidx/recyclerview/widget/RecyclerView$ViewHolder;)V", __args),
+							JniHandleOwnership.TransferLocalRef);
+					JNIEnv.FinishCreateInstance (Handle, "(Landroidx/recyclerview/widget/RecyclerView$ViewHolder;)V", __args);
+					return;
+				}
+
+				if (id_ctor_Landroid_support_v7_widget_RecyclerView_ViewHolder_ == IntPtr.Zero)
+					id_ctor_Landroid_support_v7_widget_RecyclerView_ViewHolder_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Landroidx/recyclerview/widget/RecyclerView$ViewHolder;)V");
 				SetHandle (
-						JNIEnv.StartCreateInstance (GetType (), "(Landroidx/recyclerview/widget/RecyclerView$ViewHolder;)V", __args),
+						JNIEnv.StartCreateInstance (class_ref, id_ctor_Landroid_support_v7_widget_RecyclerView_ViewHolder_, __args),
 						JniHandleOwnership.TransferLocalRef);
-				JNIEnv.FinishCreateInstance (Handle, "(Landroidx/recyclerview/widget/RecyclerView$ViewHolder;)V", __args);
-				return;
+
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Landroid_support_v7_widget_RecyclerView_ViewHolder_, __args);
+			} finally {
+				// Keeps p0 reachable until construction ends, because __args holds only its raw
+				// handle.
+				global::System.GC.KeepAlive (p0);
 			}
-
-			if (id_ctor_Landroid_support_v7_widget_RecyclerView_ViewHolder_ == IntPtr.Zero)
-				id_ctor_Landroid_support_v7_widget_RecyclerView_ViewHolder_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Landroidx/recyclerview/widget/RecyclerView$ViewHolder;)V");
-			SetHandle (
-					JNIEnv.StartCreateInstance (class_ref, id_ctor_Landroid_support_v7_widget_RecyclerView_ViewHolder_, __args),
-					JniHandleOwnership.TransferLocalRef);
-
-			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Landroid_support_v7_widget_RecyclerView_ViewHolder_, __args);
-			// Keeps p0 reachable until construction ends, because __args holds only its raw
-			// handle.
-			global::System.GC.KeepAlive (p0);
 		}
 
 		static Delegate cb_getAvailableViewHolder;
