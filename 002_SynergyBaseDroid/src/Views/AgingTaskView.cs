@@ -205,12 +205,11 @@ namespace Synergy.Base.Droid.Views
 
         protected CameraResolution HandleCameraResolutionSelectorDelegate(List<CameraResolution> availableResolutions)
         {
-            if (!(availableResolutions is null) && availableResolutions.Any())
+            if (!(availableResolutions is null) && availableResolutions.Any(x => BarcodeScannerHelper.IsCameraResolutionUseable(x)))
             {
                 availableResolutions = availableResolutions.Where(x => BarcodeScannerHelper.IsCameraResolutionUseable(x)).ToList();
 
-                // Fallback for when the container has no size yet. This throws if no resolution
-                // passes IsCameraResolutionUseable.
+                // Fallback for when the container has no size yet.
                 var maxResolution = availableResolutions.First();
 
                 var barcodeScannerContrainerFrameLayout = (FrameLayout)FindViewById(Resource.Id.BarcodeScannerContrainerFrameLayout);
@@ -250,7 +249,7 @@ namespace Synergy.Base.Droid.Views
                 return maxResolution;
             }
 
-            // Used only when no resolutions are offered at all.
+            // Used when no usable resolution is offered.
             return new CameraResolution
             {
                 Width = 720, // Resolution width must be larger than barcode image width

@@ -237,7 +237,7 @@ namespace Synergy.Base.Droid.Views
 
 		protected CameraResolution HandleCameraResolutionSelectorDelegate(List<CameraResolution> availableResolutions)
 		{
-			if (availableResolutions != null && availableResolutions.Any())
+			if (availableResolutions != null && availableResolutions.Any(x => BarcodeScannerHelper.IsCameraResolutionUseable(x)))
 			{
 				availableResolutions = availableResolutions.Where(x => BarcodeScannerHelper.IsCameraResolutionUseable(x)).ToList();
 				var result = availableResolutions.First();
@@ -278,7 +278,7 @@ namespace Synergy.Base.Droid.Views
 				return result;
 			}
 
-			// A null or empty list falls back to a square 720 x 720 resolution.
+			// A null list, or one with no usable resolution, falls back to a square 720 x 720 resolution.
 			return new CameraResolution { Width = 720, Height = 720 };
 		}
 
