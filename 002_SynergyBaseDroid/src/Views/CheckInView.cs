@@ -91,6 +91,9 @@ namespace Synergy.Base.Droid.Views
                 checkingInFrameLayout.ClearAnimation();
                 checkingInImageView.ClearAnimation();
                 checkInSuccessfulFrameLayout.ClearAnimation();
+                checkInFrameLayout.Animate().Cancel();
+                checkingInFrameLayout.Animate().Cancel();
+                checkInSuccessfulFrameLayout.Animate().Cancel();
 
                 switch (ViewModel.ViewState)
                 {

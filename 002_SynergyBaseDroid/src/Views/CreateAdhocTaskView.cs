@@ -38,6 +38,9 @@ namespace Synergy.Base.Droid.Views
                 inputScrollView.ClearAnimation();
                 loadingFrameLayout.ClearAnimation();
                 completeFrameLayout.ClearAnimation();
+                inputScrollView.Animate().Cancel();
+                loadingFrameLayout.Animate().Cancel();
+                completeFrameLayout.Animate().Cancel();
 
                 switch (ViewModel.ViewState)
                 {

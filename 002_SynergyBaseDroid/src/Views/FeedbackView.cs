@@ -56,6 +56,10 @@ namespace Synergy.Base.Droid.Views
                     loadingFrameLayout.ClearAnimation();
                     pendingFrameLayout.ClearAnimation();
                     completeFrameLayout.ClearAnimation();
+                    inputScrollView.Animate().Cancel();
+                    loadingFrameLayout.Animate().Cancel();
+                    pendingFrameLayout.Animate().Cancel();
+                    completeFrameLayout.Animate().Cancel();
 
                     switch (ViewModel.ViewState)
                     {

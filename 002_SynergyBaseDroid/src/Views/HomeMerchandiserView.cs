@@ -148,6 +148,8 @@ namespace Synergy.Base.Droid.Views
             {
                 outletsMapFrameLayout.ClearAnimation();
                 outletsListFrameLayout.ClearAnimation();
+                outletsMapFrameLayout.Animate().Cancel();
+                outletsListFrameLayout.Animate().Cancel();
 
                 if (ViewModel.View == Core.Enums.OutletsViews.Map)
                 {

@@ -92,6 +92,8 @@ namespace Synergy.Base.Droid.Views
                 // running.
                 outletsMapFrameLayout.ClearAnimation();
                 outletsListFrameLayout.ClearAnimation();
+                outletsMapFrameLayout.Animate().Cancel();
+                outletsListFrameLayout.Animate().Cancel();
 
                 if (ViewModel.View == OutletsViews.Map)
                 {

@@ -68,6 +68,8 @@ namespace Synergy.Base.Droid.Views
                     // Cancels an unfinished toggle so a quick switch back does not leave both
                     // panels half-faded.
                     outletsListFrameLayout.ClearAnimation();
+                    outletsMapFrameLayout.Animate().Cancel();
+                    outletsListFrameLayout.Animate().Cancel();
 
                     //View
                     if (ViewModel.View == OutletsViews.Map)
