@@ -28,7 +28,7 @@ namespace Synergy.Base.Core.Models.Entries
                 ProjectOutletId = ProjectOutletId,
                 Remarks = Remarks,
                 PhotoUrls = PhotoUrls?.Select(p => p.OnlineUrl).ToList(),
-                TransactionDate = System.DateTime.Now
+                TransactionDate = TransactionDate
             };
         }
 
