@@ -135,7 +135,7 @@ namespace Synergy.Base.Core.Models.Entries
         /// </summary>
         public bool HasPendingToUploadPhotos()
         {
-            var photoAnswers = QuestionEntries.Where(x=>x.QuestionType == QuestionTypes.TakePhoto)
+            var photoAnswers = QuestionEntries.Where(x=>x.QuestionType == QuestionTypes.TakePhoto && x.PhotoUrls != null)
                 .SelectMany(x => x.PhotoUrls)?.ToList();
             var pendings = photoAnswers?.Where(x => !x.IsUploaded).ToList();
             return pendings != null && pendings.Any();
