@@ -295,8 +295,8 @@ namespace Synergy.Base.Core.Models
                     case TaskTypes.ShelfShareCheck:
                         result.ShelfShare = ShelfShare.ConvertSynOutletTaskToShelfShare(outletTask);
                         // In a product list, every product's shelf-share unit is set to "UNIT";
-                        // Products must not be null.
-                        if (result.ListType == "PRODUCT_LIST")
+                        // skipped when the list has no items, because Products is then null.
+                        if (result.ListType == "PRODUCT_LIST" && result.Products != null)
                         {
                             foreach(Product p in result.Products)
                             {
