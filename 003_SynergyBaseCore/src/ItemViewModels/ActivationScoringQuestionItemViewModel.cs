@@ -454,6 +454,7 @@ namespace Synergy.Base.Core.ItemViewModels
 					break;
 
 				case QuestionTypes.Numeric:
+				case QuestionTypes.OptionalNumeric:
 
 					isChanged = NumericAnswer == (Entry?.NumericAnswer ?? 0);
 

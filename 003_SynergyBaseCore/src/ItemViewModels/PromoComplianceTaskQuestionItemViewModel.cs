@@ -535,11 +535,11 @@ namespace Synergy.Base.Core.ItemViewModels
                         }
                         else
                         {
-                            // Otherwise every current product must appear in the saved list,
-                            // compared with ==. For example, current {A} against saved {A, B}
-                            // counts as unchanged.
+                            // Otherwise the counts must match and every current product must
+                            // appear in the saved list, compared with ==.
                             noEntry =
                                 Entry?.Products != null &&
+                                ListAnswers.Count == Entry.Products.Count &&
                                 ListAnswers.All(p1 => Entry.Products.Any(p2 => p1 == p2));
                         }
                     }
