@@ -402,12 +402,6 @@ namespace Synergy.Base.Core.Services
                                         {
                                             // Upload synPhoto 
                                             var serverImageUrl = await _fetch.UploadPhotoAsync(synPhoto, item.TaskProjectId, uploadable.ProjectTaskTypeId, uploadable.PojectOutletDetailId);
-											
-											// On cancel, the photo that was just returned is not
-											// recorded. It is uploaded again on the next run.
-											if (token.IsCancellationRequested) {
-												break;
-											}
 
 											if (!string.IsNullOrEmpty(serverImageUrl))
                                             {
