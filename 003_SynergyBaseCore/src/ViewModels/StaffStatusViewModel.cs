@@ -555,6 +555,7 @@ namespace Synergy.Base.Core.ViewModels
             IsFeedbackLoading = true;
             IsHistoryLoading = true;
             IsHistoryError = false;
+            IsStaffHistoryRequestError = false;
 
             // Cache reads come first so the screen fills even when the server later fails; a
             // failed fetch leaves the cached lists on screen.
