@@ -316,7 +316,17 @@ namespace Synergy.Tests.Jobs
                 await app.WaitUntilAsync(() => selection.Labels?.Count == 3, what: "the statuses");
                 app.Presenter.Execute("run SelectCommand Labels[1]");
                 await app.WaitUntilAsync(() => screen.Products[1].Status == ShelfShareStatus.NotListed, what: "the status chosen");
+
+                // A new order stores the changes and keeps the shelf open; back still gives its progress.
+                var last = screen.Products.Max(p => p.Product.Name);
+                app.Presenter.Execute("run SortCommand");
+                var order = await app.WaitForAsync<SelectionViewModel>();
+                await app.WaitUntilAsync(() => order.Labels?.Count == 10, what: "the orders");
+                app.Presenter.Execute("run SelectCommand Labels[1]");
+                await app.WaitUntilAsync(() => screen.Products?.Count == 3 && screen.Products[0].Product.Name == last, what: "the shelf sorted Z-A");
+                Assert.Same(screen, app.Presenter.Current);
                 app.Presenter.Execute("back");
+                await app.WaitUntilAsync(() => tasks.Tasks[index].TaskCompletedProgress == 2, what: "two of three products done");
 
                 var stored = await StoredAsync(app, "Task/TrxShareOfShelves", 2);
                 // Facings of a product counted in shelves step by a tenth.
@@ -477,21 +487,27 @@ namespace Synergy.Tests.Jobs
                 app.Presenter.Execute(run);
                 var selection = await app.WaitForAsync<ProductSelectionViewModel>();
                 await app.WaitUntilAsync(() => selection.Products?.Count == 2, what: "the listed products");
+                var first = selection.Products[0].Product.Name;
+                // A tick hidden by the search is kept.
+                app.Presenter.Execute("run SelectCommand Products[0]");
                 app.Presenter.Execute("set SearchText JUICE");
                 await app.WaitUntilAsync(() => selection.Products.Count == 1, what: "the search");
                 app.Presenter.Execute("run SelectCommand Products[0]");
                 app.Presenter.Execute("back");
-                await app.WaitUntilAsync(() => listing.TextAnswer == "1 selected", what: "the selection handed back");
-                Assert.Equal("Orange Juice 1L", listing.ListAnswers.Single().Name);
+                await app.WaitUntilAsync(() => listing.TextAnswer == "2 selected", what: "the selection handed back");
+                Assert.Equal(new[] { first, "Orange Juice 1L" }, listing.ListAnswers.Select(p => p.Name));
 
-                // Opened again, the pick is ticked; leaving without a change keeps it.
+                // Opened again, the picks are ticked; a search that finds nothing says so, and
+                // leaving without a change keeps them.
                 app.Presenter.Execute(run);
                 selection = await app.WaitForAsync<ProductSelectionViewModel>();
                 await app.WaitUntilAsync(() => selection.Products?.Count == 2, what: "the listed products");
-                Assert.Equal(new[] { false, true }, selection.Products.Select(p => p.IsSelected));
+                Assert.Equal(new[] { true, true }, selection.Products.Select(p => p.IsSelected));
+                app.Presenter.Execute("set SearchText zz");
+                await app.WaitUntilAsync(() => selection.IsFilterNoResult, what: "no product found");
                 app.Presenter.Execute("back");
                 await app.WaitForAsync<PromoComplianceTaskViewModel>();
-                Assert.Equal("Orange Juice 1L", listing.ListAnswers.Single().Name);
+                Assert.Equal(2, listing.ListAnswers.Count);
             });
         }
         [Fact]

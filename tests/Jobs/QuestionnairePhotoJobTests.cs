@@ -361,6 +361,14 @@ namespace Synergy.Tests.Jobs
             var instructional = await app.WaitForAsync<InstructionalTaskViewModel>();
             Assert.StartsWith("Set the counter at the aisle entrance", instructional.Instructions);
 
+            // A photo taken and deleted again leaves none to complete the task with.
+            await TakePhotoAsync(app, "run AddImageCommand");
+            Run(app, "run EditImageCommand Images[0]");
+            await app.WaitForAsync<PhotoPickerViewModel>();
+            app.Answer("y");
+            Run(app, "run DeleteCommand");
+            await app.WaitForAsync<InstructionalTaskViewModel>();
+            Assert.Empty(instructional.Images);
             Run(app, "run SetupCompleteCommand");
             await app.WaitUntilAsync(() => app.Output.Contains("You need to provide photos to complete the task."), what: "the notice");
             Assert.False(instructional.IsComplete);
