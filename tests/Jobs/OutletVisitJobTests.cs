@@ -19,8 +19,8 @@ using Xunit;
 namespace Synergy.Tests.Jobs
 {
     /// <summary>
-    /// A merchandiser's outlet visit from the host's start: all outlets (J8), the task list (J9),
-    /// check-in (J10), check-out (J11) and the Upload Manager with the upload path behind them (J29).
+    /// A merchandiser's outlet visit from the host's start: all outlets, the task list, check-in,
+    /// check-out and the Upload Manager with the upload path behind them.
     /// The device's position is SYNERGY_LOCATION; what the server stand-in stored is read back from
     /// its data folder.
     /// </summary>

@@ -14,8 +14,8 @@ using Xunit;
 namespace Synergy.Tests.Jobs
 {
     /// <summary>
-    /// Signing in and out, the hidden configuration, the forced update, and each role's home
-    /// (jobs J1-J7), from the host's start against the server stand-in.
+    /// Signing in and out, the hidden configuration, the forced update, and each role's home,
+    /// from the host's start against the server stand-in.
     /// </summary>
     public class StartAndHomeJobTests
     {

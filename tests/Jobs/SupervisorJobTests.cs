@@ -19,7 +19,7 @@ using Xunit;
 namespace Synergy.Tests.Jobs
 {
     /// <summary>
-    /// The supervisor's jobs (J30-J40), from the host's start as super1, against the server
+    /// The supervisor's jobs, from the host's start as super1, against the server
     /// stand-in's seed: Mega Mart Central has Chen in the morning slot and an open afternoon slot,
     /// City Pharmacy Ampang has Eric and Devi's visit (check-in, out of stock, price check,
     /// feedback), Fresh Grocer Bangsar has no campaign and no work yet.
