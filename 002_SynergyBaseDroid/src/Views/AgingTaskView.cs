@@ -56,13 +56,13 @@ namespace Synergy.Base.Droid.Views
             {
                 if (ViewModel.IsBarcodeScannerVisible)
                 {
-                    var needsPermissionRequest = await Permissions.CheckStatusAsync<Permissions.Camera>();
-                    if (needsPermissionRequest == PermissionStatus.Denied || needsPermissionRequest == PermissionStatus.Disabled)
+                    var cameraPermissionStatus = await Permissions.CheckStatusAsync<Permissions.Camera>();
+                    if (cameraPermissionStatus == PermissionStatus.Denied || cameraPermissionStatus == PermissionStatus.Disabled)
                     {
                         // Runs only when the camera check came back Denied or Disabled. The
                         // second test reuses the earlier camera status, so a Disabled camera
                         // always clears IsBarcodeScannerVisible here.
-                        if (await Permissions.RequestAsync<Permissions.Camera>() == PermissionStatus.Denied || needsPermissionRequest == PermissionStatus.Disabled)
+                        if (await Permissions.RequestAsync<Permissions.Camera>() == PermissionStatus.Denied || cameraPermissionStatus == PermissionStatus.Disabled)
                         {
                             ViewModel.IsBarcodeScannerVisible = false;
                             return;

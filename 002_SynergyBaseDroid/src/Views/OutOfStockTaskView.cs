@@ -118,7 +118,7 @@ namespace Synergy.Base.Droid.Views
                         var w = (int)Resources.GetDimension(Resource.Dimension.ProductDetailsBarcodeWidthLength);
                         var h = (int)Resources.GetDimension(Resource.Dimension.ProductDetailsBarcodeHeightLength);
 
-                        var qrCodeWriter = new BarcodeWriter
+                        var barcodeWriter = new BarcodeWriter
                         {
                             Format = BarcodeFormat.CODE_128,
                             Options = new EncodingOptions()
@@ -128,7 +128,7 @@ namespace Synergy.Base.Droid.Views
                             }
                         };
 
-                        var barcodeBitmap = qrCodeWriter.Write(ViewModel.SelectedProductBarcode);
+                        var barcodeBitmap = barcodeWriter.Write(ViewModel.SelectedProductBarcode);
                         productDetailsBarcodeImageView.SetImageBitmap(barcodeBitmap);
                         productDetailsBarcodeImageView.Visibility = ViewStates.Visible;
                     }

@@ -59,13 +59,13 @@ namespace Synergy.Base.Droid.Views
 			{
 				if (ViewModel.IsBarcodeScannerVisible)
 				{
-					var result = await Xamarin.Essentials.Permissions.CheckStatusAsync<Xamarin.Essentials.Permissions.Camera>();
+					var cameraPermissionStatus = await Xamarin.Essentials.Permissions.CheckStatusAsync<Xamarin.Essentials.Permissions.Camera>();
 
-					if (result == Xamarin.Essentials.PermissionStatus.Denied || result == Xamarin.Essentials.PermissionStatus.Disabled)
+					if (cameraPermissionStatus == Xamarin.Essentials.PermissionStatus.Denied || cameraPermissionStatus == Xamarin.Essentials.PermissionStatus.Disabled)
 					{
-						var result2 = await Xamarin.Essentials.Permissions.RequestAsync<Xamarin.Essentials.Permissions.Camera>();
+						var requestedPermissionStatus = await Xamarin.Essentials.Permissions.RequestAsync<Xamarin.Essentials.Permissions.Camera>();
 						
-						if (result2 == Xamarin.Essentials.PermissionStatus.Denied || result == Xamarin.Essentials.PermissionStatus.Disabled){
+						if (requestedPermissionStatus == Xamarin.Essentials.PermissionStatus.Denied || cameraPermissionStatus == Xamarin.Essentials.PermissionStatus.Disabled){
 							
 							ViewModel.IsBarcodeScannerVisible = false;
 							

@@ -12,24 +12,24 @@ namespace Synergy.Base.Core.Converters
             if (value != null)
             {
                 // The value must be a boxed decimal; any other type throws on the cast.
-                var sentByte = (decimal)value;
+                var number = (decimal)value;
                 // The parameter must be a boxed int: 0 gives default formatting, 2 gives two
                 // decimals, any other gives an empty string.
                 var index = parameter != null ? (int)parameter : 0;
                 switch (index)
                 {
                     case 0:
-                        output = sentByte.ToString();
+                        output = number.ToString();
                         break;
                     case 2:
-                        output = sentByte.ToString("0.00");
+                        output = number.ToString("0.00");
                         break;
                     default:
                         break;
                 }
                 // Zero always shows as empty, whatever the format, so the field looks blank rather
                 // than "0".
-                if (sentByte == decimal.Zero) output = string.Empty;
+                if (number == decimal.Zero) output = string.Empty;
             }
             return output;
         }

@@ -15,15 +15,15 @@ namespace Synergy.Base.Core.Converters
             var output = string.Empty;
             if (value != null)
             {
-                var sentByte = (decimal)value;
+                var number = (decimal)value;
                 var index = parameter != null ? (int)parameter : 0;
                 switch (index)
                 {
                     case 0:
-                        output = sentByte.ToString();
+                        output = number.ToString();
                         break;
                     case 2:
-                        output = sentByte.ToString("0.00");
+                        output = number.ToString("0.00");
                         break;
                     default:
                         break;

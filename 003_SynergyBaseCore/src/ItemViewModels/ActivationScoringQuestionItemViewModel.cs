@@ -429,40 +429,40 @@ namespace Synergy.Base.Core.ItemViewModels
 		/// </summary>
 		public bool IsChanged()
 		{
-			var isChanged = true;
+			var isUnchanged = true;
 
 			switch (QuestionType)
 			{
 				case QuestionTypes.CheckBox:
 
 					// Compares nullable to nullable, so null on both sides counts as unchanged.
-					isChanged = BooleanAnswer == Entry?.BooleanAnswer;
+					isUnchanged = BooleanAnswer == Entry?.BooleanAnswer;
 
 					break;
 
 				case QuestionTypes.TextBox:
 
 					// A null saved text counts as empty, matching what Refresh loads.
-					isChanged = TextAnswer == (Entry?.TextAnswer ?? string.Empty);
+					isUnchanged = TextAnswer == (Entry?.TextAnswer ?? string.Empty);
 
 					break;
 
 				case QuestionTypes.OptionalTextBox:
 
-					isChanged = TextAnswer == (Entry?.TextAnswer ?? string.Empty);
+					isUnchanged = TextAnswer == (Entry?.TextAnswer ?? string.Empty);
 
 					break;
 
 				case QuestionTypes.Numeric:
 				case QuestionTypes.OptionalNumeric:
 
-					isChanged = NumericAnswer == (Entry?.NumericAnswer ?? 0);
+					isUnchanged = NumericAnswer == (Entry?.NumericAnswer ?? 0);
 
 					break;
 
 				case QuestionTypes.Dropdown:
 
-					isChanged = SelectionAnswer == Entry?.SelectionId;
+					isUnchanged = SelectionAnswer == Entry?.SelectionId;
 
 					break;
 
@@ -471,13 +471,13 @@ namespace Synergy.Base.Core.ItemViewModels
 					// An empty list is unchanged only if nothing was saved.
 					if (ListAnswers.Count == 0)
 					{
-						isChanged = Entry == null || Entry.Products == null || Entry.Products.Count == 0;
+						isUnchanged = Entry == null || Entry.Products == null || Entry.Products.Count == 0;
 					}
 					else
 					{
 						// Products are compared with ==: the counts must match and every current
 						// product must appear in the saved list.
-						isChanged = Entry?.Products != null && ListAnswers.Count == Entry.Products.Count && ListAnswers.All(p1 => Entry.Products.Any(p2 => p1 == p2));
+						isUnchanged = Entry?.Products != null && ListAnswers.Count == Entry.Products.Count && ListAnswers.All(p1 => Entry.Products.Any(p2 => p1 == p2));
 					}
 
 					break;
@@ -486,18 +486,18 @@ namespace Synergy.Base.Core.ItemViewModels
 
 					if (ImageAnswers.Count == 0)
 					{
-						isChanged = Entry == null || Entry.PhotoUrls == null || Entry.PhotoUrls.Count == 0;
+						isUnchanged = Entry == null || Entry.PhotoUrls == null || Entry.PhotoUrls.Count == 0;
 					}
 					else
 					{
 						// Photos match when both the local and the online URL are equal.
-						isChanged = Entry?.PhotoUrls != null && ImageAnswers.All(id1 => Entry.PhotoUrls.Any(id2 => id1.LocalUrl == id2.LocalUrl && id1.OnlineUrl == id2.OnlineUrl));
+						isUnchanged = Entry?.PhotoUrls != null && ImageAnswers.All(id1 => Entry.PhotoUrls.Any(id2 => id1.LocalUrl == id2.LocalUrl && id1.OnlineUrl == id2.OnlineUrl));
 					}
 
 					break;
 			}
 
-			return !isChanged;
+			return !isUnchanged;
 		}
 		/// <summary>
 		/// Always builds a new entry holding the id, the type and the answer field for that type.

@@ -496,31 +496,31 @@ namespace Synergy.Base.Core.ItemViewModels
         /// </summary>
         public bool IsChanged()
         {
-            bool noEntry;
+            bool isUnchanged;
 
             switch (QuestionType)
             {
                 case QuestionTypes.CheckBox:
                     // Nullable comparison, so an unanswered checkbox (null) matches a missing
                     // Entry.
-                    noEntry = BooleanAnswer == Entry?.BooleanAnswer;
+                    isUnchanged = BooleanAnswer == Entry?.BooleanAnswer;
                     break;
                 case QuestionTypes.TextBox:
                     // A missing saved answer is treated as empty text, matching what Refresh
                     // loads, so an untouched box does not count as changed.
-                    noEntry = TextAnswer == (Entry?.TextAnswer ?? string.Empty);
+                    isUnchanged = TextAnswer == (Entry?.TextAnswer ?? string.Empty);
                     break;
                 case QuestionTypes.OptionalTextBox:
-                    noEntry = TextAnswer == (Entry?.TextAnswer ?? string.Empty);
+                    isUnchanged = TextAnswer == (Entry?.TextAnswer ?? string.Empty);
                     break;
                 case QuestionTypes.Numeric:
                 case QuestionTypes.OptionalNumeric:
                     // A missing saved number is treated as 0, matching the default Refresh loads.
-                    noEntry = NumericAnswer == (Entry?.NumericAnswer ?? 0.0M);
+                    isUnchanged = NumericAnswer == (Entry?.NumericAnswer ?? 0.0M);
                     break;
                 case QuestionTypes.Dropdown:
                     // Only the option Id is compared; TextAnswer is just the display of that Id.
-                    noEntry = SelectionAnswer == Entry?.SelectionId;
+                    isUnchanged = SelectionAnswer == Entry?.SelectionId;
                     break;
                 case QuestionTypes.Listing:
                     {
@@ -528,7 +528,7 @@ namespace Synergy.Base.Core.ItemViewModels
                         // list, or has an empty one.
                         if (ListAnswers.Count == 0)
                         {
-                            noEntry =
+                            isUnchanged =
                                 Entry == null ||
                                 Entry.Products == null ||
                                 Entry.Products.Count == 0;
@@ -537,7 +537,7 @@ namespace Synergy.Base.Core.ItemViewModels
                         {
                             // Otherwise the counts must match and every current product must
                             // appear in the saved list, compared with ==.
-                            noEntry =
+                            isUnchanged =
                                 Entry?.Products != null &&
                                 ListAnswers.Count == Entry.Products.Count &&
                                 ListAnswers.All(p1 => Entry.Products.Any(p2 => p1 == p2));
@@ -550,7 +550,7 @@ namespace Synergy.Base.Core.ItemViewModels
                         // has no photos.
                         if (ImageAnswers.Count == 0)
                         {
-                            noEntry =
+                            isUnchanged =
                                 Entry == null ||
                                 Entry.PhotoUrls == null ||
                                 Entry.PhotoUrls.Count == 0;
@@ -559,18 +559,18 @@ namespace Synergy.Base.Core.ItemViewModels
                         {
                             // Each current photo must match a saved photo on both LocalUrl and
                             // OnlineUrl.
-                            noEntry =
+                            isUnchanged =
                                 Entry?.PhotoUrls != null &&
                                 ImageAnswers.All(id1 => Entry.PhotoUrls.Any(id2 => id1.LocalUrl == id2.LocalUrl && id1.OnlineUrl == id2.OnlineUrl));
                         }
                     }
                     break;
                 default:
-                    noEntry = true;
+                    isUnchanged = true;
                     break;
             }
 
-            return !noEntry;
+            return !isUnchanged;
         }
 
         /// <summary>

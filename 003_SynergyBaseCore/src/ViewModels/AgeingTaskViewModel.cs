@@ -97,8 +97,8 @@ namespace Synergy.Base.Core.ViewModels
         public override void UpdateProducts()
         {
             var projectId = _project.GetCurrentProjectId();
-            var taskId = CurrentWorkTask.Id;
-            var taskT = CurrentWorkTask.TaskId;
+            var taskInstanceId = CurrentWorkTask.Id;
+            var taskId = CurrentWorkTask.TaskId;
             var taskDate = CurrentWorkTask.VisitDate;
             var outletId = CurrentWorkTask.ProjectOutletId;
             var detailId = CurrentOutlet.ProjectOutletDetailId;
@@ -114,11 +114,11 @@ namespace Synergy.Base.Core.ViewModels
 
             List<AgingTaskProductItemViewModel> itemViewModels = new List<AgingTaskProductItemViewModel>();
 
-            var t = _task.GetLocalWorkTask(projectId.Value, Mode.ToString(), taskId);
+            var workTask = _task.GetLocalWorkTask(projectId.Value, Mode.ToString(), taskInstanceId);
 
-            if (t?.Products != null && t.Products.Any())
+            if (workTask?.Products != null && workTask.Products.Any())
             {
-                var products = t.Products;
+                var products = workTask.Products;
                 if (!string.IsNullOrEmpty(searchText))
                 {
                     // The search text is lower-cased and split on whitespace, and each product's
@@ -128,7 +128,7 @@ namespace Synergy.Base.Core.ViewModels
                 }
                 if (products != null && products.Any())
                 {
-                    var entries = _entry.GetEntries(projectId.Value, outletId, taskT, CurrentWorkTask.TaskType, Mode.ToString(), taskDate);
+                    var entries = _entry.GetEntries(projectId.Value, outletId, taskId, CurrentWorkTask.TaskType, Mode.ToString(), taskDate);
 
                     foreach (var product in products)
                     {

@@ -795,19 +795,19 @@ namespace Synergy.Base.Core.ViewModels
                     // dropped rather than merged.
                     SelectedActivationEventList = new List<int>();
 
-                    var selectedBrands = new List<string>();
+                    var selectedTimeSlotLabels = new List<string>();
                     foreach (var selectedItem in output.SelectedItems)
                     {
                         // The selected string is matched back to a slot by rebuilding its label,
                         // so two slots with the same title, start and end collapse to the first
                         // match and the same activation event id can be added twice.
-                        var selectedOutletDescription = SelectedOutlet.Value.AssignDateTime.First(t => GetTimeSlotString(t.ActivationEventTitle, t.EffectiveDate, t.ExpiryDate) == selectedItem);
-                        SelectedActivationEventList.Add(selectedOutletDescription.ActivationEventId);
-                        selectedBrands.Add(GetTimeSlotString(selectedOutletDescription.ActivationEventTitle, selectedOutletDescription.EffectiveDate, selectedOutletDescription.ExpiryDate));
+                        var selectedTimeSlot = SelectedOutlet.Value.AssignDateTime.First(t => GetTimeSlotString(t.ActivationEventTitle, t.EffectiveDate, t.ExpiryDate) == selectedItem);
+                        SelectedActivationEventList.Add(selectedTimeSlot.ActivationEventId);
+                        selectedTimeSlotLabels.Add(GetTimeSlotString(selectedTimeSlot.ActivationEventTitle, selectedTimeSlot.EffectiveDate, selectedTimeSlot.ExpiryDate));
                     }
                     // Joined with newlines because each slot label already spans two lines, e.g.
                     // "Title\nMarch 05 (9:00 AM - 5:00 PM)".
-                    SelectedTimeSlotString = string.Join("\n", selectedBrands);
+                    SelectedTimeSlotString = string.Join("\n", selectedTimeSlotLabels);
                 }
             });
         }

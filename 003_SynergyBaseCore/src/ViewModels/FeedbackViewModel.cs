@@ -272,25 +272,25 @@ namespace Synergy.Base.Core.ViewModels
         {
             var projectId = _project.GetCurrentProjectId();
 
-            // The photo picker receives an outlet name as its photo type. A preset outlet id takes
+            // The photo picker receives an outlet name as its watermark title. A preset outlet id takes
             // priority over the label shown on screen.
-            string mxGrPhotoType = null;
+            string watermarkTitle = null;
 
             if (OutletId != null)
             {
                 var outlet = _outlet.GetOutlet(projectId.Value, OutletId.Value);
-                mxGrPhotoType = outlet?.Name ?? SelectedOutletName;
+                watermarkTitle = outlet?.Name ?? SelectedOutletName;
             }
             else if (!string.IsNullOrEmpty(SelectedOutletName) || SelectedOutletName == "N/A")
             {
-                mxGrPhotoType = SelectedOutletName;
+                watermarkTitle = SelectedOutletName;
             }
             else
             {
-                mxGrPhotoType = "No Outlet Specified";
+                watermarkTitle = "No Outlet Specified";
             }
 
-            var input = new PhotoPickerInput(mxGrPhotoType, TaskTypes.Feedback.ToString(), true, true);
+            var input = new PhotoPickerInput(watermarkTitle, TaskTypes.Feedback.ToString(), true, true);
 
             var photoResult = await _navigation.Navigate<PhotoPickerViewModel, PhotoPickerInput, string>(input);
             // Null or empty means no photo was taken, so the list is left unchanged.
@@ -318,25 +318,25 @@ namespace Synergy.Base.Core.ViewModels
         {
             var projectId = _project.GetCurrentProjectId();
 
-            string mxGrPhotoType = null;
+            string watermarkTitle = null;
 
             if (OutletId != null)
             {
                 var outlet = _outlet.GetOutlet(projectId.Value, OutletId.Value);
-                mxGrPhotoType = outlet?.Name ?? SelectedOutletName;
+                watermarkTitle = outlet?.Name ?? SelectedOutletName;
             }
             else if (!string.IsNullOrEmpty(SelectedOutletName) || SelectedOutletName == "N/A")
             {
-                mxGrPhotoType = SelectedOutletName;
+                watermarkTitle = SelectedOutletName;
             }
             else
             {
-                mxGrPhotoType = "No Outlet Specified";
+                watermarkTitle = "No Outlet Specified";
             }
 
             if (selectedImage != null)
             {
-                var input = new PhotoPickerInput(mxGrPhotoType, TaskTypes.Feedback.ToString(), selectedImage.LocalUrl, true, true);
+                var input = new PhotoPickerInput(watermarkTitle, TaskTypes.Feedback.ToString(), selectedImage.LocalUrl, true, true);
 
                 var photoResult = await _navigation.Navigate<PhotoPickerViewModel, PhotoPickerInput, string>(input);
                 // Null means the picker was dismissed, so nothing changes.

@@ -717,11 +717,11 @@ namespace Synergy.Base.Core.ViewModels
                     }
                 case HomeMenuTypes.Feedback:
                     {
-                        var isCreateMenuPressed =
+                        var feedbackProgress =
                           await _navigation.Navigate<FeedbackViewModel, FeedbackParameter?, ProgressParameter?>(
                             new FeedbackParameter());
 
-                        if (isCreateMenuPressed != null)
+                        if (feedbackProgress != null)
                         {
                             if (ValueConfigHelper.IsAndroid)
                             {

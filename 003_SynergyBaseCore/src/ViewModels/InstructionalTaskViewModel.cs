@@ -291,7 +291,7 @@ namespace Synergy.Base.Core.ViewModels
         /// </summary>
         public async void EditImage(ImageTaskItemViewModel selectedImage)
         {
-            string outletCode = Outlet.Name;
+            string outletName = Outlet.Name;
 
             // Items with no local file are not the user's own photos, so they open in the viewer
             // rather than the picker.
@@ -303,7 +303,7 @@ namespace Synergy.Base.Core.ViewModels
             }
             else if (selectedImage != null)
             {
-                PhotoPickerInput Input = new PhotoPickerInput(outletCode, TaskTypes.Instructional.ToString(), selectedImage.LocalUrl, true, true);
+                PhotoPickerInput Input = new PhotoPickerInput(outletName, TaskTypes.Instructional.ToString(), selectedImage.LocalUrl, true, true);
 
                 string Param = await _navigation.Navigate<PhotoPickerViewModel, PhotoPickerInput, string>(Input);
 

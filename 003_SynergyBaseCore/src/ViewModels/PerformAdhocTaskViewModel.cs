@@ -413,12 +413,12 @@ namespace Synergy.Base.Core.ViewModels
 
             // Only local paths and remarks count here. Changing only an online URL does not mark
             // the entry as changed.
-            var effectual = InitialEntryString != concatString;
+            var hasChanged = InitialEntryString != concatString;
 
-            var success = entry.IsAdhocTaskCompleted();
+            var isCompleted = entry.IsAdhocTaskCompleted();
 
             // only save if there is a change
-            if (success && effectual)
+            if (isCompleted && hasChanged)
             {
 
                 // The entry is stored locally, then queued, and only then is the uploader

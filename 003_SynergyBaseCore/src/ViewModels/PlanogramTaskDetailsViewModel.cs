@@ -188,8 +188,8 @@ namespace Synergy.Base.Core.ViewModels
         public async Task UpdateItems()
         {
             var projectId = _project.GetCurrentProjectId();
-            var taskId = CurrentWorkTask.Id;
-            var tId = CurrentWorkTask.TaskId;
+            var taskInstanceId = CurrentWorkTask.Id;
+            var taskId = CurrentWorkTask.TaskId;
             var date = CurrentWorkTask.VisitDate;
             var outletId = CurrentWorkTask.ProjectOutletId;
 
@@ -197,8 +197,8 @@ namespace Synergy.Base.Core.ViewModels
             // GroupedQuestions stays null.
             if (projectId == null) return;
 
-            var workTask = _task.GetLocalWorkTask(projectId.Value, Mode.ToString(), taskId);
-            var entry = (PlanogramEntry)_entry.GetEntry(projectId.Value, outletId, tId, CurrentPlanogramItem.ItemId,
+            var workTask = _task.GetLocalWorkTask(projectId.Value, Mode.ToString(), taskInstanceId);
+            var entry = (PlanogramEntry)_entry.GetEntry(projectId.Value, outletId, taskId, CurrentPlanogramItem.ItemId,
                 CurrentWorkTask.TaskType, Mode.ToString(), date);
             // In audit mode the planogram questions are always read-only, because the auditor
             // answers only the audit questions. The audit questions use IsReadOnly alone.

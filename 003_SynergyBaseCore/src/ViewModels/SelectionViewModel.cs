@@ -143,12 +143,12 @@ namespace Synergy.Base.Core.ViewModels
 			if (selectedLabel != null)
 			{
 				// Previous marks are cleared first so only the tapped item ends up marked.
-				var previousSelectedBitList = Labels.Where(l => l.IsSelected);
-				if (previousSelectedBitList != null && previousSelectedBitList.Any())
+				var previouslySelectedLabels = Labels.Where(l => l.IsSelected);
+				if (previouslySelectedLabels != null && previouslySelectedLabels.Any())
 				{
-					foreach (var previousSelectedBit in previousSelectedBitList)
+					foreach (var previouslySelectedLabel in previouslySelectedLabels)
 					{
-						previousSelectedBit.IsSelected = false;
+						previouslySelectedLabel.IsSelected = false;
 					}
 				}
 				

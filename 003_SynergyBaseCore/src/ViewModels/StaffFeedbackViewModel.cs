@@ -214,8 +214,8 @@ namespace Synergy.Base.Core.ViewModels
         {
             // A non-null result means a feedback was submitted. Cancelling returns null and
             // nothing happens.
-            var progressManager = await _navigation.Navigate<FeedbackViewModel, FeedbackParameter, ProgressParameter>(new FeedbackParameter());
-            if (progressManager != null)
+            var progress = await _navigation.Navigate<FeedbackViewModel, FeedbackParameter, ProgressParameter>(new FeedbackParameter());
+            if (progress != null)
             {
                 IsFeedbackLoading = true;
                 // One second, so the new task is already in the upload queue when the toast offers

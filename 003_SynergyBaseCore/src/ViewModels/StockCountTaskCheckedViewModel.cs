@@ -376,18 +376,18 @@ namespace Synergy.Base.Core.ViewModels
             else
             {
                 // trying to find in the database
-                var taskId = CurrentWorkTask.Id;
+                var taskInstanceId = CurrentWorkTask.Id;
                 var outletId = CurrentWorkTask.ProjectOutletId;
                 var detailId = CurrentOutlet.ProjectOutletDetailId;
-                var mtoId = CurrentWorkTask.TaskId;
+                var taskId = CurrentWorkTask.TaskId;
                 var visitDate = CurrentWorkTask.VisitDate;
                 var userId = _authentication.GetSignedInProfile().Id;
                 
-                var task = _task.GetLocalWorkTask(projectId.Value, Mode.ToString(), taskId);
+                var task = _task.GetLocalWorkTask(projectId.Value, Mode.ToString(), taskInstanceId);
                 product = task?.Products?.FirstOrDefault(p => p.Barcode == barcode);
                 if (product != null)
                 {
-                    entry = _entry.GetEntry(projectId.Value, outletId, mtoId, product.Id, task.TaskType, Mode, CurrentWorkTask.VisitDate);
+                    entry = _entry.GetEntry(projectId.Value, outletId, taskId, product.Id, task.TaskType, Mode, CurrentWorkTask.VisitDate);
                     if (entry == null)
                     {
                         // This is the first count for this product on this visit, so a new entry
@@ -482,15 +482,15 @@ namespace Synergy.Base.Core.ViewModels
             if (projectId == null)
                 return;
 
-            var taskId = CurrentWorkTask.Id;
-            var mtoId = CurrentWorkTask.TaskId;
+            var taskInstanceId = CurrentWorkTask.Id;
+            var taskId = CurrentWorkTask.TaskId;
             var visitDate = CurrentWorkTask.VisitDate; 
             var outletId = CurrentWorkTask.ProjectOutletId;
             var searchText = SearchText;
 
             var itemViewModels = new List<StockCountTaskCheckedProductItemViewModel>();
             
-            var task = _task.GetLocalWorkTask(projectId.Value, Mode.ToString(), taskId);
+            var task = _task.GetLocalWorkTask(projectId.Value, Mode.ToString(), taskInstanceId);
             if (task != null && task.Products != null && task.Products.Any())
             {
                 List<Product> products = task.Products;
@@ -506,7 +506,7 @@ namespace Synergy.Base.Core.ViewModels
                 {
                     // Only products left after filtering are matched against the entries. Entries
                     // for filtered-out products, or with no counts, produce no rows.
-                    var entries = _entry.GetEntries(projectId.Value, outletId, mtoId, task.TaskType, Mode.ToString(), visitDate);
+                    var entries = _entry.GetEntries(projectId.Value, outletId, taskId, task.TaskType, Mode.ToString(), visitDate);
                     if (entries != null)
                     {
                         foreach (var entry in entries)

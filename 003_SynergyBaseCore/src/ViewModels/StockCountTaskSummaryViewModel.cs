@@ -135,10 +135,10 @@ namespace Synergy.Base.Core.ViewModels
 					// on product item id, so the upload refers to the same prior count shown in
 					// the list.
 					if (Mode == OutletTasksMode.Audit) {
-						var qty = RelatedTransactions?.FirstOrDefault (x => x.ItemId == entry.ProductItemId);
+						var relatedTransaction = RelatedTransactions?.FirstOrDefault (x => x.ItemId == entry.ProductItemId);
 
-						if (qty != null) {
-							((InventoryEntry)entry).ToBeAuditedTransactionId = qty.TransactionId;
+						if (relatedTransaction != null) {
+							((InventoryEntry)entry).ToBeAuditedTransactionId = relatedTransaction.TransactionId;
 						}
 					}
 				}
@@ -258,12 +258,12 @@ namespace Synergy.Base.Core.ViewModels
 							// exists for its item id; the text shows the prior shelf quantity cut
 							// to an integer and the staff name, for example 12 (staff name).
 							if (Mode == OutletTasksMode.Audit) {
-								var qty = RelatedTransactions?.FirstOrDefault (x => x.ItemId == product.ItemId);
+								var relatedTransaction = RelatedTransactions?.FirstOrDefault (x => x.ItemId == product.ItemId);
 
-								if (qty != null) {
-									entryText = $"{(int)qty.ShelfQuantity} ({LastAccessTransaction.StaffName})";
+								if (relatedTransaction != null) {
+									entryText = $"{(int)relatedTransaction.ShelfQuantity} ({LastAccessTransaction.StaffName})";
 
-									((IAuditable)entryGeneric).ToBeAuditedTransactionId = qty.TransactionId;
+									((IAuditable)entryGeneric).ToBeAuditedTransactionId = relatedTransaction.TransactionId;
 
 									itemViewModels.Add (new StockCountTaskSummaryProductItemViewModel (this, product, (StockCountEntryGeneric)entryGeneric, IsReadOnly, entryText));
 								}
