@@ -177,9 +177,9 @@ namespace Synergy.Base.Core.ViewModels
         /// <summary>
         /// Supervisors have no status screen to open, so this completes at once.
         /// </summary>
-        protected override async Task NavigateToCurrentUserStatus()
+        protected override Task NavigateToCurrentUserStatus()
         {
-            await Task.FromResult((object)null);
+            return Task.CompletedTask;
         }
         #endregion
     }

@@ -23,7 +23,7 @@ namespace Synergy.Base.Core.ViewModels
 
         public const int PreviewImageMaximumLength = 800;
 
-        public int DownsampleHeight { get; private set; } = 800;
+        public int DownsampleHeight { get; private set; } = PreviewImageMaximumLength;
 
         private readonly IMvxNavigationService _navigation;
         private readonly IUserDialogs _dialog;
@@ -267,7 +267,7 @@ namespace Synergy.Base.Core.ViewModels
                     DefaultCamera = CameraDevice.Rear,
                     PhotoSize = PhotoSize.MaxWidthHeight,
                     MaxWidthHeight = ImageMaximumLength,
-                    CompressionQuality = 90,
+                    CompressionQuality = PhotoService.JpegQuality,
                     RotateImage = true,
                     AllowCropping = false,
                     SaveMetaData = false,
@@ -386,8 +386,8 @@ namespace Synergy.Base.Core.ViewModels
                 {
                     using (var wstream = new SKManagedWStream(memStream))
                     {
-                        // Quality 90 matches the CompressionQuality used when capturing.
-                        bitmap.Encode(wstream, SKEncodedImageFormat.Jpeg, 90);
+                        // The same quality as the CompressionQuality used when capturing.
+                        bitmap.Encode(wstream, SKEncodedImageFormat.Jpeg, PhotoService.JpegQuality);
                         var data = memStream.ToArray();
                         SelectedImageUrl = await _photoLibrary.SavePhotoAsync(data, "Synergy");
                     }

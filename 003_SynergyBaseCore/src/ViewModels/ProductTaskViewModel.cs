@@ -452,12 +452,12 @@ namespace Synergy.Base.Core.ViewModels
                     case TaskTypes.OutOfStockCheck:
                         // Each task type is cast to its own entry class; an entry whose runtime
                         // type differs from its EntryTaskType would throw here.
-                        ProductEntryItemViewModel OOSViewModel = new ProductEntryItemViewModel(IsReadOnly, entry.TaskId, entry.EntryTaskType.ToString(), SelectedProduct.Product, (OutOfStockEntryGeneric)(OutOfStockEntry)entry);
+                        ProductEntryItemViewModel OOSViewModel = new ProductEntryItemViewModel(IsReadOnly, entry.TaskId, entry.EntryTaskType.ToString(), SelectedProduct.Product, (OutOfStockEntry)entry);
                         TaskEntries.Add(OOSViewModel);
                         break;
 
                     case TaskTypes.PriceCheck:
-                        ProductEntryItemViewModel priceViewModel = new ProductEntryItemViewModel(IsReadOnly, entry.TaskId, entry.EntryTaskType.ToString(), SelectedProduct.Product, (PriceCheckEntry)(object)entry);
+                        ProductEntryItemViewModel priceViewModel = new ProductEntryItemViewModel(IsReadOnly, entry.TaskId, entry.EntryTaskType.ToString(), SelectedProduct.Product, (PriceCheckEntry)entry);
                         TaskEntries.Add(priceViewModel);
                         break;
 

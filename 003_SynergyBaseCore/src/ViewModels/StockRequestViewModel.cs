@@ -165,7 +165,7 @@ namespace Synergy.Base.Core.ViewModels
         {
             var currentUser = _authentication.GetSignedInProfile();
 
-            var selectedItems = Items.Where(a => a.IsSelected).Select(a => a).ToList();
+            var selectedItems = Items.Where(a => a.IsSelected).ToList();
 
             if (!selectedItems.Any())
             {
