@@ -6,7 +6,7 @@ namespace Synergy.Base.Droid.ItemUniqueIdProviders
         {
             // Returns the view model's Id as the row id, so two items with the same Id get the
             // same row id. Any other type becomes null and throws here.
-            return (long)(fromObject as Synergy.Base.Core.ItemViewModels.ViewAdhocTaskItemViewModel).Id;
+            return (fromObject as Synergy.Base.Core.ItemViewModels.ViewAdhocTaskItemViewModel).Id;
         }
     }
 }

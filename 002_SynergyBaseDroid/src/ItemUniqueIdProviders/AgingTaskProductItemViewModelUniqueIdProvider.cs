@@ -6,7 +6,7 @@ namespace Synergy.Base.Droid.ItemUniqueIdProviders
         {
             // The aging product's Id becomes the row id. An object of another type throws on
             // member access.
-            return (long)(fromObject as Synergy.Base.Core.ItemViewModels.AgingTaskProductItemViewModel).Id;
+            return (fromObject as Synergy.Base.Core.ItemViewModels.AgingTaskProductItemViewModel).Id;
         }
     }
 }

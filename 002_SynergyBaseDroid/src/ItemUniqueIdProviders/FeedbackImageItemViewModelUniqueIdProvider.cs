@@ -6,7 +6,7 @@ namespace Synergy.Base.Droid.ItemUniqueIdProviders
         {
             // Uses the item's Index rather than an Id, so a row keeps its id only while its index
             // stays the same.
-            return (long)(fromObject as Synergy.Base.Core.ItemViewModels.ImageTaskItemViewModel).Index;
+            return (fromObject as Synergy.Base.Core.ItemViewModels.ImageTaskItemViewModel).Index;
         }
     }
 }

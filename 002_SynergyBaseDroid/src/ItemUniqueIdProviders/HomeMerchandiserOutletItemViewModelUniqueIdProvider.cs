@@ -6,7 +6,7 @@ namespace Synergy.Base.Droid.ItemUniqueIdProviders
         {
             // The outlet's Id becomes the row id. An object of another type throws a
             // NullReferenceException.
-            return (long)(fromObject as Synergy.Base.Core.ItemViewModels.HomeMerchandiserOutletItemViewModel).Id;
+            return (fromObject as Synergy.Base.Core.ItemViewModels.HomeMerchandiserOutletItemViewModel).Id;
         }
     }
 }

@@ -6,7 +6,7 @@ namespace Synergy.Base.Droid.ItemUniqueIdProviders
         {
             // The product item's Id becomes the row id. A non-matching object is null after the
             // cast and throws.
-            return (long)(fromObject as Synergy.Base.Core.ItemViewModels.OutOfStockTaskProductItemViewModel).Id;
+            return (fromObject as Synergy.Base.Core.ItemViewModels.OutOfStockTaskProductItemViewModel).Id;
         }
     }
 }

@@ -9,7 +9,7 @@ namespace Synergy.Base.Droid.ItemUniqueIdProviders
         {
             // The price check product's Id is cast to long for the row id. Passing another type
             // throws.
-            return (long)(fromObject as PriceCheckTaskProductItemViewModel).Id;
+            return (fromObject as PriceCheckTaskProductItemViewModel).Id;
         }
     }
 }

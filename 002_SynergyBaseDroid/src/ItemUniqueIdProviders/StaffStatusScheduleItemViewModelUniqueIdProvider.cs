@@ -5,7 +5,7 @@ namespace Synergy.Base.Droid.ItemUniqueIdProviders
         public long GetUniqueId(object fromObject)
         {
             // Keyed by ProjectOutletId, so schedules for the same project outlet share one row id.
-            return (long)(fromObject as Synergy.Base.Core.ItemViewModels.StaffStatusScheduleItemViewModel).ProjectOutletId;
+            return (fromObject as Synergy.Base.Core.ItemViewModels.StaffStatusScheduleItemViewModel).ProjectOutletId;
         }
     }
 }

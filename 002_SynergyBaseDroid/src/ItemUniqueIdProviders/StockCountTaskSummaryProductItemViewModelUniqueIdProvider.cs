@@ -6,7 +6,7 @@ namespace Synergy.Base.Droid.ItemUniqueIdProviders
         {
             // The row id is the product item's Id. Objects of any other type throw a
             // NullReferenceException.
-            return (long)(fromObject as Synergy.Base.Core.ItemViewModels.StockCountTaskSummaryProductItemViewModel).Id;
+            return (fromObject as Synergy.Base.Core.ItemViewModels.StockCountTaskSummaryProductItemViewModel).Id;
         }
     }
 }
