@@ -19,7 +19,7 @@ namespace Synergy.Example
 {
     /// <summary>
     /// The screen of the console host. Shows each view model that navigation presents as text,
-    /// drives its lifecycle as 002's BaseView does, and takes what a user does as typed lines.
+    /// drives its lifecycle as Synergy.Base.Droid's BaseView does, and takes what a user does as typed lines.
     /// Generic: everything is read from the shown view model by reflection.
     /// </summary>
     public class ConsolePresenter : IMvxViewPresenter
@@ -52,7 +52,7 @@ namespace Synergy.Example
                 Console.WriteLine($"[error] {viewModel.GetType().Name}.Initialize: {ex.Message}");
             }
 
-            // Only the presence of the "ClearStack" key counts, as in 002's BaseViewPresenter.
+            // Only the presence of the "ClearStack" key counts, as in Synergy.Base.Droid's BaseViewPresenter.
             var isClearStack = request.PresentationValues?.ContainsKey(PresentationValues.ClearStack) == true;
             IMvxViewModel previous;
             List<IMvxViewModel> dropped;

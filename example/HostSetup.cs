@@ -17,7 +17,7 @@ using Xamarin.Essentials;
 namespace Synergy.Example
 {
     /// <summary>
-    /// Does at start what the phone's platform does (002's BaseApplication and BaseSetup with
+    /// Does at start what the phone's platform does (Synergy.Base.Droid's BaseApplication and BaseSetup with
     /// MvvmCross's Android setup): the container, the platform's services, App.Initialize, the
     /// platform's own services, then AppStart.
     /// </summary>
@@ -55,7 +55,7 @@ namespace Synergy.Example
             ioc.RegisterSingleton<IMvxApplication>(app);
             app.Initialize();
 
-            // The platform's services, 002's own over the Android stand-in (BaseSetup's scan of the
+            // The platform's services, Synergy.Base.Droid's own over the Android stand-in (BaseSetup's scan of the
             // Droid assembly, then its explicit mapping: a new photo library per resolve).
             typeof(BaseSetup).Assembly.CreatableTypes()
                 .EndingWith("Service")

@@ -1,6 +1,6 @@
 // Stand-in for Mono.Android (Android, Android.App, Android.Content, Android.Content.PM,
 // Android.Content.Res, Android.OS, Android.Media, Android.Provider): the application, activities and
-// system services as 002 calls them. Nothing is drawn; the device's memory and storage are this
+// system services as Synergy.Base.Droid calls them. Nothing is drawn; the device's memory and storage are this
 // machine's, and its storage lives in the host's data folder (environment variable SYNERGY_DATA,
 // default <local application data>/Synergy).
 using System;

@@ -1,5 +1,5 @@
 // Stand-in for Mono.Android's Android.Graphics.Drawables.NinePatchDrawable, the dragging item's
-// shadow in the RecyclerView binding (001). Nothing is drawn.
+// shadow in the RecyclerView binding. Nothing is drawn.
 namespace Android.Graphics.Drawables
 {
     public class NinePatchDrawable : Drawable

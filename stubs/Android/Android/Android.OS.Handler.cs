@@ -1,4 +1,4 @@
-// Stand-in for Mono.Android's Android.OS.Handler, the base of the RecyclerView binding's (001)
+// Stand-in for Mono.Android's Android.OS.Handler, the base of the RecyclerView binding's
 // internal handlers. There is no looper here, so nothing is posted or handled.
 using System;
 using Android.Runtime;

@@ -1,4 +1,4 @@
-// Stand-in for Mono.Android's Android.OS parcelling types, as the RecyclerView binding (001) names
+// Stand-in for Mono.Android's Android.OS parcelling types, as the RecyclerView binding names
 // them for saved state. Nothing is parcelled here.
 using System;
 using Android.Runtime;

@@ -1,5 +1,5 @@
 // Stand-in for AndroidX.Core.View: the listeners of a view property animation, as the RecyclerView
-// binding (001) implements them.
+// binding implements them.
 using Android.Runtime;
 
 namespace AndroidX.Core.View

@@ -1,4 +1,4 @@
-// Stand-in for AndroidX.RecyclerView.Widget as the RecyclerView binding (001) builds on it: the
+// Stand-in for AndroidX.RecyclerView.Widget as the RecyclerView binding builds on it: the
 // adapter, its data observer and the item animators it extends. Nothing is laid out or animated
 // here: an adapter has no items and makes no view holders, and the item animator's callbacks do
 // nothing.

@@ -1,6 +1,6 @@
 // Stand-in for AndroidX (AndroidX.AppCompat.App, AndroidX.AppCompat.Widget, AndroidX.Fragment.App,
 // AndroidX.DrawerLayout.Widget, AndroidX.RecyclerView.Widget): the support action bar, fragments,
-// the drawer and the recycler view as 002 calls them. There is no main looper, so a committed
+// the drawer and the recycler view as Synergy.Base.Droid calls them. There is no main looper, so a committed
 // fragment transaction runs at once. Nothing is laid out, so a layout manager holds no child views:
 // it finds no position and no view to snap to, and there is nothing to scroll. Drawing settings
 // (home indicator, scrolling) are taken and dropped.

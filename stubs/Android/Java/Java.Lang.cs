@@ -83,7 +83,7 @@ namespace Android.Runtime
     }
 
     /// <summary>
-    /// The JNI calls into the Java VM. Nothing in 002 or 004 calls them; a binding that does adds
+    /// The JNI calls into the Java VM. Nothing in Synergy.Base.Droid or Synergy.App.Droid calls them; a binding that does adds
     /// the calls it makes here.
     /// </summary>
     public static partial class JNIEnv

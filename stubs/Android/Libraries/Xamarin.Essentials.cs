@@ -1,5 +1,5 @@
 // Stand-in for Xamarin.Essentials' Android side (Platform) and its permissions API (Permissions,
-// PermissionStatus), which only 002 uses. They live here, not in ../Libraries, because the core
+// PermissionStatus), which only Synergy.Base.Droid uses. They live here, not in ../Libraries, because the core
 // imports Xamarin.Essentials together with Plugin.Permissions.Abstractions, whose PermissionStatus
 // this one would clash with. Every permission is granted, as in ../Libraries' Plugin.Permissions.
 using System.Threading.Tasks;

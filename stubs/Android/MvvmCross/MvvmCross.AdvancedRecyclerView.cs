@@ -1,6 +1,6 @@
 // Stand-in for MvvmCross.AdvancedRecyclerView (MvvmCross.AdvancedRecyclerView and its .Data,
 // .Data.EventArguments, .Data.ItemUniqueIdProvider, .TemplateSelectors, .Utils and .Adapters
-// namespaces): the bases that 002's grouped data converters, unique id providers, template
+// namespaces): the bases that Synergy.Base.Droid's grouped data converters, unique id providers, template
 // selectors and expand controller derive from, and the recycler view they serve.
 using System.Collections;
 using Android.Content;

@@ -1,4 +1,4 @@
-// Stand-in for MvvmCross (MvvmCross.IoC): the property injector, which 002 only constructs (to keep
+// Stand-in for MvvmCross (MvvmCross.IoC): the property injector, which Synergy.Base.Droid only constructs (to keep
 // its constructor in a linked build).
 namespace MvvmCross.IoC
 {
