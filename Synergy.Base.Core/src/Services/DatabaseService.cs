@@ -27,36 +27,31 @@ namespace Synergy.Base.Core.Services
 
         public LiteDatabase GetSharedDatabase()
         {
-            var db = GetOrCreateDatabaseIfNeeded();
-            return db;
+            return GetOrCreateDatabaseIfNeeded();
         }
 
         public LiteDatabase GetProjectDatabase(string projectId)
         {
-            var db = GetOrCreateDatabaseIfNeeded(projectId);
-            return db;
+            return GetOrCreateDatabaseIfNeeded(projectId);
         }
 
         public ILiteCollection<T> GetSharedCollection<T>() where T : ILiteObject
         {
             var db = GetOrCreateDatabaseIfNeeded();
-            var col = db.GetCollection<T>();
-            return col;
+            return db.GetCollection<T>();
         }
 
         public ILiteCollection<T> GetProjectCollection<T>(string projectId) where T : ILiteObject
         {
             var db = GetOrCreateDatabaseIfNeeded(projectId);
-            var col = db.GetCollection<T>();
-            return col;
+            return db.GetCollection<T>();
         }
 
         public ILiteCollection<T> GetProjectCollection<T>(string projectId, string key) where T : ILiteObject
         {
             var collectionKey = GetCollectionKey<T>(key);
             var db = GetOrCreateDatabaseIfNeeded(projectId);
-            var col = db.GetCollection<T>(collectionKey);
-            return col;
+            return db.GetCollection<T>(collectionKey);
         }
 
         static string GetCollectionKey<T>(string key) where T : ILiteObject
@@ -66,32 +61,27 @@ namespace Synergy.Base.Core.Services
 
         public bool Exist<T>(string projectId, Query query) where T : ILiteObject
         {
-            var exist = GetProjectCollection<T>(projectId).Exists(query);
-            return exist;
+            return GetProjectCollection<T>(projectId).Exists(query);
         }
 
         public bool Exist<T>(string projectId, string key, Query query) where T : ILiteObject
         {
-            var exist = GetProjectCollection<T>(projectId, key).Exists(query);
-            return exist;
+            return GetProjectCollection<T>(projectId, key).Exists(query);
         }
 
         public bool ExistById<T>(string projectId, int id) where T : ILiteObject
         {
-            var exist = GetProjectCollection<T>(projectId).Exists(Query.EQ("_id", id));
-            return exist;
+            return GetProjectCollection<T>(projectId).Exists(Query.EQ("_id", id));
         }
 
         public bool ExistById<T>(string projectId, long id) where T : ILiteObject
         {
-            var exist = GetProjectCollection<T>(projectId).Exists(Query.EQ("_id", id));
-            return exist;
+            return GetProjectCollection<T>(projectId).Exists(Query.EQ("_id", id));
         }
 
         public bool ExistById<T>(string projectId, string id) where T : ILiteObject
         {
-            var exist = GetProjectCollection<T>(projectId).Exists(Query.EQ("_id", id));
-            return exist;
+            return GetProjectCollection<T>(projectId).Exists(Query.EQ("_id", id));
         }
 
         public List<T> GetAll<T>(string projectId) where T : ILiteObject
@@ -149,8 +139,7 @@ namespace Synergy.Base.Core.Services
         {
             try
             {
-                var items = GetProjectCollection<T>(projectId).FindOne(query);
-                return items;
+                return GetProjectCollection<T>(projectId).FindOne(query);
             }
             catch (Exception ex)
             {
@@ -162,8 +151,7 @@ namespace Synergy.Base.Core.Services
         {
             try
             {
-                var items = GetProjectCollection<T>(projectId, key).FindOne(query);
-                return items;
+                return GetProjectCollection<T>(projectId, key).FindOne(query);
             }
             catch (Exception ex)
             {
@@ -176,8 +164,7 @@ namespace Synergy.Base.Core.Services
         {
             try
             {
-                var items = GetProjectCollection<T>(projectId).FindById(id);
-                return items;
+                return GetProjectCollection<T>(projectId).FindById(id);
             }
             catch (Exception ex)
             {
@@ -190,8 +177,7 @@ namespace Synergy.Base.Core.Services
         {
             try
             {
-                var items = GetProjectCollection<T>(projectId).FindById(id);
-                return items;
+                return GetProjectCollection<T>(projectId).FindById(id);
             }
             catch (Exception ex)
             {
@@ -204,8 +190,7 @@ namespace Synergy.Base.Core.Services
         {
             try
             {
-                var items = GetProjectCollection<T>(projectId).FindById(id);
-                return items;
+                return GetProjectCollection<T>(projectId).FindById(id);
             }
             catch (Exception ex)
             {
@@ -218,8 +203,7 @@ namespace Synergy.Base.Core.Services
         {
             try
             {
-                var items = GetProjectCollection<T>(projectId, key).FindById(id);
-                return items;
+                return GetProjectCollection<T>(projectId, key).FindById(id);
             }
             catch (Exception ex)
             {
@@ -230,14 +214,12 @@ namespace Synergy.Base.Core.Services
 
         public int CountAll<T>(string projectId) where T : ILiteObject
         {
-            var count = GetProjectCollection<T>(projectId).Count();
-            return count;
+            return GetProjectCollection<T>(projectId).Count();
         }
 
         public int Count<T>(string projectId, Query query) where T : ILiteObject
         {
-            var count = GetProjectCollection<T>(projectId).Count(query);
-            return count;
+            return GetProjectCollection<T>(projectId).Count(query);
         }
 
         public RT Max<T, RT>(string projectId, string fieldName) where T : ILiteObject
@@ -638,8 +620,7 @@ namespace Synergy.Base.Core.Services
                 }
             }
 
-            var dbFile = Path.Combine(dataDir, DB_FILENAME);
-            return dbFile;
+            return Path.Combine(dataDir, DB_FILENAME);
         }
     }
 }

@@ -219,8 +219,7 @@ namespace Synergy.Base.Core.ViewModels
 
         public Profile GetSupervisor()
         {
-            var user = _authentication.GetSignedInProfile();
-            return user;
+            return _authentication.GetSignedInProfile();
         }
     }
 }
