@@ -570,27 +570,14 @@ namespace Synergy.Base.Core.Services
             }
         }
 
-        private void DeleteCollectionFromDatabaseAndTrack<T>(Exception ex, string projectId) where T : ILiteObject
+        private void DeleteCollectionFromDatabaseAndTrack<T>(Exception ex, string projectId, string key = null) where T : ILiteObject
         {
-            // Something Wrong Happend to Collection - We just Delete It Right Away
-            DeleteAll<T>(projectId);
-
-            // And we should also log this exception
-            var text = $"Db Error {typeof(T).FullName} {ex}";
-            Console.WriteLine(text);
-
-            var properties = new Dictionary<string, string>
-            {
-                { "Collection Type", typeof(T).FullName }
-            };
-
-            Crashes.TrackError(ex, properties);
-        }
-
-        private void DeleteCollectionFromDatabaseAndTrack<T>(Exception ex, string projectId, string key) where T : ILiteObject
-        {
-            // Something Wrong Happend to Keyed Collection - We just Delete It Right Away
-            DeleteAll<T>(projectId, key);
+            // Something Wrong Happend to Collection - We just Delete It Right Away (the keyed one
+            // when a key is given)
+            if (key == null)
+                DeleteAll<T>(projectId);
+            else
+                DeleteAll<T>(projectId, key);
 
             // And we should also log this exception
             var text = $"Db Error {typeof(T).FullName} {ex}";
