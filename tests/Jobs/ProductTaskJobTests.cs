@@ -119,6 +119,17 @@ namespace Synergy.Tests.Jobs
             return scanning;
         }
 
+        /// <summary>
+        /// Opens the task's product orders and picks the second, Name Z-A.
+        /// </summary>
+        private static async Task SortByNameZToAAsync(AppHost app)
+        {
+            app.Presenter.Execute("run SortCommand");
+            var order = await app.WaitForAsync<SelectionViewModel>();
+            await app.WaitUntilAsync(() => order.Labels?.Count == 10, what: "the orders");
+            app.Presenter.Execute("run SelectCommand Labels[1]");
+        }
+
         private static async Task<ShareOfShelvesTaskViewModel> OpenShelfShareAsync(AppHost app, OutletTasksViewModel tasks)
         {
             app.Presenter.Execute($"run SelectTaskCommand Tasks[{tasks.Tasks.ToList().FindIndex(t => t.TaskType == TaskTypes.ShelfShareCheck)}]");
@@ -319,10 +330,7 @@ namespace Synergy.Tests.Jobs
 
                 // A new order stores the changes and keeps the shelf open; back still gives its progress.
                 var last = screen.Products.Max(p => p.Product.Name);
-                app.Presenter.Execute("run SortCommand");
-                var order = await app.WaitForAsync<SelectionViewModel>();
-                await app.WaitUntilAsync(() => order.Labels?.Count == 10, what: "the orders");
-                app.Presenter.Execute("run SelectCommand Labels[1]");
+                await SortByNameZToAAsync(app);
                 await app.WaitUntilAsync(() => screen.Products?.Count == 3 && screen.Products[0].Product.Name == last, what: "the shelf sorted Z-A");
                 Assert.Same(screen, app.Presenter.Current);
                 app.Presenter.Execute("back");
@@ -534,10 +542,7 @@ namespace Synergy.Tests.Jobs
                 app.Presenter.Execute("run ToggleSearchCommand");
                 app.Presenter.Execute("run ToggleSearchCommand");
                 await app.WaitUntilAsync(() => outOfStock.Products.Count == 4, what: "the whole list again");
-                app.Presenter.Execute("run SortCommand");
-                var order = await app.WaitForAsync<SelectionViewModel>();
-                await app.WaitUntilAsync(() => order.Labels?.Count == 10, what: "the orders");
-                app.Presenter.Execute("run SelectCommand Labels[1]");
+                await SortByNameZToAAsync(app);
                 await app.WaitUntilAsync(() => outOfStock.Products[0].Product.Name == "Orange Juice 1L", what: "the list sorted Z-A");
                 app.Presenter.Execute("run ToggleBarcodeScanCommand");
                 await app.WaitUntilAsync(() => outOfStock.AudioPlayer != null, what: "the scanner with its beep");
