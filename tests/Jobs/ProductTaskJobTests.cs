@@ -9,6 +9,7 @@ using MvvmCross;
 using Synergy.Base.Core.Enums;
 using Synergy.Base.Core.ItemViewModels;
 using Synergy.Base.Core.Models;
+using Synergy.Base.Core.Models.Entries;
 using Synergy.Base.Core.Services;
 using Synergy.Base.Core.ViewModels;
 using Synergy.Tests.Support;
@@ -297,6 +298,9 @@ namespace Synergy.Tests.Jobs
                 Assert.Contains("[toast] No product match 123", app.Output);
                 Assert.Equal(new[] { "3", "5" }, scanning.Products.Select(p => p.CountText));
                 app.Presenter.Execute("run Products[0].IncreaseCommand");
+                // The tap's count is stored off the UI thread; the user leaves once it is.
+                var entries = Mvx.IoCProvider.Resolve<IEntryService>();
+                await app.WaitUntilAsync(() => entries.GetEntries(101).OfType<StockCountEntryGeneric>().Any(e => e.CountEntries?.Sum(c => c.Count) == 9), what: "the tap's count stored");
                 app.Presenter.Execute("back");
                 app.Presenter.Execute("back");
 
