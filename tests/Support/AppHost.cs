@@ -192,10 +192,12 @@ namespace Synergy.Tests.Support
 
         /// <summary>
         /// As when the app's process ends: its database files are closed (once a home's start-up
-        /// work is over).
+        /// work is over, and the work a closed screen's result started, such as a task's progress
+        /// being stored, has gone quiet).
         /// </summary>
         private void Stop()
         {
+            Task.Run(() => Presenter?.SettleAsync(1000, 10000) ?? Task.CompletedTask).Wait();
             NoteHome();
             var startUpLeft = _homeStartedAt.AddSeconds(5) - DateTime.UtcNow;
             if (startUpLeft > TimeSpan.Zero)
