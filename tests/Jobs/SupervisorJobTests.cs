@@ -369,7 +369,15 @@ namespace Synergy.Tests.Jobs
 
             Assert.Equal("Outlet visits", status.GroupedItems[0].Header);
             Assert.Equal(("Outlets checked in today", "0/3"), (status.GroupedItems[0][0].Title, status.GroupedItems[0][0].Value));
+            Assert.Equal(("Outlets with a promotion check today", "0/2"), (status.GroupedItems[0][1].Title, status.GroupedItems[0][1].Value));
             Assert.False(status.IsKpiNotFound);
+
+            // Both KPIs of the supervisor are kept apart, and a reload replaces them.
+            var shown = status.GroupedItems;
+            app.Presenter.Execute("run ReloadCommand");
+            await app.WaitUntilAsync(() => status.GroupedItems != shown && !status.IsLoading, what: "the reload");
+            Assert.Equal(2, status.GroupedItems.Single().Count);
+            Assert.NotEqual(status.GroupedItems[0][0].GetUniqueId(), status.GroupedItems[0][1].GetUniqueId());
         }
 
         [Fact]

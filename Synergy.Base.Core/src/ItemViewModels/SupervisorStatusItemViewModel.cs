@@ -73,7 +73,7 @@ namespace Synergy.Base.Core.ItemViewModels
             {
                 item = new SupervisorStatusItemViewModel
                 {
-                    Id = kpi.FieldForceId,
+                    Id = kpi.Id,
                     Category = kpi.KpiName,
                     Title = kpi.KpiDescription,
                     Value = kpi.CurrentProgress.ToString() + "/" + kpi.KpiValue.ToString(),
@@ -87,10 +87,6 @@ namespace Synergy.Base.Core.ItemViewModels
         #endregion
 
         #region Public Method
-        /// <summary>
-        /// The id comes from the KPI's FieldForceId, so two KPIs for the same field force share one
-        /// id.
-        /// </summary>
         public string GetUniqueId()
         {
             return Id.ToString();

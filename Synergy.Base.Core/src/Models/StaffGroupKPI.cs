@@ -10,10 +10,11 @@ namespace Synergy.Base.Core.Models
     public class StaffGroupKPI : ILiteObject
     {
         /// <summary>
-        /// The key is declared with auto-id, yet the converter copies FieldForceId straight from
-        /// the server record.
+        /// LiteDB assigns the key on insert, as one field force can have several KPIs.
         /// </summary>
         [LiteDB.BsonId(true)]
+        public long Id { get; set; }
+
         public long FieldForceId { get; set; }
 
         public int StaffGroupId { get; set; }
@@ -64,7 +65,7 @@ namespace Synergy.Base.Core.Models
             return staffGroupKPI;
         }
 
-        public object GetId() => FieldForceId;
+        public object GetId() => Id;
 
         /// <summary>
         /// Indexes cover group lookups and filtering by validity dates.

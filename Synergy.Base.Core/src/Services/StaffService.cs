@@ -179,7 +179,7 @@ namespace Synergy.Base.Core.Services
                         var localKpis = response.Select(x => StaffGroupKPI.ConvertSynStaffGroupKPIToStaffGroupKPI(x)).ToList();
                         if (existingKpis != null && existingKpis.Any())
                         {
-                            var toBeRemovedKpis = existingKpis.Where(kpi => !localKpis.Any(i => i.FieldForceId == kpi.FieldForceId)).ToList();
+                            var toBeRemovedKpis = existingKpis.Where(kpi => !localKpis.Any(i => i.Id == kpi.Id)).ToList();
                             if (toBeRemovedKpis != null && toBeRemovedKpis.Any())
                             {
                                 _database.Delete(projectId.ToString(), toBeRemovedKpis);
@@ -216,13 +216,12 @@ namespace Synergy.Base.Core.Services
         }
 
         /// <summary>
-        /// The date argument plays no part in the query. FieldForceId is the KPI's key, which
-        /// LiteDB stores as _id.
+        /// The date argument plays no part in the query.
         /// </summary>
         public List<StaffGroupKPI> GetLocalSupervisorKpi(long projectId, long userId, DateTime date)
         {
             var query = LiteDbQueryBuilder.NewQuery();
-            query.Equals("_id", userId);
+            query.Equals("FieldForceId", userId);
 
             return _database.Get<StaffGroupKPI>(projectId.ToString(), query.ToQuery());
         }
