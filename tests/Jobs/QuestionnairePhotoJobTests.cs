@@ -78,6 +78,27 @@ namespace Synergy.Tests.Jobs
             }
 
             await app.WaitUntilAsync(() => tasks.Tasks[IndexOf(tasks, "Promotion Compliance")].TaskCompletedProgress == 7, what: "7 of 7 answered");
+
+            // With no signal, a second photo saved and deleted again: the first is kept.
+            app.Disconnect();
+            for (var visit = 0; visit < 3; visit++)
+            {
+                Run(app, $"run SelectTaskCommand Tasks[{IndexOf(tasks, "Promotion Compliance")}]");
+                promo = await app.WaitForAsync<PromoComplianceTaskViewModel>();
+                await app.WaitUntilAsync(() => promo.GroupedQuestions?.Count == 1, what: "the questions");
+                Assert.Equal(visit == 1 ? 2 : 1, promo.GroupedQuestions[0][6].ImageAnswers.Count);
+                if (visit == 0)
+                {
+                    await TakePhotoAsync(app, "run GroupedQuestions[0][6].AddImageCommand");
+                }
+                else if (visit == 1)
+                {
+                    await DeletePhotoAsync(app, "GroupedQuestions[0][6]", 1);
+                }
+
+                Run(app, "back");
+                await app.WaitForAsync<OutletTasksViewModel>();
+            }
         }
 
         [Fact]
@@ -242,6 +263,30 @@ namespace Synergy.Tests.Jobs
             Assert.All(photos, p => Assert.True(File.Exists(app.ServerPhoto(p))));
             Assert.Equal("Item one shelf too low", (string)first["Trx_Planogram_Details"].AsArray().Single(d => (int)d["Question_Id"] == 503)["Textbox"]);
             Assert.Equal("true", second["Trx_Planogram_Details"].AsArray().Single(d => (int)d["Question_Id"] == 501)["Checkbox"].ToString());
+
+            // With no signal, two photos saved to the second item and one deleted again: the other is kept.
+            app.Disconnect();
+            Run(app, $"run SelectTaskCommand Tasks[{IndexOf(tasks, "Planogram")}]");
+            planogram = await app.WaitForAsync<PlanogramTaskViewModel>();
+            await app.WaitUntilAsync(() => planogram.Items?.Count == 3, what: "the planogram items");
+            for (var visit = 0; visit < 2; visit++)
+            {
+                Run(app, "run SelectItemCommand Items[1]");
+                details = await app.WaitForAsync<PlanogramTaskDetailsViewModel>();
+                await app.WaitUntilAsync(() => details.GroupedQuestions?.Count == 1, what: "the questions");
+                if (visit == 0)
+                {
+                    await TakePhotoAsync(app, "run GroupedQuestions[0][1].AddImageCommand");
+                    await TakePhotoAsync(app, "run GroupedQuestions[0][1].AddImageCommand");
+                }
+                else
+                {
+                    await DeletePhotoAsync(app, "GroupedQuestions[0][1]", 1);
+                }
+
+                Run(app, "back");
+                await app.WaitUntilAsync(() => app.Presenter.Current == planogram && planogram.Items[1].Entry.QuestionEntries.Single(q => q.QuestionId == 502).PhotoUrls?.Count == 2 - visit, what: $"{2 - visit} photos kept");
+            }
         }
 
         [Fact]
@@ -499,6 +544,19 @@ namespace Synergy.Tests.Jobs
             Assert.False(File.Exists(source));
             Assert.True(File.Exists(picker.SelectedImageUrl));
             return picker.SelectedImageUrl;
+        }
+
+        /// <summary>
+        /// Deletes a photo question's photo through the picker, confirmed.
+        /// </summary>
+        private static async Task DeletePhotoAsync(AppHost app, string question, int photo)
+        {
+            var caller = app.Presenter.Current;
+            Run(app, $"run {question}.EditImageCommand {question}.ImageAnswers[{photo}]");
+            await app.WaitForAsync<PhotoPickerViewModel>();
+            app.Answer("y");
+            Run(app, "run DeleteCommand");
+            await app.WaitUntilAsync(() => app.Presenter.Current == caller, what: "the photo deleted");
         }
 
         /// <summary>

@@ -22,7 +22,7 @@ namespace Synergy.Tests.Support
     /// </summary>
     public sealed class AppHost : IDisposable
     {
-        private readonly SynergyApi.Server _server;
+        private SynergyApi.Server _server;
         private readonly TextWriter _console = Console.Out;
         private readonly StringWriter _output = new StringWriter();
         private readonly TextWriter _writer;
@@ -86,6 +86,15 @@ namespace Synergy.Tests.Support
         {
             Stop();
             Presenter = await HostSetup.StartAsync(ApiAddress, DataFolder);
+        }
+
+        /// <summary>
+        /// The server stand-in stops, as when the phone has no signal: uploads fail and stay queued.
+        /// </summary>
+        public void Disconnect()
+        {
+            _server.Dispose();
+            _server = null;
         }
 
         /// <summary>
@@ -226,7 +235,7 @@ namespace Synergy.Tests.Support
             }
 
             Console.SetOut(_console);
-            _server.Dispose();
+            _server?.Dispose();
             try
             {
                 Directory.Delete(DataFolder, true);

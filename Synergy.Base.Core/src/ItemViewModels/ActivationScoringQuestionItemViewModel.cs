@@ -490,8 +490,8 @@ namespace Synergy.Base.Core.ItemViewModels
 					}
 					else
 					{
-						// Photos match when both the local and the online URL are equal.
-						isUnchanged = Entry?.PhotoUrls != null && ImageAnswers.All(id1 => Entry.PhotoUrls.Any(id2 => id1.LocalUrl == id2.LocalUrl && id1.OnlineUrl == id2.OnlineUrl));
+						// The counts must match, and photos match when both the local and the online URL are equal.
+						isUnchanged = Entry?.PhotoUrls != null && ImageAnswers.Count == Entry.PhotoUrls.Count && ImageAnswers.All(id1 => Entry.PhotoUrls.Any(id2 => id1.LocalUrl == id2.LocalUrl && id1.OnlineUrl == id2.OnlineUrl));
 					}
 
 					break;

@@ -347,11 +347,9 @@ namespace Synergy.Base.Core.ItemViewModels
                     }
                     else
                     {
-                        // Every current photo must match a saved one on both LocalUrl and
-                        // OnlineUrl. Only the current photos are checked against the saved list,
-                        // so a saved photo that has since been removed is not caught here unless
-                        // no photos remain.
-                        result = Entry?.PhotoUrls != null && ImageAnswers.All(id1 => Entry.PhotoUrls.Any(id2 => id1.LocalUrl == id2.LocalUrl && id1.OnlineUrl == id2.OnlineUrl));
+                        // The counts must match and every current photo must match a saved one
+                        // on both LocalUrl and OnlineUrl.
+                        result = Entry?.PhotoUrls != null && ImageAnswers.Count == Entry.PhotoUrls.Count && ImageAnswers.All(id1 => Entry.PhotoUrls.Any(id2 => id1.LocalUrl == id2.LocalUrl && id1.OnlineUrl == id2.OnlineUrl));
                     }
                     break;
             }

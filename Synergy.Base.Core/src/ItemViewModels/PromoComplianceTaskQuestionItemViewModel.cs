@@ -557,10 +557,11 @@ namespace Synergy.Base.Core.ItemViewModels
                         }
                         else
                         {
-                            // Each current photo must match a saved photo on both LocalUrl and
-                            // OnlineUrl.
+                            // The counts must match and each current photo must match a saved
+                            // photo on both LocalUrl and OnlineUrl.
                             isUnchanged =
                                 Entry?.PhotoUrls != null &&
+                                ImageAnswers.Count == Entry.PhotoUrls.Count &&
                                 ImageAnswers.All(id1 => Entry.PhotoUrls.Any(id2 => id1.LocalUrl == id2.LocalUrl && id1.OnlineUrl == id2.OnlineUrl));
                         }
                     }
