@@ -430,11 +430,10 @@ namespace Synergy.Base.Core.ItemViewModels
                     }
                 }
 
-                // Numeric answers arrive as text. Convert.ToDecimal turns null into 0 and throws
-                // on text that cannot be parsed.
+                // Numeric answers arrive as text. Null, empty or other text gives 0.
                 if(item.QuestionType == QuestionTypes.Numeric || item.QuestionType == QuestionTypes.OptionalNumeric)
                 {
-                    item.NumericAnswer = Convert.ToDecimal(item.TextAnswer);
+                    item.NumericAnswer = decimal.TryParse(item.TextAnswer, out var number) ? number : 0;
                 }
             }
 

@@ -690,8 +690,8 @@ namespace Synergy.Base.Core.ItemViewModels
                     case QuestionTypes.OptionalNumeric:
                         {
                             // Submissions store numeric answers in the text field, so the number
-                            // is parsed back out of TextAnswer.
-                            itemVm.NumericAnswer = Convert.ToDecimal(itemVm.TextAnswer);
+                            // is parsed back out of TextAnswer; empty or other text gives 0.
+                            itemVm.NumericAnswer = decimal.TryParse(itemVm.TextAnswer, out var number) ? number : 0;
                         }
                         break;
                     case QuestionTypes.Listing:
