@@ -57,7 +57,7 @@ namespace Synergy.Base.Core.Models.Syn
         /// Transaction Id
         /// </summary>
         [JsonProperty("Trx_Id")]
-        public DateTime TransactionId { get; set; }
+        public int? TransactionId { get; set; }
 
         /// <summary>
         /// Transaction Date

@@ -52,13 +52,13 @@ namespace Synergy.Base.Core.Models.Syn
         /// Geo Latitude
         /// </summary>
         [JsonProperty("Geo_Lat")]
-        public int GeoLat { get; set; }
+        public double GeoLat { get; set; }
 
         /// <summary>
         /// Geo Longitude
         /// </summary>
         [JsonProperty("Geo_Long")]
-        public int GeoLong { get; set; }
+        public double GeoLong { get; set; }
 
         /// <summary>
         /// Transaction Date
