@@ -179,6 +179,7 @@ namespace Synergy.Base.Core.Services
                         var localKpis = response.Select(x => StaffGroupKPI.ConvertSynStaffGroupKPIToStaffGroupKPI(x)).ToList();
                         if (existingKpis != null && existingKpis.Any())
                         {
+                            // The fetched KPIs get their keys on insert, so they replace every stored one.
                             var toBeRemovedKpis = existingKpis.Where(kpi => !localKpis.Any(i => i.Id == kpi.Id)).ToList();
                             if (toBeRemovedKpis != null && toBeRemovedKpis.Any())
                             {
