@@ -7,6 +7,7 @@ using System.Text.Json.Nodes;
 using System.Threading.Tasks;
 using MvvmCross;
 using SkiaSharp;
+using Synergy.Base.Core;
 using Synergy.Base.Core.Enums;
 using Synergy.Base.Core.Services;
 using Synergy.Base.Core.ViewModels;
@@ -80,7 +81,7 @@ namespace Synergy.Tests.Jobs
             await app.WaitUntilAsync(() => tasks.Tasks[IndexOf(tasks, "Promotion Compliance")].TaskCompletedProgress == 7, what: "7 of 7 answered");
 
             // With no signal, a second photo saved and deleted again: the first is kept.
-            app.Disconnect();
+            AppConfiguration.ApiAddress = "http://127.0.0.1:9";
             for (var visit = 0; visit < 3; visit++)
             {
                 Run(app, $"run SelectTaskCommand Tasks[{IndexOf(tasks, "Promotion Compliance")}]");
@@ -265,7 +266,7 @@ namespace Synergy.Tests.Jobs
             Assert.Equal("true", second["Trx_Planogram_Details"].AsArray().Single(d => (int)d["Question_Id"] == 501)["Checkbox"].ToString());
 
             // With no signal, two photos saved to the second item and one deleted again: the other is kept.
-            app.Disconnect();
+            AppConfiguration.ApiAddress = "http://127.0.0.1:9";
             Run(app, $"run SelectTaskCommand Tasks[{IndexOf(tasks, "Planogram")}]");
             planogram = await app.WaitForAsync<PlanogramTaskViewModel>();
             await app.WaitUntilAsync(() => planogram.Items?.Count == 3, what: "the planogram items");

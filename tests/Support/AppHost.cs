@@ -22,7 +22,7 @@ namespace Synergy.Tests.Support
     /// </summary>
     public sealed class AppHost : IDisposable
     {
-        private SynergyApi.Server _server;
+        private readonly SynergyApi.Server _server;
         private readonly TextWriter _console = Console.Out;
         private readonly StringWriter _output = new StringWriter();
         private readonly TextWriter _writer;
@@ -86,15 +86,6 @@ namespace Synergy.Tests.Support
         {
             Stop();
             Presenter = await HostSetup.StartAsync(ApiAddress, DataFolder);
-        }
-
-        /// <summary>
-        /// The server stand-in stops, as when the phone has no signal: uploads fail and stay queued.
-        /// </summary>
-        public void Disconnect()
-        {
-            _server.Dispose();
-            _server = null;
         }
 
         /// <summary>
@@ -235,7 +226,7 @@ namespace Synergy.Tests.Support
             }
 
             Console.SetOut(_console);
-            _server?.Dispose();
+            _server.Dispose();
             try
             {
                 Directory.Delete(DataFolder, true);
