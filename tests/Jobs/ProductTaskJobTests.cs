@@ -97,6 +97,9 @@ namespace Synergy.Tests.Jobs
 
         private static async Task<T> OpenAsync<T>(AppHost app, OutletTasksViewModel tasks, TaskTypes type) where T : BaseViewModel
         {
+            // A tap while the list still closes the last task or reloads is not taken, so the
+            // user waits for it.
+            await app.WaitUntilAsync(() => app.Presenter.Current == tasks && !tasks.IsNavigating && !tasks.IsTaskLoading, what: "the task list");
             var index = tasks.Tasks.ToList().FindIndex(t => t.TaskType == type);
             app.Presenter.Execute($"run SelectTaskCommand Tasks[{index}]");
             var screen = await app.WaitForAsync<T>();

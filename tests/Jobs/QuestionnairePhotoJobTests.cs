@@ -98,7 +98,7 @@ namespace Synergy.Tests.Jobs
                 }
 
                 Run(app, "back");
-                await app.WaitForAsync<OutletTasksViewModel>();
+                await app.WaitUntilAsync(() => app.Presenter.Current == tasks && !tasks.IsNavigating, what: "the task list");
             }
         }
 
