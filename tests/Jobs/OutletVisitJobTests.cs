@@ -12,6 +12,7 @@ using Synergy.Base.Core.ItemViewModels;
 using Synergy.Base.Core.Models;
 using Synergy.Base.Core.Parameters;
 using Synergy.Base.Core.Services;
+using Synergy.Base.Core.Utilities;
 using Synergy.Base.Core.ViewModels;
 using Synergy.Tests.Support;
 using Xunit;
@@ -330,6 +331,10 @@ namespace Synergy.Tests.Jobs
             try
             {
                 await CheckInAsync(app, tasks);
+
+                // The home screen's daily clean-up of expired records may run now; it keeps the
+                // check-in that is not uploaded yet.
+                Mvx.IoCProvider.Resolve<IEntryService>().DeleteExpiredEntries(101, ValueConfigHelper.ExpirySpan);
                 app.Presenter.Execute($"run SelectTaskCommand Tasks[{tasks.Tasks.IndexOf(TaskOf(tasks, TaskTypes.AdhocTask))}]");
                 await app.WaitForAsync<PerformAdhocTaskViewModel>();
                 app.Presenter.Execute("run AddImageCommand");

@@ -25,15 +25,21 @@ namespace Synergy.Base.Core.Services
             return new LiteDbQueryBuilder();
         }
 
+        /// <summary>
+        /// LiteDB 5 orders null below every value, so a field that is null or missing is left out
+        /// here, as LiteDB 4 compared only values of the same type.
+        /// </summary>
         public LiteDbQueryBuilder LessThan(string name, BsonValue value)
         {
             Queries.Add(Query.LT(name, value));
+            Queries.Add(Query.Not(name, BsonValue.Null));
             return this;
         }
 
         public LiteDbQueryBuilder LessThanOrEqual(string name, BsonValue value)
         {
             Queries.Add(Query.LTE(name, value));
+            Queries.Add(Query.Not(name, BsonValue.Null));
             return this;
         }
 
