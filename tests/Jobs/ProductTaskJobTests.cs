@@ -147,16 +147,13 @@ namespace Synergy.Tests.Jobs
         /// </summary>
         private static async Task<List<JsonObject>> StoredAsync(AppHost app, string url, int count)
         {
-            List<JsonObject> rows = null;
-            await app.WaitUntilAsync(() =>
-            {
-                rows = app.Stored(url).Where(r => (long?)r["FF_Id"] != 1004 && (long?)r["FF_Id"] != 1005).ToList();
-                return rows.Count >= count;
-            }, 30000, $"{count} rows stored under {url}");
+            List<JsonObject> Rows() => app.Stored(url).Where(r => (long?)r["FF_Id"] != 1004 && (long?)r["FF_Id"] != 1005).ToList();
+            await app.WaitUntilAsync(() => Rows().Count >= count, 30000, $"{count} rows stored under {url}");
 
-            // What the visit's screens still do after the upload ends before the test closes the app.
+            // What the visit's screens still do after the upload ends before the test closes the
+            // app, such as a later run posting a newer row.
             await app.Presenter.SettleAsync();
-            return rows;
+            return Rows();
         }
 
         private static Dictionary<long, string> ByItem(IEnumerable<JsonObject> rows, string key)

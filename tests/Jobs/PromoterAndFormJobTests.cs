@@ -115,7 +115,8 @@ namespace Synergy.Tests.Jobs
         {
             using var app = await AppHost.StartAsync();
             var home = await app.SignInAsync<HomeMerchandiserViewModel>("merch1", "merch123");
-
+            // The outlet pickers list the day's outlets that the home screen loads.
+            await app.WaitUntilAsync(() => home.Outlets?.Count == 2 && !home.IsLoading, what: "the day's outlets");
             app.Presenter.Execute($"run SelectMenuCommand Menus[{home.Menus.ToList().FindIndex(m => m.Label == "Feedback")}]");
             var feedback = await app.WaitForAsync<FeedbackViewModel>();
             await app.WaitUntilAsync(() => !feedback.IsLoading && feedback.SelectedOutletName == "N/A", what: "the feedback types");
@@ -205,7 +206,8 @@ namespace Synergy.Tests.Jobs
         {
             using var app = await AppHost.StartAsync();
             var home = await app.SignInAsync<HomeMerchandiserViewModel>("merch1", "merch123");
-
+            // The outlet pickers list the day's outlets that the home screen loads.
+            await app.WaitUntilAsync(() => home.Outlets?.Count == 2 && !home.IsLoading, what: "the day's outlets");
             app.Presenter.Execute($"run SelectMenuCommand Menus[{home.Menus.ToList().FindIndex(m => m.MenuType == HomeMenuTypes.TradeReturn)}]");
             var tradeReturn = await app.WaitForAsync<TradeReturnViewModel>();
             await app.WaitUntilAsync(() => tradeReturn.Images != null, what: "the form");
