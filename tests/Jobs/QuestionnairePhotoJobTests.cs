@@ -94,7 +94,7 @@ namespace Synergy.Tests.Jobs
                 }
                 else if (visit == 1)
                 {
-                    await DeletePhotoAsync(app, "GroupedQuestions[0][6]", 1);
+                    await DeletePhotoAsync(app, "run GroupedQuestions[0][6].EditImageCommand GroupedQuestions[0][6].ImageAnswers[1]");
                 }
 
                 Run(app, "back");
@@ -282,7 +282,7 @@ namespace Synergy.Tests.Jobs
                 }
                 else
                 {
-                    await DeletePhotoAsync(app, "GroupedQuestions[0][1]", 1);
+                    await DeletePhotoAsync(app, "run GroupedQuestions[0][1].EditImageCommand GroupedQuestions[0][1].ImageAnswers[1]");
                 }
 
                 Run(app, "back");
@@ -409,11 +409,7 @@ namespace Synergy.Tests.Jobs
 
             // A photo taken and deleted again leaves none to complete the task with.
             await TakePhotoAsync(app, "run AddImageCommand");
-            Run(app, "run EditImageCommand Images[0]");
-            await app.WaitForAsync<PhotoPickerViewModel>();
-            app.Answer("y");
-            Run(app, "run DeleteCommand");
-            await app.WaitForAsync<InstructionalTaskViewModel>();
+            await DeletePhotoAsync(app, "run EditImageCommand Images[0]");
             Assert.Empty(instructional.Images);
             Run(app, "run SetupCompleteCommand");
             await app.WaitUntilAsync(() => app.Output.Contains("You need to provide photos to complete the task."), what: "the notice");
@@ -548,12 +544,12 @@ namespace Synergy.Tests.Jobs
         }
 
         /// <summary>
-        /// Deletes a photo question's photo through the picker, confirmed.
+        /// Deletes the photo that the line opens in the picker, confirmed.
         /// </summary>
-        private static async Task DeletePhotoAsync(AppHost app, string question, int photo)
+        private static async Task DeletePhotoAsync(AppHost app, string open)
         {
             var caller = app.Presenter.Current;
-            Run(app, $"run {question}.EditImageCommand {question}.ImageAnswers[{photo}]");
+            Run(app, open);
             await app.WaitForAsync<PhotoPickerViewModel>();
             app.Answer("y");
             Run(app, "run DeleteCommand");
