@@ -197,6 +197,12 @@ namespace Synergy.Tests.Jobs
                 var screen = await OpenAsync<OutOfStockTaskViewModel>(app, tasks, TaskTypes.OutOfStockCheck);
 
                 Assert.Equal(new[] { "Choco Malt Drink 400g", "Instant Coffee 200g", "Oat Biscuits 300g", "Orange Juice 1L" }, screen.Products.Select(p => p.Product.Name));
+
+                // The taps wait for the check-in's upload runs to end: a run that reads the queue
+                // between the two taps on one product posts the first status and then takes the
+                // second off the queue.
+                await app.WaitUntilAsync(() => Mvx.IoCProvider.Resolve<IUploaderService>().GetCurrentEntryQueue().Count == 0, what: "the check-in uploaded");
+                await app.Presenter.SettleAsync();
                 app.Presenter.Execute("run Products[0].OutOfStockToggleCommand");
                 app.Presenter.Execute("run Products[1].InStockToggleCommand");
                 app.Presenter.Execute("run Products[1].OutOfStockToggleCommand");
