@@ -112,6 +112,17 @@ namespace Synergy.Tests.Jobs
         }
 
         /// <summary>
+        /// Waits for the check-in's upload runs to end before a product is edited twice: a run
+        /// that reads the queue between the two edits posts the first and then takes the second
+        /// off the queue.
+        /// </summary>
+        private static async Task UploadedAsync(AppHost app)
+        {
+            await app.WaitUntilAsync(() => Mvx.IoCProvider.Resolve<IUploaderService>().GetCurrentEntryQueue().Count == 0, what: "the check-in uploaded");
+            await app.Presenter.SettleAsync();
+        }
+
+        /// <summary>
         /// Opens a stock count's scanned counts from its summary and turns the scanner on.
         /// </summary>
         private static async Task<StockCountTaskCheckedViewModel> OpenScannerAsync(AppHost app)
@@ -197,12 +208,7 @@ namespace Synergy.Tests.Jobs
                 var screen = await OpenAsync<OutOfStockTaskViewModel>(app, tasks, TaskTypes.OutOfStockCheck);
 
                 Assert.Equal(new[] { "Choco Malt Drink 400g", "Instant Coffee 200g", "Oat Biscuits 300g", "Orange Juice 1L" }, screen.Products.Select(p => p.Product.Name));
-
-                // The taps wait for the check-in's upload runs to end: a run that reads the queue
-                // between the two taps on one product posts the first status and then takes the
-                // second off the queue.
-                await app.WaitUntilAsync(() => Mvx.IoCProvider.Resolve<IUploaderService>().GetCurrentEntryQueue().Count == 0, what: "the check-in uploaded");
-                await app.Presenter.SettleAsync();
+                await UploadedAsync(app);
                 app.Presenter.Execute("run Products[0].OutOfStockToggleCommand");
                 app.Presenter.Execute("run Products[1].InStockToggleCommand");
                 app.Presenter.Execute("run Products[1].OutOfStockToggleCommand");
@@ -292,6 +298,7 @@ namespace Synergy.Tests.Jobs
                 var tasks = await VisitAsync(app);
                 await OpenAsync<StockCountTaskSummaryViewModel>(app, tasks, TaskTypes.StockCount);
                 var scanning = await OpenScannerAsync(app);
+                await UploadedAsync(app);
                 // The camera's reading of a code, as the Android view hands it over.
                 app.Presenter.Execute("run BarcodeReceived 9550000000035");
                 Assert.Equal("Oat Biscuits 300g", scanning.SelectedProductName);
