@@ -87,7 +87,8 @@ namespace Synergy.Tests.Jobs
             await app.WaitUntilAsync(() => !File.Exists(file), what: "the database file to be deleted");
 
             app.Presenter.Execute("back");
-            await app.SignInAsync<HomeMerchandiserViewModel>("merch1", "merch123");
+            var home = await app.SignInAsync<HomeMerchandiserViewModel>("merch1", "merch123");
+            await app.WaitUntilAsync(() => home.Outlets?.Count == 2 && !home.IsLoading, what: "the day's outlets");
 
             var requests = Requests(app);
             Assert.Contains("GET /dev/api/Login", requests);
