@@ -156,9 +156,8 @@ namespace Synergy.Base.Core.Services
         }
 
         /// <summary>
-        /// Same reconciliation as FetchAndCacheStaffIfNeeded, keyed by FieldForceId. The cache
-        /// check uses only supervisor.Id, so KPIs already stored for another date stop the
-        /// automatic forced fetch.
+        /// The fetched KPIs replace the supervisor's stored ones. The cache check uses only
+        /// supervisor.Id, so KPIs already stored for another date stop the automatic forced fetch.
         /// </summary>
         public async Task<FetchStatus> FetchAndCacheSupervisorKpiAsync(long projectId, Profile supervisor, DateTime date, bool isForced = false)
         {
@@ -180,11 +179,7 @@ namespace Synergy.Base.Core.Services
                         if (existingKpis != null && existingKpis.Any())
                         {
                             // The fetched KPIs get their keys on insert, so they replace every stored one.
-                            var toBeRemovedKpis = existingKpis.Where(kpi => !localKpis.Any(i => i.Id == kpi.Id)).ToList();
-                            if (toBeRemovedKpis != null && toBeRemovedKpis.Any())
-                            {
-                                _database.Delete(projectId.ToString(), toBeRemovedKpis);
-                            }
+                            _database.Delete(projectId.ToString(), existingKpis);
                             status = FetchStatus.Updated;
                             _database.UpsertBulk(projectId.ToString(), localKpis);
                         }
